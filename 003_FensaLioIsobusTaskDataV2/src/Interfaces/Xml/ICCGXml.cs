@@ -1,0 +1,15 @@
+namespace FensaLio.Isobus.TaskData.V2.Interfaces.Xml
+{
+  using System;
+
+  /// <summary>
+  /// Code group element with two optional text attributes.
+  /// </summary>
+  public interface ICCGXml : IXmlIO
+  {
+    #region Attributes
+    String A { get; set; }
+    String B { get; set; }
+    #endregion
+  }
+}

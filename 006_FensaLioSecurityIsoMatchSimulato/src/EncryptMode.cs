@@ -1,0 +1,9 @@
+namespace FensaLio.Security.IsoMatchSimulator
+{
+    public enum EncryptMode
+    {
+        None,
+        Response,
+        Request
+    }
+}
