@@ -14,7 +14,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
             get {
                 // The attribute is read as an xs:ID, so within one document each value must be
                 // unique for the C and D references elsewhere to resolve to exactly one element.
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"A")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"A"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"A")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype);
@@ -22,7 +22,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string B {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"B")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"B"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"B")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype);
@@ -34,7 +34,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         /// </summary>
         public string C {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"C")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"C"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"C")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -42,7 +42,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string D {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"D")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"D"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"D")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -54,7 +54,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         /// </summary>
         public System.Byte[] E {
             get {
-                return ((global::System.Byte[])(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.Byte[]>(base.Attribute(((global::System.Xml.Linq.XName)(@"E")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.HexBinary).Datatype))));
+                return ((global::System.Byte[])(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.Byte[]>(base.Attribute(((global::System.Xml.Linq.XName)(@"E"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.HexBinary).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"E")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.HexBinary).Datatype);
@@ -170,7 +170,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
             get {
                 // A holds hexBinary text with two hex digits per byte, so an attribute four
                 // characters long decodes to a two-byte array.
-                return ((global::System.Byte[])(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.Byte[]>(base.Attribute(((global::System.Xml.Linq.XName)(@"A")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.HexBinary).Datatype))));
+                return ((global::System.Byte[])(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.Byte[]>(base.Attribute(((global::System.Xml.Linq.XName)(@"A"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.HexBinary).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"A")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.HexBinary).Datatype);
@@ -184,7 +184,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
             get {
                 // B is a value type, so reading it goes through ParseValue<long> rather than
                 // returning null, and an absent attribute gives no null to test for.
-                return ((long)(global::Xml.Schema.Linq.XTypedServices.ParseValue<long>(base.Attribute(((global::System.Xml.Linq.XName)(@"B")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Long).Datatype))));
+                return ((long)(global::Xml.Schema.Linq.XTypedServices.ParseValue<long>(base.Attribute(((global::System.Xml.Linq.XName)(@"B"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Long).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"B")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Long).Datatype);
@@ -195,7 +195,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         /// </summary>
         public string C {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"C")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"C"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"C")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -203,7 +203,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string D {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"D")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"D"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"D")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -211,7 +211,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string E {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"E")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"E"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"E")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -370,7 +370,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string A {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"A")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"A"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"A")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype);
@@ -378,7 +378,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string B {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"B")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"B"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"B")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype);
@@ -386,7 +386,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string C {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"C")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"C"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"C")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype);
@@ -400,7 +400,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
             get {
                 // D is a value type, so reading it goes through ParseValue<ulong> rather than
                 // returning null.
-                return ((ulong)(global::Xml.Schema.Linq.XTypedServices.ParseValue<ulong>(base.Attribute(((global::System.Xml.Linq.XName)(@"D")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.UnsignedLong).Datatype))));
+                return ((ulong)(global::Xml.Schema.Linq.XTypedServices.ParseValue<ulong>(base.Attribute(((global::System.Xml.Linq.XName)(@"D"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.UnsignedLong).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"D")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.UnsignedLong).Datatype);
@@ -408,7 +408,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string E {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"E")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"E"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"E")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -416,7 +416,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string F {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"F")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"F"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"F")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -424,7 +424,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string G {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"G")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"G"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"G")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -432,7 +432,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string H {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"H")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"H"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"H")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -440,7 +440,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string I {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"I")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"I"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"I")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Idref).Datatype);
@@ -519,7 +519,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
             get {
                 // A is the xs:ID by which other elements, such as PDT through its IDREF
                 // attributes, can point at this group.
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"A")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"A"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"A")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.Id).Datatype);
@@ -527,7 +527,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         public string B {
             get {
-                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"B")), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype))));
+                return ((global::System.String)(global::Xml.Schema.Linq.XTypedServices.ParseValue<global::System.String>(base.Attribute(((global::System.Xml.Linq.XName)(@"B"))), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype)));
             }
             set {
                 base.SetAttribute(((global::System.Xml.Linq.XName)(@"B")), (global::System.Object)(value), global::System.Xml.Schema.XmlSchemaType.GetBuiltInSimpleType(global::System.Xml.Schema.XmlTypeCode.String).Datatype);

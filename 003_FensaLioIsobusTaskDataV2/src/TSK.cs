@@ -7,7 +7,6 @@ using System.Xml;
 using System.IO;
 using System.Xml.XPath;
 using Xml.Schema.Linq;
-using Xml.Schema.Linq.CodeGen;
 using FensaLio.Isobus.TaskData.V2;
 using FensaLio.Isobus.TaskData.V2.Implementations;
 using FensaLio.Isobus.TaskData.V2.Interfaces.Xml;

@@ -71,12 +71,12 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
 
               return _wsname;
           }
-          // Both the cache and the XML value are updated; a null value throws on RawValue after
-          // the cache has already been set.
+          // Both the XML value and the cache are updated; a null value throws on RawValue before
+          // either changes.
           set
           {
-              _wsname = value;
               XmlV2.D = value.RawValue;
+              _wsname = value;
           }
         }
 

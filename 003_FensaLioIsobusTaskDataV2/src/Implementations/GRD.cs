@@ -1,7 +1,7 @@
 using Xml.Schema.Linq;
 using FensaLio.Isobus.TaskData.V2.Interfaces;
 using FensaLio.Isobus.TaskData.V2.Interfaces.Xml;
-using GeoAPI.Geometries;
+using Coordinate = NetTopologySuite.Geometries.Coordinate;
 using System.Drawing;
 using System;
 

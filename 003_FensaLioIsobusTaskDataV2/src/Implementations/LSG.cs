@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 
-using GeoAPI.Geometries;
-
 using FensaLio.Common;
 using FensaLio.Isobus.TaskData.Enums;
 using FensaLio.Isobus.TaskData.V2.Interfaces;
@@ -57,7 +55,7 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
             set { XmlV2.A = value.Value.ToString(); }
         }
 
-        public IGeometry GetWGS84Geography()
+        public Geometry GetWGS84Geography()
         {
             // Points keep their document order; the geometry takes only each point's coordinate.
             // With no points, First() below throws on a closed line.
@@ -81,6 +79,27 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
             {
                 var result = new LineString(cs.ToArray());
                 return result;
+            }
+        }
+
+        /// <summary>
+        /// Replaces the points by the coordinates of the geometry, which must have the shape that
+        /// GetWGS84Geography gives for this type: a Polygon when closed, else a LineString.
+        /// </summary>
+        public void SetWGS84Geography(Geometry geography)
+        {
+            var line = IsClosed ? (geography as Polygon)?.Shell : geography as LineString;
+            if(line == null)
+            {
+                throw new ArgumentException("LSG Geometry should be of type " + (IsClosed ? "Polygon" : "LineString"));
+            }
+
+            XmlV2.PNT.Clear();
+            foreach(var c in line.Coordinates)
+            {
+                var pnt = new V2.PNT();
+                pnt.SetWGS84Geography(new Point(c));
+                XmlV2.PNT.Add(pnt);
             }
         }
     }

@@ -1,6 +1,6 @@
 using System;
 
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using System.Linq;
 using System.Collections.Generic;
 using System.Xml.Serialization;
@@ -91,7 +91,7 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
         /// Returns the geometry of the single partfield polygon. It returns null when there is none
         /// and throws when there is more than one.
         /// </summary>
-        public IGeometry GetWGS84Boundary()
+        public Geometry GetWGS84Boundary()
         {
             // This query is lazy, so each Count() and First() below runs the filter again and
             // re-parses every polygon's type.

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 
-using GeoAPI.Geometries;
-
 using FensaLio.Common;
 using FensaLio.Isobus.TaskData.Enums;
 using FensaLio.Isobus.TaskData.Helpers;
@@ -69,7 +67,7 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
         /// Builds one polygon from exactly one exterior line string plus any number of interior
         /// ones, used as holes. Line strings of any other type are ignored.
         /// </summary>
-        public IGeometry GetWGS84Geography()
+        public Geometry GetWGS84Geography()
         {
             var exteriour = from l in LineStrings where l.Type == LineStringType.PolygonExterior select l;
             if(exteriour.Count() > 1)
@@ -90,6 +88,38 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
             {
                 return null;// in theory this cannot happen because an exteriour shell linestring is mandatory. but i cannot enforce it due to the nature of these generated classes.
             }
+        }
+
+        /// <summary>
+        /// Replaces the exterior and interior line strings by the shell and holes of a Polygon.
+        /// Line strings of any other type stay.
+        /// </summary>
+        public void SetWGS84Geography(Geometry geography)
+        {
+            var polygon = geography as Polygon;
+            if(polygon == null)
+            {
+                throw new ArgumentException("PLN Geometry should be of type Polygon");
+            }
+
+            foreach(var ring in LineStrings.Where(l => l.IsClosed).ToList())
+            {
+                LineStrings.Remove(ring);
+            }
+
+            AddRing(LineStringType.PolygonExterior, polygon.Shell);
+            foreach(var hole in polygon.Holes)
+            {
+                AddRing(LineStringType.PolygonInterior, hole);
+            }
+        }
+
+        private void AddRing(LineStringType type, LinearRing ring)
+        {
+            var lsg = new V2.LSG();
+            lsg.Type = type;
+            lsg.SetWGS84Geography(new Polygon(ring));
+            LineStrings.Add(lsg);
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using GeoAPI.Geometries;
-
 using FensaLio.Isobus.TaskData.V2.Interfaces;
 using FensaLio.Isobus.TaskData.V2.Interfaces.Xml;
 
@@ -49,20 +47,19 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
             set { XmlV2.D = value; }
         }
 
-        public IGeometry GetWGS84Geography()
+        public Geometry GetWGS84Geography()
         {
             // The geometry is built with X as longitude and Y as latitude, not latitude first.
             var target = new Point((double)Longitude, (double)Latitude);
             return target;
         }
 
-        public void SetWGS84Geography(IGeometry geography)
+        public void SetWGS84Geography(Geometry geography)
         {
-            // Only a Coordinate is accepted. Any other geometry, including a Point, throws
-            // ArgumentException.
-            if(geography is Coordinate)
+            // Only a Point is accepted. Any other geometry throws ArgumentException.
+            if(geography is Point)
             {
-                var c = geography as Coordinate;
+                var c = ((Point)geography).Coordinate;
                 // Converting double to decimal throws OverflowException for NaN or infinite
                 // values.
                 Longitude = (decimal)c.X;
@@ -70,7 +67,7 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
             }
             else
             {
-                throw new ArgumentException("PNT Geometry should be of type ICoordinate");
+                throw new ArgumentException("PNT Geometry should be of type Point");
             }
         }
     }

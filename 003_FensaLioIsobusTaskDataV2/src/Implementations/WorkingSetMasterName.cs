@@ -30,6 +30,13 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
             get {
                 return this._raw;
             }
+            set {
+                if ((value.Length != 8))
+                {
+                    throw new ArgumentException("WorkingSetMasterName RawValue must be a byte array with length = 8");
+                }
+                this._raw = value;
+            }
         }
 
         public int ManufacturerCode
@@ -43,6 +50,11 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
                 return ((left << 3) 
                             + (right >> 5));
             }
+            set
+            {
+                this._raw[4] = (byte)(value >> 3);
+                this._raw[5] = (byte)((this._raw[5] & 0x1F) | ((value & 0x07) << 5));
+            }
         }
 
         public DeviceClass DeviceClass
@@ -52,6 +64,10 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
                 // Bits 1 to 7 of byte 1 hold the class; values with no matching DeviceClass are
                 // left to FromValue.
                 return Enumeration<int>.FromValue<DeviceClass>(this._raw[1] >> 1);
+            }
+            set
+            {
+                this._raw[1] = (byte)((this._raw[1] & 0x01) | (value.Value << 1));
             }
         }
     }

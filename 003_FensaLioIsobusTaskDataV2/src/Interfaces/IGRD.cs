@@ -1,4 +1,4 @@
-using GeoAPI.Geometries;
+using Coordinate = NetTopologySuite.Geometries.Coordinate;
 using System;
 using System.Drawing;
 

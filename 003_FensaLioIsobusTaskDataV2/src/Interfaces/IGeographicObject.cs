@@ -1,13 +1,13 @@
 namespace FensaLio.Isobus.TaskData.V2.Interfaces
 {
-  using GeoAPI.Geometries;
+  using NetTopologySuite.Geometries;
 
   /// <summary>
   /// Exchanges geometry in WGS84 coordinates, whatever form is stored internally.
   /// </summary>
   public interface IGeographicObject
   {
-    IGeometry GetWGS84Geography();
-    void SetWGS84Geography(IGeometry geography);
+    Geometry GetWGS84Geography();
+    void SetWGS84Geography(Geometry geography);
   }
 }

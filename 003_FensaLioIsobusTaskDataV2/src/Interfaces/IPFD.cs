@@ -1,4 +1,4 @@
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using System;
 using System.Collections.Generic;
 
@@ -21,7 +21,7 @@ namespace FensaLio.Isobus.TaskData.V2.Interfaces
     // IList<LSG> LineStrings
     IList<ILSG> LineStrings { get; }
 
-    // NTSG.IGeometry GetWGS84Boundary()
-    IGeometry GetWGS84Boundary();
+    // NTSG.Geometry GetWGS84Boundary()
+    Geometry GetWGS84Boundary();
   }
 }
