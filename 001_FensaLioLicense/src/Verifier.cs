@@ -23,7 +23,7 @@ namespace FensaLio.License
             decodedType = new DecodedType();
             try
             {
-                LicenseDecode(keyHi, keyLo, out decodedType);
+                LicenseDecode(keyLo, keyHi, out decodedType);
             }
             catch (Exception err)
             {

@@ -268,7 +268,7 @@ namespace FensaLio.Common
             }
 
             // note image directory path
-            string sss = Path.Combine(ss, @"images");
+            string sss = Path.Combine(s, @"images");
             if (!EnsureDirectory(sss))
             {
                 return false;
@@ -292,13 +292,13 @@ namespace FensaLio.Common
                 return false;
             }
 
-            ssss = Path.Combine(ss, @"notes");
+            ssss = Path.Combine(s, @"notes");
             if (!EnsureDirectory(ssss))
             {
                 return false;
             }
 
-            ssss = Path.Combine(ss, @"versions");
+            ssss = Path.Combine(s, @"versions");
             if (!EnsureDirectory(ssss))
             {
                 return false;
@@ -995,7 +995,8 @@ namespace FensaLio.Common
                     }
                 }
 
-                File.Copy(newPath, newPath.Replace(sourcePath, targetPath), overwrite);
+                if (overwrite || !File.Exists(replacementPath))
+                    File.Copy(newPath, replacementPath, overwrite);
             }
         }
 
@@ -1157,7 +1158,7 @@ namespace FensaLio.Common
 
             int comparison = Util.CompareVersionNumbers(sourceMajor, sourceMinor, targetMajor, targetMinor);
 
-            return comparison != 1;
+            return comparison == 1;
         }
 
         #endregion

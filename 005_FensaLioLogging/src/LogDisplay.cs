@@ -105,8 +105,7 @@ namespace FensaLio.Logging
 
             if (!ws.EndsWith("\r\n")) sb.Append("\r\n");
 
-            // The trimmed old text is appended again, not replaced.
-            _textBox.AppendText(sb.ToString());
+            _textBox.Text = sb.ToString();
 
             sb.Length = 0;
             sb.Append(text);

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -179,8 +180,8 @@ namespace FensaLio.Logging
                 lock ( this )
                 {
                     // Size is in megabytes; 50 gives 52,428,800 bytes. With 0 every non-empty file
-                    // rotates. The product is int arithmetic, so it overflows above 2047.
-                    long fs = _rotateFileMaxSize * 1024 * 1024; // Convert Mbytes to bytes
+                    // rotates.
+                    long fs = _rotateFileMaxSize * 1024L * 1024L; // Convert Mbytes to bytes
                     FileInfo fi = new FileInfo( filename );
                     // A missing file throws here; the catch below just prints it.
                     if ( fi.Length > fs ) // fs = 0 no file size verification!

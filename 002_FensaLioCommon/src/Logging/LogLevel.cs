@@ -72,6 +72,26 @@ namespace FensaLio.Common.Logging
         User         = 0x00000800,
 
         /// <summary>
+        /// Housekeeping of the log itself, such as removing old log files
+        /// </summary>
+        Audit        = 0x00001000,
+
+        /// <summary>
+        /// Same as Info
+        /// </summary>
+        Information  = Info,
+
+        /// <summary>
+        /// Same as Info
+        /// </summary>
+        Informational = Info,
+
+        /// <summary>
+        /// Same as Error
+        /// </summary>
+        ERROR        = Error,
+
+        /// <summary>
         /// To show errors in Error Dialog(s)
         /// </summary>
         All_Errors   = 0x0000000f,

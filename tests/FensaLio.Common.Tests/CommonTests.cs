@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using FensaLio.Common.IoC;
+using FensaLio.License;
+using FensaLio.Security.IsoMatchSimulator;
+using Xunit;
+
+[assembly: AssemblyVersion("2.5.0.0")]
+
+namespace FensaLio.Common.Tests
+{
+    public class CommonTests : IDisposable
+    {
+        private class Locator : IAssemblyLocator
+        {
+            public Assembly GetAssembly() => typeof(CommonTests).Assembly;
+        }
+
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "fl-fm-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
+        }
+
+        [Fact]
+        public void FirstUseCopiesTheTemplateAndLaysOutTheFolders()
+        {
+            string user = Path.Combine(_dir, "user"), common = Path.Combine(_dir, "common"), template = Path.Combine(_dir, "template");
+            const string vs = "V2.05";
+            foreach (var earlier in new[] { "V1.09", "V2.04" })
+            {
+                Directory.CreateDirectory(Path.Combine(user, "Application", earlier));
+                File.WriteAllText(Path.Combine(user, "Application", earlier, "kept.txt"), earlier);
+            }
+            var source = Path.Combine(template, "Application", vs);
+            Directory.CreateDirectory(Path.Combine(source, "sub"));
+            File.WriteAllText(Path.Combine(source, "version.info"), "2");
+            File.WriteAllText(Path.Combine(source, "sub", "a.cfg"), "template");
+
+            var fm = new FileManager(user, common, new Locator());
+            fm.FirstUse(template);
+            Assert.True(fm.EnsureDirectoryStructure());
+
+            string root = Path.Combine(user, "Application", vs);
+            Assert.Equal("template", File.ReadAllText(Path.Combine(root, "sub", "a.cfg")));
+            Assert.Equal("V2.04", File.ReadAllText(Path.Combine(root, "kept.txt")));
+            foreach (var folder in new[] { @"logs\can", @"logs\application", @"resource\notes", Path.Combine("resource", "images", "implements"), Path.Combine("resource", "versions") })
+            {
+                Assert.True(Directory.Exists(Path.Combine(root, folder)), folder);
+            }
+            Assert.False(Directory.Exists(Path.Combine(root, @"resource\notes", "images")));
+
+            // a second start finds the same version: nothing is copied again, and existing files stay
+            File.WriteAllText(Path.Combine(root, "sub", "a.cfg"), "changed by the user");
+            var again = new FileManager(user, common, new Locator());
+            again.FirstUse(template);
+            Assert.True(again.EnsureDirectoryStructure());
+            Assert.Equal("changed by the user", File.ReadAllText(Path.Combine(root, "sub", "a.cfg")));
+        }
+
+        [Fact]
+        public void EncryptedFileDecryptsToTheOriginal()
+        {
+            var data = Enumerable.Range(0, 1000).Select(i => (byte)(i * 7)).ToArray();
+            var encrypted = EncryptionExtension.EncryptFile(data);
+
+            Assert.Equal(0, encrypted.Length % 16);
+            Assert.NotEqual(data, encrypted.Skip(4).Take(data.Length).ToArray());
+            Assert.Equal(data, EncryptionExtension.DecryptFile(encrypted));
+            Assert.Null(EncryptionExtension.EncryptFile(new byte[0]));
+        }
+
+        [Fact]
+        public void LicenceKeyIsRefusedWithoutTheDecoder()
+        {
+            Verifier.DecodeLicense(0x12345678, 0x9abcdef0, out DecodedType decoded);
+
+            Assert.Equal(0, decoded.type);
+            Assert.Equal(0u, decoded.maclo);
+        }
+
+        [Fact]
+        public void VersionsCompareByNumberNotText()
+        {
+            Assert.True(Util.ExtractFileVersion(@"notes/r20029-ktag-v1.10-en.txt", out IMVersion v110, out string name));
+            Assert.Equal("r20029", name);
+            Assert.True(Util.ExtractFileVersion("Foo 1.9.mhx", out IMVersion v19, out name));
+            Assert.Equal("Foo", name);
+            Assert.False(Util.ExtractFileVersion("readme.txt", out _, out _));
+
+            Assert.Equal(1, IMVersion.CompareVersions(v110, v19, 5));
+            Assert.Equal(-1, IMVersion.CompareVersions(v19, v110, 5));
+            Assert.Equal(1, IMVersion.CompareVersions(v19, new IMVersion(), 5));
+            Assert.Equal(0, IMVersion.CompareVersions(new IMVersion(1, 9, 3), v19, 2));
+            Assert.Equal(1, Util.CompareVersionNumbers(2, 10, 2, 9));
+            Assert.Equal(-1, Util.CompareVersionNumbers(1, 99, 2, 0));
+        }
+
+        [Fact]
+        public void NewestReleaseNoteIsTheHighestVersion()
+        {
+            var fm = new FileManager(Path.Combine(_dir, "u"), Path.Combine(_dir, "c"), new Locator());
+            fm.EnsureDirectoryStructure();
+            var notes = Path.Combine(_dir, "u", "Application", "V2.05", @"resource\notes");
+            foreach (var v in new[] { "1.9", "1.10", "1.2" })
+                File.WriteAllText(Path.Combine(notes, "r20029-ktag-v" + v + "-en.txt"), v);
+
+            Assert.EndsWith("r20029-ktag-v1.10-en.txt", fm.GetNewestReleaseNote("r20029", "de"));
+        }
+    }
+}
