@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using FensaLio.UI.Properties;
-using FensaLio.UI.Objects;
 
 namespace FensaLio.UI.Controls
 {

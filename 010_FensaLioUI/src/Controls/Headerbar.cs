@@ -375,7 +375,15 @@ namespace FensaLio.UI.Controls
       // 
       // imageList1
       // 
-      this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+      // Mono cannot write an ImageListStreamer into .resources, so the eight blank 32x32 placeholder
+      // images are made here, in the order of the key names below; the connect states differ in colour.
+      this.imageList1.ImageSize = new System.Drawing.Size(32, 32);
+      foreach (var color in new[] { Color.Gray, Color.Gray, Color.Gray, Color.Gray, Color.Gray, Color.DimGray, Color.ForestGreen, Color.SteelBlue })
+      {
+        var image = new Bitmap(32, 32);
+        using (var graphics = Graphics.FromImage(image)) graphics.Clear(color);
+        this.imageList1.Images.Add(image);
+      }
       this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
       this.imageList1.Images.SetKeyName(0, "btn_back.png");
       this.imageList1.Images.SetKeyName(1, "btn_contact.png");

@@ -1,4 +1,3 @@
-using FensaLio.Tools;
 using FensaLio.UI.CrossThread;
 using System;
 using System.ComponentModel;

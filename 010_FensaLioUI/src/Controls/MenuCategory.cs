@@ -65,7 +65,7 @@ namespace FensaLio.UI.Controls
 			// The button caption is refreshed from its own ResourceKey, not from this category's
 			// key.
 			if (Button !=null)
-				Button.Text = ResourceManager.Instance.GetString(Button.ResourceKey);
+				Button.Text = ResourceManager.ResourceManager.Instance.GetString(Button.ResourceKey);
 		}
 
 		public MenuItem AddMenuItem(string resourceKey, int command)
@@ -88,7 +88,7 @@ namespace FensaLio.UI.Controls
 			MenuItem menuItem = new MenuItem
 			{
 				ResourceKey = resourceKey,
-				Text = ResourceManager.Instance.GetString(resourceKey),
+				Text = ResourceManager.ResourceManager.Instance.GetString(resourceKey),
 				Command = command,
 				Image = icon,
 				UserLevel = userLevel,

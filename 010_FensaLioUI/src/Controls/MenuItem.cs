@@ -70,7 +70,7 @@ namespace FensaLio.UI.Controls
 		{
 			// The culture argument is not used; the text comes from ResourceManager for
 			// ResourceKey, and a null result replaces the current text.
-			Text = ResourceManager.Instance.GetString(ResourceKey);
+			Text = ResourceManager.ResourceManager.Instance.GetString(ResourceKey);
 		}
 
 		public override string ToString()

@@ -310,8 +310,8 @@ namespace FensaLio.UI.Controls
             indIsobus.Anchor      = AnchorStyles.Top | AnchorStyles.Right;
             indIsobus.BackColor   = System.Drawing.SystemColors.Control;
             indIsobus.ImageError  = ((Image)(resources.GetObject("indIsobus.ImageError")));
-            indIsobus.ImageOff    = global::FensaLio.UI.Properties.Resources.ind_network_off;
-            indIsobus.ImageOk     = global::FensaLio.UI.Properties.Resources.ind_network_ok;
+            indIsobus.ImageOff    = global::FensaLio.UI.Controls.Resources.ind_network_off;
+            indIsobus.ImageOk     = global::FensaLio.UI.Controls.Resources.ind_network_ok;
             indIsobus.Location    = new Point(680, 6);
             indIsobus.Margin      = new Padding(4);
             indIsobus.Name        = "indIsobus";
@@ -323,9 +323,9 @@ namespace FensaLio.UI.Controls
             //
             indRemote.Anchor     = AnchorStyles.Top | AnchorStyles.Right;
             indRemote.BackColor  = System.Drawing.SystemColors.Control;
-            indRemote.ImageError = global::FensaLio.UI.Properties.Resources.ind_remote_on;
-            indRemote.ImageOff   = global::FensaLio.UI.Properties.Resources.ind_remote_off;
-            indRemote.ImageOk    = global::FensaLio.UI.Properties.Resources.ind_remote_ok;
+            indRemote.ImageError = global::FensaLio.UI.Controls.Resources.ind_remote_on;
+            indRemote.ImageOff   = global::FensaLio.UI.Controls.Resources.ind_remote_off;
+            indRemote.ImageOk    = global::FensaLio.UI.Controls.Resources.ind_remote_ok;
             indRemote.Location   = new Point(720, 6);
             indRemote.Margin     = new Padding(4);
             indRemote.Name       = "indRemote";
@@ -337,9 +337,9 @@ namespace FensaLio.UI.Controls
             //
             indInternet.Anchor     = AnchorStyles.Top | AnchorStyles.Right;
             indInternet.BackColor  = System.Drawing.SystemColors.Control;
-            indInternet.ImageError = global::FensaLio.UI.Properties.Resources.ind_internet_error;
-            indInternet.ImageOff   = global::FensaLio.UI.Properties.Resources.ind_internet_off;
-            indInternet.ImageOk    = global::FensaLio.UI.Properties.Resources.ind_internet_ok;
+            indInternet.ImageError = global::FensaLio.UI.Controls.Resources.ind_internet_error;
+            indInternet.ImageOff   = global::FensaLio.UI.Controls.Resources.ind_internet_off;
+            indInternet.ImageOk    = global::FensaLio.UI.Controls.Resources.ind_internet_ok;
             indInternet.Location   = new Point(760, 6);
             indInternet.Margin     = new Padding(4);
             indInternet.Name       = "indInternet";

@@ -608,7 +608,7 @@ public static class ThreadUtil
     /// </summary>
     /// <param name="control">The control.</param>
     /// <param name="text">The text.</param>
-    public static void SetControlText(Control control, string text)
+    public static void SetControlText(this Control control, string text)
     {
         if (!control.InvokeRequired)
         {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using FensaLio.UI.Resources;
 using FensaLio.UI.Views.Models;
 using FensaLio.UI.Views.Models.Data;
-using FensaLio.UI.Views.Panels;
 
 namespace FensaLio.UI.Views.Controllers
 {

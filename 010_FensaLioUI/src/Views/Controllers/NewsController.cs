@@ -9,7 +9,6 @@ using FensaLio.Common.Logging;
 using FensaLio.UI.Resources;
 using FensaLio.UI.Views.Models;
 using FensaLio.UI.Views.Models.Data;
-using FensaLio.UI.Views.Panels;
 
 namespace FensaLio.UI.Views.Controllers
 {
