@@ -46,9 +46,8 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
         {
             get
             {
-                // Coordinate is built as (C, D), yet the setter writes Y to C and X to D, so a
-                // value read and then written back swaps the two sizes.
-                return new Coordinate( XmlV2.C, XmlV2.D );
+                // X is the east size (D) and Y the north size (C), as in the setter.
+                return new Coordinate( XmlV2.D, XmlV2.C );
             }
             set
             {

@@ -84,8 +84,10 @@ namespace FensaLio.Isobus.TaskData
                 Tuple<int, int> version = GetVersion(reader);
                 // Rewinds the stream that the reader wraps, because GetVersion consumed it. When a
                 // byte-order mark was found this is the in-memory copy, so the mark stays skipped;
-                // otherwise it is the caller's stream, which must support seeking.
+                // otherwise it is the caller's stream, which must support seeking. The reader's
+                // buffer still holds what GetVersion read, so it is discarded too.
                 reader.BaseStream.Position = 0;
+                reader.DiscardBufferedData();
 
                 var tdType = GetTypeToCreate(version.Item1, version.Item2);
 
@@ -156,7 +158,8 @@ namespace FensaLio.Isobus.TaskData
 
         public V2.Interfaces.IISO11783_TaskData CreateInstance(int MajorVersion, int MinorVersion)
         {
-            Type tdType = GetTypeToCreate(MajorVersion, MinorVersion);
+            // The registered ISO11783_TaskData type itself; GetTypeToCreate gives its XRoot wrapper.
+            Type tdType = _taskdatas.Where(td => td.Key.Item1 == MajorVersion).Select(td => td.Value).FirstOrDefault();
             // Returns null for an unknown major version instead of throwing, unlike the other
             // overloads.
             if (tdType == null)

@@ -39,8 +39,8 @@ namespace FensaLio.Isobus.TaskData.Helpers
             {
                 return DateTime.MinValue;
             }
-            // The offset is dropped; the result keeps the clock time of the original offset.
-            return value.DateTime;
+            // The same instant as local time, so it is written with the local offset.
+            return value.LocalDateTime;
         }
     }
 }
