@@ -15,7 +15,7 @@ namespace TaskDataExample
         private static int Main(string[] args)
         {
             string folder = args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TASKDATA");
-            string copy = args.Length > 1 ? args[1] : "TASKDATA_COPY.XML";
+            string copy = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "TASKDATA_COPY.XML");
 
             var factory = new TaskDataFactory();
             // An XFR names its file without extension; file names on the card may be in any case.
