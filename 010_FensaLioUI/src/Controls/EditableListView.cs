@@ -19,6 +19,12 @@ namespace FensaLio.UI.Controls
         {
             // row selection
             this.FullRowSelect = true;
+
+            // The editor sits on the list; its keys and its focus loss end the edit.
+            this._textbox.Visible = false;
+            this.Controls.Add(this._textbox);
+            this._textbox.KeyPress += (sender, e) => this.OnKeyPress(e);
+            this._textbox.LostFocus += (sender, e) => this.OnLostFocus(e);
         }
 
 
@@ -27,11 +33,11 @@ namespace FensaLio.UI.Controls
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            // A line-feed key character saves the edit through the same path as losing focus.
-            if (e.KeyChar == '\n')
+            // Enter saves the edit: focus goes back to the list, and the editor losing it saves.
+            if (e.KeyChar == '\r')
             {
                 //save the data
-                this.OnLostFocus(null);
+                this.Focus();
             }
             base.OnKeyPress(e);
         }
@@ -43,6 +49,11 @@ namespace FensaLio.UI.Controls
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);//inherit
+            // The list losing focus to its own editor starts the edit rather than ending it.
+            if (this._textbox.ContainsFocus)
+            {
+                return;
+            }
             this._textbox.Visible = false;
             // Nothing is written back when no row is selected, when no cell has been
             // double-clicked yet (_selCol is -1), or when the column is outside this row's cells.

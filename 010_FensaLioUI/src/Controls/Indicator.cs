@@ -91,17 +91,17 @@ namespace FensaLio.UI.Controls
             _images[(int)IndicatorState.Error] = imageError;
             _images[(int)IndicatorState.Ok] = imageOk;
 
-            // Without the thread-safe path the picture box is written directly, so the caller must
-            // already be on the UI thread.
-            if (!performThreadSafe)
+            // Without the thread-safe path, or on the control's own thread, the picture box is
+            // written directly; waiting for an unshown control to appear would block that thread.
+            if (!performThreadSafe || !this.InvokeRequired)
             {
-                this.pbxImage.Image = _images[(int)IndicatorState.Off];
+                this.pbxImage.Image = _images[(int)_state];
                 this.Invalidate(false);
                 return;
             }
 
             this.PerformSafely(() => {
-                this.pbxImage.Image = _images[(int)IndicatorState.Off];
+                this.pbxImage.Image = _images[(int)_state];
                 this.Invalidate(false);
             });
         }

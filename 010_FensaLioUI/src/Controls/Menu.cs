@@ -251,8 +251,11 @@ namespace FensaLio.UI.Controls
             }
 
             // Applying the active category again reloads the header title and item texts in the
-            // new culture.
-            this.SetActiveCategory(this._activeCategory);
+            // new culture. Without one there is nothing shown to reload.
+            if (this._activeCategory != null)
+            {
+                this.SetActiveCategory(this._activeCategory);
+            }
         }
 
         public MenuCategory AddCategory(string resourceKey)
@@ -326,8 +329,8 @@ namespace FensaLio.UI.Controls
             {
                 menuParameter.Value = value;
 
-                // Only the first listed item whose Text contains the key is updated, then the loop
-                // returns. Items not in the list take the new value at the next populate. The
+                // Every listed item whose Text contains the key is shown again with all parameters
+                // filled in. Items not in the list take the new value at the next populate. The
                 // stored value is updated even when no item matches.
                 foreach (MenuItem item in this.listBox1.Items)
                 {
@@ -336,9 +339,8 @@ namespace FensaLio.UI.Controls
                         continue;
                     }
 
-                    item.DisplayText = item.Text.Replace(parameter, value);
+                    item.DisplayText = this.Parameters.Aggregate(item.Text, (text, p) => text.Replace(p.Key, p.Value));
                     this.listBox1.Invalidate();
-                    return;
                 }
             }
         }
@@ -360,9 +362,13 @@ namespace FensaLio.UI.Controls
 
             // The list box is changed only when this category is on screen; other categories pick
             // up the change when opened.
-            if (cat.Button.Equals(this.outlookBar1.SelectedButton))
+            // The list holds only the visible items, so the item is looked up in the list itself;
+            // the item strings are kept in step with it.
+            var index = this.listBox1.Items.IndexOf(cat.MenuItems[cat.IndexOf(itemId)]);
+            if (cat.Button.Equals(this.outlookBar1.SelectedButton) && index > -1)
             {
-                this.listBox1.Items.RemoveAt(cat.IndexOf(itemId));
+                this.MenuItems.RemoveAt(index);
+                this.listBox1.Items.RemoveAt(index);
             }
         }
 
@@ -390,15 +396,13 @@ namespace FensaLio.UI.Controls
 
                 foreach (var parameter in this.Parameters)
                 {
-                    // The local text collects every key's substitution in turn. Each DisplayText
-                    // assignment below starts again from Text, so DisplayText holds only the last
-                    // matching key's value. For example, with "A {x} {y}", x=1 and y=2, text is "A
-                    // 1 2" and DisplayText is "A {x} 2".
+                    // The local text collects every key's substitution in turn, and DisplayText
+                    // takes it. For example, with "A {x} {y}", x=1 and y=2, both are "A 1 2".
                     text = text.Replace(parameter.Key, parameter.Value);
 
                     if (menuItem.Text.Contains(parameter.Key))
                     {
-                        menuItem.DisplayText = menuItem.Text.Replace(parameter.Key, parameter.Value);
+                        menuItem.DisplayText = text;
                     }
                 }
 
@@ -437,8 +441,14 @@ namespace FensaLio.UI.Controls
                     continue;
                 }
 
-                this.previousClickedItem = (MenuItem)this.listBox1.Items[this.listBox1.SelectedIndex];
-                this.listBox1.SelectedIndex = category.MenuItems.IndexOf(item);
+                // The list holds only the visible items, so the item's place is taken from the list.
+                var index = this.listBox1.Items.IndexOf(item);
+                if (index > -1)
+                {
+                    this.previousClickedItem = this.ActiveItem;
+                    this.listBox1.SelectedIndex = index;
+                }
+                break;
             }
         }
 
@@ -468,9 +478,11 @@ namespace FensaLio.UI.Controls
                         this.previousClickedItem = (MenuItem)this.listBox1.Items[selectedIndex];
                     }
 
-                    if (this.listBox1.Items.Count > category.MenuItems.IndexOf(item))
+                    // The list holds only the visible items, so the item's place is taken from the list.
+                    var index = this.listBox1.Items.IndexOf(item);
+                    if (index > -1)
                     {
-                        this.listBox1.SelectedIndex = category.MenuItems.IndexOf(item);
+                        this.listBox1.SelectedIndex = index;
                     }
 
                     found = true;
@@ -516,19 +528,17 @@ namespace FensaLio.UI.Controls
                 item.DisplayText = item.Text.Replace(parameter.Key, parameter.Value);
             }
 
-            var selectIndex = 0;
-
-            // Keep the current selection across the rebuild by finding its command id in the
-            // category. With no selection the first item is chosen.
-            if (this.listBox1.SelectedIndex > -1)
-            {
-                var originMenuItem = (MenuItem)this.listBox1.Items[this.listBox1.SelectedIndex];
-                selectIndex = category.IndexOf(originMenuItem.Command);
-            }
+            // Keep the current selection across the rebuild by finding the selected item in the
+            // new list. With no selection the first item is chosen.
+            var originMenuItem = this.ActiveItem;
 
             this.listBox1.BeginUpdate();
             this.ClearMenuItems();
-            this.PopulateMenuItems(this._activeCategory.MenuItems, selectIndex);
+            this.PopulateMenuItems(this._activeCategory.MenuItems, originMenuItem == null ? 0 : -1);
+            if (originMenuItem != null)
+            {
+                this.listBox1.SelectedIndex = this.listBox1.Items.IndexOf(originMenuItem);
+            }
             this.listBox1.EndUpdate();
         }
 
@@ -577,8 +587,9 @@ namespace FensaLio.UI.Controls
             {
                 if (category.ContainsMenuItem(menuItemId))
                 {
-                    var index = category.IndexOf(menuItemId);
-                    category.MenuItems[index].Visible = visible;
+                    // The list holds only the visible items, so the list's own index is used there.
+                    var index = this.listBox1.Items.IndexOf(category.MenuItems[category.IndexOf(menuItemId)]);
+                    category.MenuItems[category.IndexOf(menuItemId)].Visible = visible;
 
                     // Reselect only when the item being hidden is the one selected in the list now
                     // on screen.

@@ -283,6 +283,18 @@ namespace FensaLio.UI.Dialogs
 
       this.StartPosition = FormStartPosition.CenterParent;
 
+      // Enter clicks the default button, which also starts with the focus.
+      switch (this.defaultButton)
+      {
+        case MessageBoxDefaultButton.Button1: this.AcceptButton = button1; break;
+        case MessageBoxDefaultButton.Button2: this.AcceptButton = button2; break;
+        case MessageBoxDefaultButton.Button3: this.AcceptButton = button3; break;
+      }
+      if (nrButtons > 0)
+      {
+        this.ActiveControl = (Control)this.AcceptButton;
+      }
+
       this.ResumeLayout(false);
     }
 
@@ -415,7 +427,8 @@ namespace FensaLio.UI.Dialogs
       size         = measureString(caption, font);
       captionWidth = (int)size.Width;
 
-      size       = measureString(text, font);
+      // The label wraps at its maximum width, so the text is measured wrapped at that width.
+      size       = measureString(text, font, this.label1.MaximumSize.Width);
       textHeight = (int)Math.Round(size.Height, 0) + 1;
       textWidth  = (int)Math.Round(size.Width,  0) + 1;
 
@@ -463,7 +476,7 @@ namespace FensaLio.UI.Dialogs
     /// Measures with anti-aliased hinting and scales by DPI over 96, so at 144 DPI a width of 100
     /// becomes 150.
     /// </summary>
-    private SizeF measureString(string text, Font font)
+    private SizeF measureString(string text, Font font, int width = 0)
     {
       Graphics  g;
       SizeF size;
@@ -471,7 +484,7 @@ namespace FensaLio.UI.Dialogs
       g = this.CreateGraphics();
       g.TextRenderingHint = TextRenderingHint.AntiAlias;
 
-      size = g.MeasureString(text, font);
+      size = width > 0 ? g.MeasureString(text, font, width) : g.MeasureString(text, font);
       size.Width  *= (g.DpiX / (float)96);
       size.Height *= (g.DpiY / (float)96);
 

@@ -9,6 +9,15 @@ namespace FensaLio.UI.Dialogs
     public RemoteConnectDialog()
     {
       this.InitializeComponent();
+      // Connect, or Enter, closes the dialog with OK; the caller then reads PartnerId.
+      this.btnIsobusRemote.DialogResult = System.Windows.Forms.DialogResult.OK;
+      this.AcceptButton = this.btnIsobusRemote;
+    }
+
+    public string PartnerId
+    {
+      get { return this.tboPartnerId.Text; }
+      set { this.tboPartnerId.SetControlText(value); }
     }
 
     /// <summary>

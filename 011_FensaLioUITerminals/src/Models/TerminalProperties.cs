@@ -184,12 +184,13 @@ namespace FensaLio.UI.Terminals.Models
         public static readonly TerminalProperties KTTwelveInchCVTMaximized =
             new TerminalProperties(14, "KTTwelveInchCVTMaximized", KTTwelveInchPowerShiftMaximized, 1)
             {
-                Platform = TerminalPlatform.KTTwelveInchCVT
+                Platform = TerminalPlatform.KTTwelveInchCVT,
+                Zoom = FormSize.Maximized
             };
 
-        public static readonly TerminalProperties KTTwelveInchCVTNormal = new TerminalProperties(15, "KTTwelveInchCVTNormal", KTTwelveInchCVTMaximized, 0.6788553259141494);
+        public static readonly TerminalProperties KTTwelveInchCVTNormal = new TerminalProperties(15, "KTTwelveInchCVTNormal", KTTwelveInchCVTMaximized, 0.6788553259141494) { Zoom = FormSize.Normal };
 
-        public static readonly TerminalProperties KTTwelveInchCVTMinimized = new TerminalProperties(16, "KTTwelveInchCVTMinimized", KTTwelveInchCVTMaximized, 0.4968203497615262);
+        public static readonly TerminalProperties KTTwelveInchCVTMinimized = new TerminalProperties(16, "KTTwelveInchCVTMinimized", KTTwelveInchCVTMaximized, 0.4968203497615262) { Zoom = FormSize.Minimized };
         
         /// <summary>
         /// Reuses the IMTGo geometry, including its keypad and rotary, with KT images.
@@ -208,12 +209,13 @@ namespace FensaLio.UI.Terminals.Models
 
         public static readonly TerminalProperties KTSevenInchCVTMaximized = new TerminalProperties(11, "KTSevenInchCVTMaximized", KTSevenInchPowerShiftMaximized, 1)
         {
-            Platform = TerminalPlatform.KTSevenInchCVT
+            Platform = TerminalPlatform.KTSevenInchCVT,
+            Zoom = FormSize.Maximized
         };
 
-        public static readonly TerminalProperties KTSevenInchCVTNormal = new TerminalProperties(12, "KTSevenInchCVTNormal", KTSevenInchCVTMaximized, .6794520547945205);
+        public static readonly TerminalProperties KTSevenInchCVTNormal = new TerminalProperties(12, "KTSevenInchCVTNormal", KTSevenInchCVTMaximized, .6794520547945205) { Zoom = FormSize.Normal };
 
-        public static readonly TerminalProperties KTSevenInchCVTMinimized = new TerminalProperties(13, "KTSevenInchCVTMinimized", KTSevenInchCVTMaximized, .502283105022831);
+        public static readonly TerminalProperties KTSevenInchCVTMinimized = new TerminalProperties(13, "KTSevenInchCVTMinimized", KTSevenInchCVTMaximized, .502283105022831) { Zoom = FormSize.Minimized };
 
         /// <summary>
         /// Each list runs from smallest to largest zoom, matching the FormSize order.
@@ -245,6 +247,8 @@ namespace FensaLio.UI.Terminals.Models
         private TerminalProperties(int value , string name)
                 : base(value , name)
         {
+            // A root template is its own size, as the copies scaled by 1 are.
+            ScaleFactor = 1;
         }
 
         /// <summary>
@@ -393,7 +397,7 @@ namespace FensaLio.UI.Terminals.Models
         /// <summary>
         /// Starts at the entry after this one and wraps from last to first. The first entry that
         /// fits the screen is returned. The loop runs Count + 1 times, so this entry itself is
-        /// tested last.
+        /// tested last. When none fits, the smallest zoom is returned.
         /// </summary>
         public TerminalProperties GetNextFittingTerminalProperties(Size screenSize)
         {
@@ -408,7 +412,7 @@ namespace FensaLio.UI.Terminals.Models
                 if (curZoom.Value.FitsWindow(screenSize)) return curZoom.Value;
             }
 
-            return zooms.ElementAt(zooms.Count);
+            return zooms.ElementAt(0);
         }
 
         /// <summary>

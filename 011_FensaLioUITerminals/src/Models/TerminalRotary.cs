@@ -22,8 +22,8 @@ namespace FensaLio.UI.Terminals.Models
 
         private FensaLio.Common.Logging.Log _log = Log.Instance;
         /// <summary>
-        /// Keys are thresholds in clicks per timer tick. The largest limit exceeded picks the key,
-        /// for example 12 clicks gives F10 and -7 gives F4.
+        /// Keys are thresholds in clicks per timer tick. The largest limit reached picks the key,
+        /// for example 12 clicks gives F10, -7 gives F4 and a single click gives F8.
         /// </summary>
         public Dictionary<int, Keys> RotaryKeyMappings = new Dictionary<int, Keys>
                                                             {
@@ -68,6 +68,7 @@ namespace FensaLio.UI.Terminals.Models
         {
             _rotaryTimer = new System.Threading.Timer(RotaryTimerTick, null, 0, _rotaryTimerInterval);
             parent.alphaFormTransformer1.OnClick += parent_MouseClick;
+            parent.alphaFormTransformer1.OnMouseWheel += alphaFormTransformer1_OnMouseWheel;
         }
 
         private void alphaFormTransformer1_OnMouseWheel(object sender, MouseEventArgs e)
@@ -98,6 +99,7 @@ namespace FensaLio.UI.Terminals.Models
                 _rotaryTimer.Dispose();
             }
             parent.alphaFormTransformer1.OnClick -= parent_MouseClick;
+            parent.alphaFormTransformer1.OnMouseWheel -= alphaFormTransformer1_OnMouseWheel;
         }
 
         /// <summary>
@@ -146,7 +148,7 @@ namespace FensaLio.UI.Terminals.Models
         }
 
         /// <summary>
-        /// Comparisons are strict, so exactly 5 clicks gives F8, not F9.
+        /// A limit counts once it is reached, so exactly 5 clicks gives F9 and one click F8.
         /// </summary>
         private Keys DetermineKeyCode(double clicks)
         {
@@ -154,7 +156,7 @@ namespace FensaLio.UI.Terminals.Models
             {
                 foreach (var limit in RotaryKeyMappings.Keys.Where(p => p < 0).OrderBy(p => p))
                 {
-                    if (clicks < limit)
+                    if (clicks <= limit)
                     {
                         return RotaryKeyMappings[limit];
                     }
@@ -165,7 +167,7 @@ namespace FensaLio.UI.Terminals.Models
             {
                 foreach (var limit in RotaryKeyMappings.Keys.Where(p => p > 0).OrderByDescending(p => p))
                 {
-                    if (clicks > limit)
+                    if (clicks >= limit)
                     {
                         return RotaryKeyMappings[limit];
                     }
