@@ -3,8 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Xml.Linq;
-using FensaLio.Isobus.TaskData.Enums;
 using Xunit;
 using V2 = FensaLio.Isobus.TaskData.V2;
 

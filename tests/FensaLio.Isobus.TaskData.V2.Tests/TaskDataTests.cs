@@ -1,10 +1,7 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Threading;
-using System.Xml.Linq;
 using FensaLio.Isobus.TaskData.Enums;
 using FensaLio.Isobus.TaskData.V2.Interfaces;
 using FensaLio.Isobus.TaskData.V2.Interfaces.Xml;
