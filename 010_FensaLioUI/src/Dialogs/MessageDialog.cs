@@ -273,6 +273,8 @@ namespace FensaLio.UI.Dialogs
       this.label1.BorderStyle = BorderStyle.None;
       this.label1.Location = new Point(buttonX, buttonY);
       this.label1.RightToLeft = RightToLeft.Inherit;
+      // The size is measured with the text wrapped, so the label keeps it instead of sizing itself.
+      this.label1.AutoSize = false;
       this.label1.Size = new Size(textWidth, textHeight);
       this.label1.TabIndex = 1;
       this.label1.Text = text;
@@ -484,7 +486,7 @@ namespace FensaLio.UI.Dialogs
       g = this.CreateGraphics();
       g.TextRenderingHint = TextRenderingHint.AntiAlias;
 
-      size = width > 0 ? g.MeasureString(text, font, width) : g.MeasureString(text, font);
+      size = width > 0 ? (SizeF)TextRenderer.MeasureText(g, text, font, new Size(width, 0), TextFormatFlags.WordBreak) : g.MeasureString(text, font);
       size.Width  *= (g.DpiX / (float)96);
       size.Height *= (g.DpiY / (float)96);
 
