@@ -247,7 +247,10 @@ namespace FensaLio.UI.Controls
       brush.Blend = blend;
       pevent.Graphics.FillPath(brush, graphicsPath);
       brush.Dispose();
-      new Pen(_borderColor) {Width = _borderWidth}.Dispose();
+      using (var pen = new Pen(_borderColor) {Width = _borderWidth})
+      {
+        pevent.Graphics.DrawPath(pen, graphicsPath);
+      }
       bool flag = false;
       // Shrinks the rectangle by one pixel per side until all four corners lie inside the rounded
       // path, and keeps the result in _contentRect. The inset runs after each test, so even with
