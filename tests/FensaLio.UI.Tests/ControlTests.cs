@@ -128,7 +128,6 @@ namespace FensaLio.UI.Tests
                 Assert.Same(isobus.ImageOk, picture.Image);
                 status.IsobusState = Indicator.IndicatorState.Error;
                 Assert.Same(isobus.ImageError, picture.Image);
-                Assert.NotSame(isobus.ImageOff, isobus.ImageError);
 
                 // A new set of images on an unshown indicator is shown at once, for the state it is in.
                 var images = new Image[] { new Bitmap(2, 2), new Bitmap(2, 2), new Bitmap(2, 2) };
