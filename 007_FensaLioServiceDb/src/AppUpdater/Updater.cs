@@ -62,7 +62,7 @@ namespace FensaLio.ServiceDb.AppUpdater
             var result = string.Empty;
             if (Exists(downloadLocation))
             {
-                var setups = from f in Directory.EnumerateFiles(downloadLocation, "*" + SETUPPOSTFIX) orderby f.ToString() select f;
+                var setups = from f in Directory.EnumerateFiles(downloadLocation, "*" + SETUPPOSTFIX) orderby FileVersion(f, SETUPPOSTFIX) select f;
                 if (setups.Count() > 0)
                 {
                     var setupFileName = setups.Last();
@@ -92,6 +92,17 @@ namespace FensaLio.ServiceDb.AppUpdater
                 _log.Write(LogLevel.Informational, "AppUpdater: No downloaded update available in {0}", downloadLocation);
             }
             return result;
+        }
+
+        /// <summary>
+        /// The version in a file name "{app}_{version}{postfix}", so that 1.10 sorts after 1.9.
+        /// </summary>
+        private static Version FileVersion(string file, string postfix)
+        {
+            var name = Path.GetFileName(file);
+            name = name.Substring(0, name.Length - postfix.Length);
+            Version version;
+            return Version.TryParse(name.Substring(name.LastIndexOf('_') + 1), out version) ? version : new Version();
         }
 
         private static bool Exists(string path)
@@ -498,7 +509,7 @@ namespace FensaLio.ServiceDb.AppUpdater
             try
             {
                 _localVersionChecked = true;
-                var metas = from f in Directory.EnumerateFiles(DownloadLocation, "*" + METAPOSTFIX) orderby f.ToString() select f;
+                var metas = from f in Directory.EnumerateFiles(DownloadLocation, "*" + METAPOSTFIX) orderby FileVersion(f, METAPOSTFIX) select f;
                 if (metas.Count() > 0)
                 {
                     return new AppUpdateInfo(File.ReadAllBytes(metas.Last().ToString()));
@@ -597,11 +608,7 @@ namespace FensaLio.ServiceDb.AppUpdater
         {
             if (line.Contains("="))
             {
-                var data = line.Split('=');
-                if (data.Count() == 2)
-                {
-                    return data[1];
-                }
+                return line.Substring(line.IndexOf('=') + 1);
             }
             return string.Empty;
         }

@@ -5,36 +5,6 @@ namespace FensaLio.ServiceDb.Webservice {
 	using System.Security.Cryptography.X509Certificates;
 	using System.ComponentModel;
 
-	// Delegates für asynchrone Funktionen
-	public delegate void CreateConnectionNumberHandler(string result);
-	public delegate void GetConnectionAddressHandler(string result);
-	public delegate void GetConnectionInfoHandler(string result);
-	public delegate void GetConnectionInstructionHandler(byte[] picture);
-	public delegate void GetDeviceImageHandler(byte[] image);
-	public delegate void GetFaqInfoHandler(FaqInfo result);
-	public delegate void GetInterfaceLibraryHandler(byte[] library);
-	public delegate void GetInterfaceVersionHandler(string versionNumber);
-	public delegate void GetLastUpdateDateTimeHandler(DateTime result);
-	public delegate void GetLicenseByNumberHandler(GetLicenseResult result);
-	public delegate void GetLicenseByValidatorHandler(GetLicenseResult result);
-	public delegate void GetPictureHandler(byte[] picture);
-	public delegate void GetReleaseNoteHandler(string software_name, string version, string language, string result);
-	public delegate void GetServiceInfoHandler(ServiceInfo[] result);
-	public delegate void GetSoftwareAvailabilityHandler(bool result);
-	public delegate void GetSoftwareNamesHandler(string[] result);
-	public delegate void GetSoftwareVersionHandler(VersionInfo result);
-	public delegate void GetSoftwareVersionsHandler(string[] result);
-	public delegate void GetSolutionHandler(byte[] result);
-	public delegate void SetLicenseHandler(GetLicenseResult result);
-	public delegate void GetDocumentationNamesHandler(string[] result);
-	public delegate void GetDocumentationHandler(DocumentInfo result);
-	public delegate void GetDocumentationsHandler(DocumentInfo[] result);
-	public delegate void GetSoftwareNamesForTypeHandler(string[] result);
-	public delegate void GetLatestSoftwareVersionsHandler(string[] result);
-	public delegate void RequestUserCredentialsHandler(UserCredentials result);
-	public delegate void AddUserCredentialsHandler(bool result);
-	public delegate void UpdateUserCredentialsHandler(bool result);
-
 	/// <summary>
 	/// Serviceservice-Webservice
 	/// </summary>
@@ -97,7 +67,7 @@ namespace FensaLio.ServiceDb.Webservice {
 			// Changing only one of them leaves the other in effect.
 			service.UseDefaultCredentials = true;
 			service.Credentials = CredentialCache.DefaultCredentials;
-			service.UserAgent = "Mozilla/5.0 (Windows NT 6.3; Trident/7.0; rv:11.0) like Gecko";
+			service.UserAgent = Constants.Ie11UserAgentString;
 			// This must run after the proxy is set up. It sets a process-wide callback on
 			// ServicePointManager, so it applies to every HTTPS connection in the process, not
 			// just this instance.
@@ -314,7 +284,6 @@ namespace FensaLio.ServiceDb.Webservice {
 		private void raiseAsyncCancelled(AsyncCompletedEventArgs e)
 		{
 			if (e.Error != null) throw e.Error;
-			if (e.Cancelled) raiseAsyncCancelled(e);
 
 			// Event raisen
 			if (OnCancelled != null) OnCancelled(this, e);
@@ -437,7 +406,7 @@ namespace FensaLio.ServiceDb.Webservice {
 			if (e.Cancelled) raiseAsyncCancelled(e);
 
 			// Event raisen
-			if (OnGetReleaseNote != null) OnGetReleaseNote(string.Empty, string.Empty, "en", e.Result.releaseNote);
+			if (OnGetReleaseNote != null) OnGetReleaseNote(e.Result.softwareName, e.Result.softwareVersion, e.Result.languageCode, e.Result.releaseNote);
 		}
 		private void ServiceGetServiceInfoCompleted(object sender, GetServiceInfoCompletedEventArgs e)
 		{

@@ -1,0 +1,109 @@
+using System;
+using System.Globalization;
+using System.Net.NetworkInformation;
+using FensaLio.Common.Logging;
+using FensaLio.ServiceDb.Database;
+using FensaLio.ServiceDb.Webservice;
+
+namespace FensaLio.ServiceDb
+{
+    /// <summary>
+    /// Database access for remote and local file: the local database, and the service database web service on
+    /// the first server of the update server list that answers.
+    /// </summary>
+    public class ServiceDbAccess : IServiceDb
+    {
+        private bool _remoteOk;
+        private bool _isNetworkUp;
+        private bool _dbAccessOk;
+
+        public ServiceDbAccess(PetaPoco.Database localDatabase)
+        {
+            DbLocal = localDatabase;
+            AutomaticUpdate = true;
+
+            // The time of the last remote update, as RemoteUpdater stored it when the run finished.
+            Setting lastUpdate = DbLocal.FirstOrDefault<Setting>("WHERE [Key]='lastupdate'");
+            DateTime lastRun;
+            if (lastUpdate != null && DateTime.TryParseExact(lastUpdate.Value, "d-M-yyyy HH:mm:ss", CultureInfo.CurrentCulture,
+                                                            DateTimeStyles.AssumeLocal, out lastRun))
+            {
+                RemoteHandlerLastRun = lastRun;
+            }
+        }
+
+        public event RemoteStateChangedHandler RemoteStateChanged;
+
+        public event NetworkStateChangedHandler NetworkStateChanged;
+
+        public event DbAccessStateChangedHandler DbAccessStateChanged;
+
+        public PetaPoco.Database DbLocal { get; set; }
+
+        public ServiceDatabase DbRemote { get; set; }
+
+        public DateTime RemoteHandlerLastRun { get; set; }
+
+        public bool AutomaticUpdate { get; set; }
+
+        public bool RemoteOk
+        {
+            get { return _remoteOk; }
+            set
+            {
+                if (_remoteOk == value) return;
+                _remoteOk = value;
+                RemoteStateChanged?.Invoke(this, value);
+            }
+        }
+
+        public bool IsNetworkUp
+        {
+            get { return _isNetworkUp; }
+            set
+            {
+                if (_isNetworkUp == value) return;
+                _isNetworkUp = value;
+                NetworkStateChanged?.Invoke(this, value);
+            }
+        }
+
+        public bool DbAccessOk
+        {
+            get { return _dbAccessOk; }
+            set
+            {
+                if (_dbAccessOk == value) return;
+                _dbAccessOk = value;
+                DbAccessStateChanged?.Invoke(this, value);
+            }
+        }
+
+        /// <summary>
+        /// Asks the servers of the stored update server list in turn for their software names; the first that
+        /// answers becomes DbRemote and RemoteOk turns true. Returns false when none answers.
+        /// </summary>
+        public bool ConnectRemote()
+        {
+            foreach (string server in new UpdateServers(DbLocal).Servers)
+            {
+                try
+                {
+                    var remote = new ServiceDatabase(server);
+                    remote.GetSoftwareNames();
+                    DbRemote = remote;
+                    IsNetworkUp = true;
+                    RemoteOk = true;
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    Log.Instance.Write(LogLevel.Warning, "ServiceDb: update server {0} does not answer: {1}", server, ex.Message);
+                }
+            }
+            IsNetworkUp = NetworkInterface.GetIsNetworkAvailable();
+            RemoteOk = false;
+            return false;
+        }
+    }
+}
