@@ -29,7 +29,7 @@ namespace FensaLio.ServiceDb.Tests
             var first = new Updater("FensaLioSim", Installed, serviceDb, folder);
             first.UpdateAvailable += (s, e) => e.ProceedWithDownload = true;
             first.Start(1);
-            Until(() => File.Exists(partial) && new FileInfo(partial).Length > 0);
+            Until(() => first.IsDownloading && File.Exists(partial) && new FileInfo(partial).Length > 0);
             first.Dispose();
             Until(() => !first.IsDownloading);
             Assert.InRange(new FileInfo(partial).Length, 1, UpdateServerFixture.Setup.Length - 1);
