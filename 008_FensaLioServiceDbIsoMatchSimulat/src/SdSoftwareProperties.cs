@@ -26,5 +26,14 @@ namespace FensaLio.ServiceDb.IsoMatchSimulator.Database
 
         public int UpdateType { get; set; }
 
+        /// <summary>
+        /// The values of UpdateType: 0 nothing new since the implement last started, 1 a new implement
+        /// or its first download, 2 its package changed to an older or equal version, 3 upgraded.
+        /// </summary>
+        public static class UpdateTypeEnum
+        {
+            public const int None = 0;
+        }
+
     }
 }

@@ -269,9 +269,7 @@ namespace FensaLio.IsoMatchSimulator
             double initLong = mLongitude; // initial longitude variable
             mGPSTime = DateTime.UtcNow;
 
-            // TimeSpan.Milliseconds is only the 0–999 component, not the total, so a gap of one
-            // second or more loses its whole seconds.
-            double timeSinceLastCycle = (mGPSTime - mPreviousGPSTime).Milliseconds;
+            double timeSinceLastCycle = (mGPSTime - mPreviousGPSTime).TotalMilliseconds;
             if (mSpeed != 0) {
                 if (mSteeringAngle != 0) {
                     // Heading only changes while the vehicle is moving and the wheels are turned,

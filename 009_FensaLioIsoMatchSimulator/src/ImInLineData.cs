@@ -152,10 +152,9 @@ namespace FensaLio.IsoMatchSimulator
         #endregion Segment LEDs
 
         /// <summary>
-        /// Sums the stored bytes of all four light groups and compares the total with zero, so it
-        /// is true only while every stored byte is zero.
+        /// Sums the stored bytes of all four light groups, so it is true as soon as any light is on.
         /// </summary>
-        public bool HasData() => _guidanceLedData.Sum(x => x) + _segmentLeds.Sum(x => x) + _sectionLedsRed.Sum(x => x) + _sectionLedsGreen.Sum(x => x) == 0;
+        public bool HasData() => _guidanceLedData.Sum(x => x) + _segmentLeds.Sum(x => x) + _sectionLedsRed.Sum(x => x) + _sectionLedsGreen.Sum(x => x) != 0;
 
         #region methods
 
@@ -166,8 +165,9 @@ namespace FensaLio.IsoMatchSimulator
         /// </summary>
         public void Process(byte[] buffer, int buflen)
         {
-            // Messages shorter than six bytes are dropped before the type byte is read.
-            if (buflen < 6) return;
+            // Messages shorter than ten bytes (type at 6, payload at 7 to 9) are dropped before the
+            // type byte is read.
+            if (buflen < 10) return;
 
             switch (buffer[msg_idx_type])
             {

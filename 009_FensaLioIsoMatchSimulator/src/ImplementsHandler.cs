@@ -41,7 +41,8 @@ namespace FensaLio.IsoMatchSimulator
 			_implementsRepository = ImplementsRepository;
 			// The data path is the entry assembly's folder with "\Data\Implements" appended as
 			// plain text, so no separator is normalised.
-			mDataPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + PATH_TO_IMPLEMENTS;
+			// A host without an entry assembly, such as a test runner, takes this assembly's folder.
+			mDataPath = System.IO.Path.GetDirectoryName((System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly()).Location) + PATH_TO_IMPLEMENTS;
 
 		}
 
@@ -235,7 +236,7 @@ namespace FensaLio.IsoMatchSimulator
 
 				// With an empty PictureName this path names the folder itself, which File.Exists
 				// reports as false, so nothing is deleted.
-				string implementPicturePath = string.Format(@"{0}\{1}", implsPictureDir, implementProperties.PictureName);
+				string implementPicturePath = System.IO.Path.Combine(implsPictureDir, implementProperties.PictureName ?? string.Empty);
 				try
 				{
 					if (File.Exists(implementPicturePath))
@@ -428,7 +429,7 @@ namespace FensaLio.IsoMatchSimulator
 			// database, while only this entry changes in memory.
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET Used=@0 
-                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
+                     WHERE SoftwareInfoId IN (SELECT SoftwareInfoId 
                                              FROM SdSoftwareInfo 
                                              WHERE SoftwareName = @1)";
 
@@ -447,7 +448,7 @@ namespace FensaLio.IsoMatchSimulator
 
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET Installed=@0 
-                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
+                     WHERE SoftwareInfoId IN (SELECT SoftwareInfoId 
                                              FROM SdSoftwareInfo 
                                              WHERE SoftwareName = @1)";
 
@@ -488,7 +489,7 @@ namespace FensaLio.IsoMatchSimulator
 
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET UpdateType=@0 
-                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
+                     WHERE SoftwareInfoId IN (SELECT SoftwareInfoId 
                                              FROM SdSoftwareInfo 
                                              WHERE SoftwareName = @1)";
 

@@ -164,9 +164,9 @@ namespace FensaLio.IsoMatchSimulator
 					}
 
 					// remove the update type from the implement
-					if (e.SimSoftProperties.UpdateType != IsoMatchSimulator.Database.SdSoftwareProperties.UpdateTypeEnum.None)
+					if (e.SimSoftProperties.UpdateType != ServiceDb.IsoMatchSimulator.Database.SdSoftwareProperties.UpdateTypeEnum.None)
 					{
-						e.SimSoftProperties.UpdateType = IsoMatchSimulator.Database.SdSoftwareProperties.UpdateTypeEnum.None;
+						e.SimSoftProperties.UpdateType = ServiceDb.IsoMatchSimulator.Database.SdSoftwareProperties.UpdateTypeEnum.None;
 						mImplementsHandler.SetUpdateTypeForImplement(e.SimSoftProperties, e.SimSoftProperties.UpdateType);
 					}
 

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using FensaLio.Common.IsoMatchSimulator;
+using FensaLio.IsoMatchSimulator.Views;
+using Mono.Unix;
+using Xunit;
+
+namespace FensaLio.IsoMatchSimulator.Tests
+{
+    public class GpsInLineTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "fl-gps-" + Guid.NewGuid().ToString("N"));
+        private readonly SimulatorController _controller;
+
+        public GpsInLineTests()
+        {
+            _controller = new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+        }
+
+        public void Dispose()
+        {
+            _controller.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        private static string Checksum(string body)
+        {
+            return body.Aggregate(0, (x, c) => x ^ c).ToString("X2");
+        }
+
+        private static double Latitude(string sentence)
+        {
+            var f = sentence.Split(',');
+            return int.Parse(f[2].Substring(0, 2)) + double.Parse(f[2].Substring(2), System.Globalization.CultureInfo.InvariantCulture) / 60;
+        }
+
+        [Fact]
+        public void SentencesReachTheSerialPortTenTimesASecond()
+        {
+            string socketPath = Path.Combine(_dir, "serial");
+            File.WriteAllText(_controller.SimulatorFileManager.DianosticsCfgFilePath, "SerialPortPipe = " + socketPath);
+            using (var controller = new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template")))
+            using (var server = new Socket(AddressFamily.Unix, SocketType.Stream, ProtocolType.IP))
+            {
+                server.Bind(new UnixEndPoint(socketPath));
+                server.Listen(1);
+                controller.Gps.MaxSpeed = 40;
+                controller.Gps.Start();
+                controller.OpenSerialPort(null);
+                using (var client = server.Accept())
+                using (var reader = new StreamReader(new NetworkStream(client), Encoding.ASCII))
+                {
+                    reader.ReadLine();
+                    var start = DateTime.UtcNow;
+                    var lines = new List<string>();
+                    while (DateTime.UtcNow - start < TimeSpan.FromSeconds(1))
+                        lines.Add(reader.ReadLine());
+
+                    Assert.InRange(lines.Count, 7, 13);
+                    foreach (var line in lines)
+                    {
+                        Assert.StartsWith("$GPGGA,", line);
+                        int star = line.IndexOf('*');
+                        Assert.Equal(Checksum(line.Substring(1, star - 1)), line.Substring(star + 1));
+                    }
+
+                    // driving north at 36 km/h moves 10 m (0.00009°) a second
+                    double before = Latitude(lines.Last());
+                    controller.Gps.HandleRequestedSpeedChanged(this, 36);
+                    string line2 = null;
+                    for (start = DateTime.UtcNow; DateTime.UtcNow - start < TimeSpan.FromSeconds(1);)
+                        line2 = reader.ReadLine();
+                    Assert.InRange(Latitude(line2) - before, 0.00007, 0.00012);
+                }
+            }
+        }
+
+        [Fact]
+        public void KeysAndRequestsSteerAndOutOfRangeIsRefused()
+        {
+            var gps = _controller.Gps;
+            var view = new GpsView(gps);
+            using (var form = new Views.MainForm(_controller))
+            {
+                view.RequestSpeed("12");
+                Assert.Equal(12, gps.Speed);
+                view.RequestSpeed("99");
+                Assert.Equal(12, gps.Speed);
+                Assert.Equal(12.0.ToString("0.0"), view.RequestedSpeedText);
+
+                view.RequestAngle("-60");
+                Assert.Equal(0, gps.SteeringAngle);
+                foreach (var key in new[] { Keys.Left, Keys.Left, Keys.Up, Keys.Down, Keys.Down })
+                {
+                    var msg = new System.Windows.Forms.Message();
+                    typeof(Views.MainForm).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { msg, key });
+                }
+                Assert.Equal(-6, gps.SteeringAngle);
+                Assert.Equal(11, gps.Speed);
+                Assert.Equal("-6", view.AngleText);
+            }
+        }
+
+        private static byte[] Packet(byte type, params byte[] payload)
+        {
+            var packet = new byte[7 + payload.Length];
+            packet[3] = (byte)packet.Length;
+            packet[5] = (byte)'I';
+            packet[6] = type;
+            payload.CopyTo(packet, 7);
+            return packet;
+        }
+
+        [Fact]
+        public void InLinePacketsChangeTheLightsAndShortOnesAreDropped()
+        {
+            var received = new AutoResetEvent(false);
+            IImInLineData last = null;
+            var form = new Views.MainForm(_controller);
+            _controller.InLineReceiver.ImInLineDataReceived += (s, d) => { last = d; received.Set(); };
+            _controller.Start();
+            _controller.RemoteUpdater.Stop();
+
+            using (form)
+            using (var client = new TcpClient())
+            {
+                client.Connect(IPAddress.Loopback, _controller.GetIntSetting(SettingsEnum.InLinePort));
+                var stream = client.GetStream();
+                Action<byte[]> send = p => { stream.Write(p, 0, p.Length); Assert.True(received.WaitOne(5000)); Application.DoEvents(); };
+
+                send(new byte[] { 0, 0, 0, 7, 0, (byte)'I', 0x88 });
+                Assert.False(last.HasData());
+                send(Packet(0x88, 0x80, 0x00, 0x60));
+                Assert.True(last.HasData());
+                Assert.True(last.GuidanceLed1.On && last.GuidanceLed18.On && last.SteeringLeft.On && !last.SteeringRight.On);
+                send(Packet(0x8B, 0xC0, 0, 0x01));
+                send(Packet(0x8A, 0x40, 0, 0));
+                Assert.True(last.SectionLed1.Green && !last.SectionLed1.Red);
+                Assert.True(last.SectionLed2.Red && !last.SectionLed2.Green);
+                Assert.True(last.SectionLed24.Green);
+                send(Packet(0x89, 0x12, 0x34, 0x56));
+                Assert.Equal(0x34, last.SegmentMeter);
+
+                var view = form.InLineView;
+                Assert.Equal(Color.LimeGreen.ToArgb(), view.GuidanceColor(1).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), view.SectionColor(2).ToArgb());
+                Assert.Equal(Color.LimeGreen.ToArgb(), view.SectionColor(1).ToArgb());
+                Assert.Equal("12 34 56", view.SegmentsText);
+            }
+        }
+    }
+}

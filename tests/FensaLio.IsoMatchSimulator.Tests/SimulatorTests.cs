@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FensaLio.Common.IsoMatchSimulator;
+using FensaLio.IsoMatchSimulator;
+using FensaLio.IsoMatchSimulator.Views;
+using FensaLio.ServiceDb.Database;
+using FensaLio.ServiceDb.IsoMatchSimulator.Database;
+using FensaLio.ServiceDb.Webservice;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FensaLio.IsoMatchSimulator.Tests
+{
+    /// <summary>
+    /// The simulator's start on temporary roots: the user's and the common application data folders.
+    /// </summary>
+    public class SimulatorTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "fl-sim-" + Guid.NewGuid().ToString("N"));
+        private readonly string _template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template");
+
+        private string UserRoot => Path.Combine(_dir, "user");
+        private string CommonRoot => Path.Combine(_dir, "common");
+        private string Product => SimBuildConfiguration.Instance.Product;
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
+        }
+
+        internal static long AddImplement(PetaPoco.Database db, string name, string version, string executable = "run.sh")
+        {
+            var info = new SdSoftwareInfo { SoftwareName = name, VersionNumber = version, Availability = true, SoftwarePath = "", ImagePath = "" };
+            db.Save(info);
+            db.Insert(new SdSoftwareProperties { SoftwareInfoId = info.SoftwareInfoId, Executable = executable, Arguments = "-x", PackagePath = "" });
+            return info.SoftwareInfoId;
+        }
+
+        [Fact]
+        public void FirstStartLaysOutTheFoldersAndListsTheStoredImplements()
+        {
+            using (var first = new SimulatorController(UserRoot, CommonRoot, _template))
+            {
+                var fm = first.SimulatorFileManager;
+                Assert.True(File.Exists(fm.DatabaseFilename));
+                Assert.True(File.Exists(fm.GetVMVBoxFile()));
+                Assert.True(File.Exists(Path.Combine(fm.GetVMSharedUSBFolder(), "TASKDATA", "TASKDATA.XML")));
+                Assert.True(Directory.Exists(fm.GetVMSharedCamFolder()));
+                Assert.True(File.Exists(Path.Combine(CommonRoot, Product, Path.GetFileName(fm.GetApplicationDataFolder()), "simulator.s3db")));
+                Assert.Equal(40, first.GetIntSetting(SettingsEnum.GpsMaxSpeed));
+                Assert.Contains("Simulator started", File.ReadAllText(Directory.GetFiles(Path.GetDirectoryName(fm.GetApplicationLogFile("x"))).Single(), System.Text.Encoding.Unicode));
+                AddImplement(first.Database, "Seeder", "1.2");
+            }
+
+            using (var controller = new SimulatorController(UserRoot, CommonRoot, _template))
+            using (var form = new MainForm(controller))
+            {
+                controller.Start();
+                controller.RemoteUpdater.Stop();
+                var view = (SelectDevicesView)form.SelectDevices.View;
+                Assert.Equal(new[] { "Seeder" }, view.Implements.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("1.2", view.Implements.Items[0].SubItems[2].Text);
+
+                // an implement stored while the program runs appears
+                controller.ImplementsHandler.StoreImplementSoftware(new VersionInfo { SoftwareName = "Baler", VersionNumber = "2.0", Image = new byte[] { 1 } }, null);
+                Assert.Equal(new[] { "Baler", "Seeder" }, view.Implements.Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+        }
+
+        [Fact]
+        public void FirstUseCopiesOnlyWhatIsMissingAndRewritesTheSharedFolder()
+        {
+            using (var controller = new SimulatorController(UserRoot, CommonRoot, _template))
+            {
+                var fm = controller.SimulatorFileManager;
+                string vbox = File.ReadAllText(fm.GetVMVBoxFile());
+                Assert.DoesNotContain("IMTSHAREDFOLDER", vbox);
+                Assert.Contains(fm.GetVMSharedFolder(), vbox);
+
+                File.WriteAllText(fm.DianosticsCfgFilePath, "GpsMaxSpeed = 12");
+                File.Delete(fm.DatabaseFilename);
+                fm.FirstUse(CommonRoot);
+
+                Assert.Equal("GpsMaxSpeed = 12", File.ReadAllText(fm.DianosticsCfgFilePath));
+                Assert.True(File.Exists(fm.DatabaseFilename));
+                Assert.Equal(vbox, File.ReadAllText(fm.GetVMVBoxFile()));
+            }
+        }
+    }
+}
