@@ -63,6 +63,7 @@ namespace FensaLio.IsoMatchSimulator
             RemoteUpdater.DbLocal = Database;
 
             var program = typeof(SimulatorController).Assembly.GetName();
+            FileManager.EnsureDirectory(fileManager.GetApplicationUpdatesFolder());
             AppUpdater = new Updater(program.Name, program.Version, ServiceDb, fileManager.GetApplicationUpdatesFolder());
 
             Gps = new GPSSimulator(GetIntSetting(SettingsEnum.GpsMaxSpeed), GetIntSetting(SettingsEnum.GpsMinSteeringAngle), GetIntSetting(SettingsEnum.GpsMaxSteeringAngle));

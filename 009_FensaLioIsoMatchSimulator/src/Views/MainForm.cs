@@ -34,7 +34,7 @@ namespace FensaLio.IsoMatchSimulator.Views
             StartPosition = FormStartPosition.CenterScreen;
 
             HeaderBar = new HeaderBar { Dock = DockStyle.Top };
-            StatusBar = new FensaLio.UI.Controls.StatusBar { Dock = DockStyle.Bottom };
+            StatusBar = new FensaLio.UI.Controls.StatusBar { Dock = DockStyle.Bottom, StatusMessage = string.Empty, CanStatus = string.Empty, IsobusStatus = string.Empty, HideVpn = true };
             SelectDevices = new SelectDevicesController(controller);
             GpsView = new GpsView(controller.Gps);
             InLineView = new InLineView();
@@ -56,7 +56,7 @@ namespace FensaLio.IsoMatchSimulator.Views
             category.AddMenuItem("select_devices", CommandSelectDevices, (uint)UserLevel.ALLLEVELS);
             category.AddMenuItem("gps", CommandGps, (uint)UserLevel.ALLLEVELS);
             category.AddMenuItem("inline_lightbar", CommandInLine, (uint)UserLevel.ALLLEVELS);
-            category.AddMenuItem("updates", CommandUpdates, (uint)UserLevel.ALLLEVELS);
+            category.AddMenuItem("updates_view", CommandUpdates, (uint)UserLevel.ALLLEVELS);
             category.AddMenuItem("revert_taskdata", CommandRevertTaskData, (uint)UserLevel.ALLLEVELS);
             _menu.MenuItemSelected += (s, e) => ShowView(e.MenuItem.Command);
 
