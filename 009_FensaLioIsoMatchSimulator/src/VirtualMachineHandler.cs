@@ -321,7 +321,10 @@ namespace FensaLio.IsoMatchSimulator
 		{
 			try
 			{
-				XElement machine = XDocument.Load(vboxFile).Root.Elements().FirstOrDefault(e => e.Name.LocalName == "Machine");
+				XElement machine;
+				// read through a stream: a path given as a URI would turn its backslashes into folder separators
+				using (Stream file = File.OpenRead(vboxFile))
+					machine = XDocument.Load(file).Root.Elements().FirstOrDefault(e => e.Name.LocalName == "Machine");
 				string name = (string)machine?.Attribute("name");
 				if (!string.IsNullOrEmpty(name))
 					return name;
