@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using FensaLio.Common.IsoMatchSimulator;
+using FensaLio.Security.IsoMatchSimulator;
+using FensaLio.ServiceDb.IsoMatchSimulator.Database;
+using FensaLio.UI.Terminals.Models;
+using Xunit;
+
+namespace FensaLio.IsoMatchSimulator.Tests
+{
+    /// <summary>
+    /// Simulations in the terminal's machine, through SimulationHandler and the real VirtualMachineHandler, against
+    /// the VirtualBox stand-in (stubs/VirtualBox) with its own state folder.
+    /// </summary>
+    public class VirtualMachineTests : IDisposable
+    {
+        private static readonly string VBoxManage = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/VirtualBox/VBoxManage"));
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "fl-vm-" + Guid.NewGuid().ToString("N"));
+        private readonly string _machine;
+        private SimulatorController _controller;
+
+        public VirtualMachineTests()
+        {
+            Environment.SetEnvironmentVariable("VBOX_STANDIN_HOME", Path.Combine(_dir, "vbox"));
+            _machine = Path.Combine(_dir, "vbox", "machines", "IMT");
+            string settings;
+            using (var first = NewController())
+                settings = first.SimulatorFileManager.DianosticsCfgFilePath;
+            File.WriteAllText(settings,
+                "VBoxManage = " + VBoxManage + "\nSerialPortPipe = " + Path.Combine(_dir, "serial") + "\nUsbSerialPlatforms = IMT2\nGuestUser = tellus\nInLinePort = 6561\n");
+            _controller = NewController();
+        }
+
+        private SimulatorController NewController()
+        {
+            return new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+        }
+
+        public void Dispose()
+        {
+            _controller?.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        private void AddImplement(string name, byte[] package)
+        {
+            string path = Path.Combine(_controller.SimulatorFileManager.GetImplementsFolder(), name.ToLower() + ".sim");
+            File.WriteAllBytes(path, EncryptionExtension.EncryptFile(package));
+            long id = SimulatorTests.AddImplement(_controller.Database, name, "1.0", name.ToLower());
+            _controller.Database.Execute("UPDATE SdSoftwareProperties SET PackagePath=@0, PackageArguments='-q' WHERE SoftwareInfoId=@1", path, id);
+        }
+
+        private string GuestLog => File.ReadAllText(Path.Combine(_machine, "guestcontrol.log"));
+
+        private void StartAndWait(SimSoftProperties implement)
+        {
+            var done = new ManualResetEvent(false);
+            SimulationStarted started = (s, e) => done.Set();
+            _controller.SimulationHandler.SimulationStarted += started;
+            _controller.DisplayErrorMessage += (s, m) => done.Set();
+            _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(implement));
+            // the start ends on the thread that owns a window (a worker's completion), so keep its messages going
+            for (int i = 0; i < 600 && !done.WaitOne(50); i++)
+                System.Windows.Forms.Application.DoEvents();
+            Assert.True(done.WaitOne(0));
+            _controller.SimulationHandler.SimulationStarted -= started;
+        }
+
+        [Fact]
+        public void ImplementsAreInstalledOnTheirFirstStartRunAndStop()
+        {
+            AddImplement("Seeder", Encoding.ASCII.GetBytes("seeder package"));
+            AddImplement("Baler", Encoding.ASCII.GetBytes("baler package"));
+            _controller.Start();
+            _controller.RemoteUpdater.Stop();
+            var machineStarted = new ManualResetEvent(false);
+            _controller.MachineStarted += (s, p) => machineStarted.Set();
+            var form = new Views.MainForm(_controller);
+            _controller.StartMachine(TerminalPlatform.IMT2);
+            Assert.True(machineStarted.WaitOne(30000));
+            for (int i = 0; i < 100 && form.Terminal == null; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.Equal(TerminalPlatform.IMT2, form.Terminal.CurrentPlatform);
+            Assert.Contains("startup-tellus2", GuestLog);
+            Assert.Contains("ln -s /dev/ttyS2 /dev/ttyUSB0", GuestLog);
+
+            var seeder = _controller.ImplementsHandler.GetImplementByName("Seeder");
+            var baler = _controller.ImplementsHandler.GetImplementByName("Baler");
+            StartAndWait(seeder);
+            StartAndWait(baler);
+
+            Assert.Equal("seeder package", File.ReadAllText(Path.Combine(_machine, "guest/home/tellus/implements/seeder.sim")));
+            Assert.True(_controller.Database.Single<SdSoftwareProperties>("WHERE [SoftwareInfoId]=@0", seeder.SoftwareInfoId).Installed);
+            Assert.Equal(new[] { "Baler", "Seeder" }, _controller.SimulationHandler.GetActiveSimulations().Select(s => s.Name).OrderBy(n => n));
+            Assert.True(seeder.ProcessId > 0 && baler.ProcessId > 0 && seeder.ProcessId != baler.ProcessId);
+
+            _controller.SimulationHandler.StopSimulation(this, new SimulationEventArgs(seeder));
+            Assert.Equal(new[] { "Baler" }, _controller.SimulationHandler.GetActiveSimulations().Select(s => s.Name));
+            Assert.Contains("closeprocess", GuestLog);
+
+            // a second start of an installed implement doesn't install it again
+            int installs = GuestLog.Split('\n').Count(l => l.Contains("./'seeder.sim'"));
+            StartAndWait(seeder);
+            Assert.Equal(installs, GuestLog.Split('\n').Count(l => l.Contains("./'seeder.sim'")));
+
+            form.Dispose();
+            _controller.Dispose();
+            _controller = null;
+            Assert.Contains("rm /dev/ttyUSB0", GuestLog);
+            Assert.Equal(3, GuestLog.Split('\n').Count(l => l.Contains("\tcloseprocess\t")));
+            Assert.False(File.Exists(Path.Combine(_machine, "running.pid")));
+        }
+
+        [Fact]
+        public void AFailedStartIsShownAndTheListStaysAsItWas()
+        {
+            AddImplement("Seeder", Encoding.ASCII.GetBytes("seeder package"));
+            _controller.Start();
+            _controller.RemoteUpdater.Stop();
+            var machineStarted = new ManualResetEvent(false);
+            _controller.MachineStarted += (s, p) => machineStarted.Set();
+            _controller.StartMachine(TerminalPlatform.IMTGo);
+            Assert.True(machineStarted.WaitOne(30000));
+            File.WriteAllText(Path.Combine(_machine, "guest-fail.txt"), "exec seeder");
+
+            var errors = new List<string>();
+            _controller.DisplayErrorMessage += (s, m) => errors.Add(m);
+            StartAndWait(_controller.ImplementsHandler.GetImplementByName("Seeder"));
+
+            Assert.Contains(errors, m => m.Contains("Seeder"));
+            Assert.Null(_controller.SimulationHandler.GetActiveSimulations());
+            Assert.DoesNotContain("ttyUSB0", GuestLog);
+        }
+    }
+}
