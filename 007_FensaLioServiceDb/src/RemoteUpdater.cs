@@ -297,7 +297,7 @@ namespace FensaLio.ServiceDb
         }
       }
 
-      return SoftwareVersionStatus.NotAvailable;
+      return SoftwareVersionStatus.Available;
     }
 
 	/// <summary>
@@ -1031,8 +1031,9 @@ namespace FensaLio.ServiceDb
 
           string notePath = _basectlr.FileManager.GetReleaseNoteFile(softwareName, versionNumber, languageCode);
 
-          // Languages whose note file already exists are not requested again.
-          if (!File.Exists(notePath))
+          // Languages whose note file already exists are not requested again. For a missing language the
+          // path is the English note's, so only a file of this language counts.
+          if (!File.Exists(notePath) || !notePath.EndsWith("-" + languageCode + ".txt", StringComparison.OrdinalIgnoreCase))
           {
             GetReleaseNoteResult result = getReleaseNote(softwareName, versionNumber, languageCode);
 

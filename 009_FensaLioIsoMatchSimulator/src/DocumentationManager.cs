@@ -46,14 +46,15 @@ namespace FensaLio.IsoMatchSimulator
             {
                 File.WriteAllBytes(GetDocumentPath(doc.Name), doc.Document);
 
-                var row = Database.SingleOrDefault<SdDocumentation>("WHERE [SoftwareName]=@0 AND [DocumentName]=@1", softwareName, doc.Name);
+                // Names that differ only in case are one document, as they are one file on Windows.
+                var row = Database.SingleOrDefault<SdDocumentation>("WHERE [SoftwareName]=@0 AND [DocumentName]=@1 COLLATE NOCASE", softwareName, doc.Name);
                 bool isNew = row == null;
                 row = row ?? new SdDocumentation { SoftwareName = softwareName, DocumentName = doc.Name };
                 row.LastChanged = DateTime.Now.ToString("dd-MM-yyyy");
                 if (isNew)
                     Database.Insert(row);
-                else
-                    Database.Update(row);
+                else // the key is the pair of names, which Update(row) can't match
+                    Database.Execute("UPDATE [SdDocumentation] SET [LastChanged]=@0 WHERE [SoftwareName]=@1 AND [DocumentName]=@2", row.LastChanged, row.SoftwareName, row.DocumentName);
             }
         }
 
@@ -82,7 +83,8 @@ namespace FensaLio.IsoMatchSimulator
         {
             string folder = FileManager.GetDocumentationFolder();
             Directory.CreateDirectory(folder);
-            return Path.Combine(folder, Path.GetFileName(documentName));
+            string path = Path.Combine(folder, Path.GetFileName(documentName));
+            return Directory.GetFiles(folder).FirstOrDefault(f => string.Equals(f, path, StringComparison.OrdinalIgnoreCase)) ?? path;
         }
     }
 }

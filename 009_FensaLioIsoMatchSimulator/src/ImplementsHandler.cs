@@ -101,6 +101,15 @@ namespace FensaLio.IsoMatchSimulator
 		}
 
 		/// <summary>
+		/// Get the implement's properties by its key, the ListName; null when it is not in the list
+		/// </summary>
+		public SimSoftProperties GetImplementByListName(string listName)
+		{
+			SimSoftProperties properties;
+			return mImplementsList.TryGetValue(listName, out properties) ? properties : null;
+		}
+
+		/// <summary>
 		/// Get a list of implements detail
 		/// </summary>
 		public ListViewItem[] GetImplementsDetails()
@@ -252,9 +261,9 @@ namespace FensaLio.IsoMatchSimulator
 
 			// The release notes.
 			string releaseNotesFolder = ((SimulatorFileManager)_fileManager).GetReleaseNotesFolder();
-			// Wildcard pattern: every file starting with "Name-Version" is removed, e.g.
-			// "Seeder-1.2*" matches "Seeder-1.2.txt" and also "Seeder-1.20.txt".
-			string rnPath = string.Format("{0}-{1}*", implementProperties.Name, implementProperties.Version);
+			// Wildcard pattern: every file starting with "Name-VVersion" (as FileManager.GetReleaseNoteFile names
+			// them) is removed, e.g. "Seeder-V1.2*" matches "Seeder-V1.2-en.txt" and also "Seeder-V1.20-en.txt".
+			string rnPath = string.Format("{0}-V{1}*", implementProperties.Name, implementProperties.Version);
 
 			// Not inside a try, so a missing release notes folder throws and the list entry is not
 			// removed.

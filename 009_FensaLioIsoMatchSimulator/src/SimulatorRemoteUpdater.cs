@@ -45,7 +45,7 @@ namespace FensaLio.IsoMatchSimulator
     private IList<string> mCurrentDocuments;
     private CompanyInfo _company;
 
-    protected string[][] _availableLanguages = new[]
+    private static readonly string[][] _simulatorLanguages = new[]
     {
       new[] {"Czech", "cs", "cs-CZ"},
       new[] {"Danish", "da", "da-DK"},
@@ -76,6 +76,8 @@ namespace FensaLio.IsoMatchSimulator
       RemoteUpdateStarted += HandleRemoteUpdateStartedEvent;
       RemoteUpdateFinished += HandleRemoteUpdateFinishedEvent;
       _company = (CompanyInfo)ctlr.Company;
+      // The release notes are fetched for the base's list of languages.
+      _availableLanguages = _simulatorLanguages;
     }
 
 
@@ -134,10 +136,10 @@ namespace FensaLio.IsoMatchSimulator
       {
         foreach (var name in mCurrentImplements)
         {
-          var implement = ImplementsHandler.GetImplementByName(name);
+          var implement = ImplementsHandler.GetImplementByListName(name);
           if (implement != null)
           {
-            if (SimulationHandler.IsSimulationActive(name))
+            if (SimulationHandler.IsSimulationActive(implement.Name))
             {
               // If that implement is currently being simulated then terminate the simulation
               SimulationHandler.StopSimulation(this, new SimulationEventArgs(implement));
@@ -162,8 +164,9 @@ namespace FensaLio.IsoMatchSimulator
 
     private void HandleRemoteUpdateSoftwareDownloadedEvent(SdSoftwareInfo swInfo, VersionInfo versionInfo, SdSoftwareProperties properties)
     {
-      if (swInfo != null && mCurrentImplements != null && mCurrentImplements.Contains(swInfo.SoftwareName))
-        mCurrentImplements.Remove(swInfo.SoftwareName);
+      // The list holds the implements' ListNames, "Name Version".
+      if (swInfo != null && mCurrentImplements != null)
+        mCurrentImplements.Remove(swInfo.SoftwareName + " " + swInfo.VersionNumber);
 
       ImplementsHandler.StoreImplementSoftware(versionInfo, properties, false);
     }
@@ -274,8 +277,27 @@ namespace FensaLio.IsoMatchSimulator
 
     private VersionInfo HandleSoftwareVersion(string softwareName, string versionNumber, int softwaretype)
     {
+      // A version stored with its package, whose package version the server still gives, is not downloaded again.
+      var info = GetSoftwareInfoFromLocalDb(softwareName, versionNumber);
+      var props = GetSoftwarePropertiesFromLocalDb(info);
+      var stored = (props != null && info.Availability && props.PackageVersion != null && File.Exists(props.PackagePath))
+        ? _serviceDb.DbRemote.GetSoftwareVersion(softwareName, versionNumber, softwaretype, true) : null;
+      if (stored != null && stored.SimulatorSetup != "2" && stored.PackageVersion == props.PackageVersion)
+      {
+        mCurrentImplements?.Remove(softwareName + " " + versionNumber);
+        return stored;
+      }
       VersionInfo result = getSoftwareVersionFromRemote(softwareName, versionNumber, softwaretype);
       return result;
+    }
+
+    /// <summary>
+    /// Compares two version texts by their numbers, so that 1.10 is above 1.9; texts that are no versions compare as text.
+    /// </summary>
+    private static int CompareVersions(string a, string b)
+    {
+      IMVersion versionA = IMVersion.Parse(a), versionB = IMVersion.Parse(b);
+      return (versionA != null && versionB != null) ? IMVersion.CompareVersions(versionA, versionB, 5) : string.Compare(a, b);
     }
 
     private SdSoftwareInfo GetSoftwareInfoFromLocalDb(string softwareName, string versionNumber)
@@ -352,7 +374,7 @@ namespace FensaLio.IsoMatchSimulator
         if (softwareProperties.PackageVersion != null && softwareProperties.PackageVersion != versionInfo.PackageVersion)
         {
           // The package version is different so we need an update
-          ssp.UpdateType = (string.Compare(softwareProperties.PackageVersion, versionInfo.PackageVersion) < 0)
+          ssp.UpdateType = (CompareVersions(softwareProperties.PackageVersion, versionInfo.PackageVersion) < 0)
                           ? 3 // newer version will upgrade - no need to
                           : 2;   // compare software implement version. 
         }
@@ -495,7 +517,7 @@ namespace FensaLio.IsoMatchSimulator
           if (mCurrentDocuments != null && mCurrentDocuments.Count > 0 &&
               mCurrentDocuments.Any(file => file.ToLower() == docFile.ToLower()))
           {
-            mCurrentDocuments.Remove(docFile);
+            mCurrentDocuments.Remove(mCurrentDocuments.First(file => file.ToLower() == docFile.ToLower()));
           }
         }
       }
@@ -508,7 +530,7 @@ namespace FensaLio.IsoMatchSimulator
       string isoMatchTellusSoftwareName = SimBuildConfiguration.Instance.DocumentationPlaceholderName;
 
       string isoMatchTellusDocVersion =
-        _serviceDb.DbRemote.GetSoftwareVersions(isoMatchTellusSoftwareName, _company.SimulatorEncrypedDatabaseId).OrderByDescending(o => o).FirstOrDefault();
+        _serviceDb.DbRemote.GetSoftwareVersions(isoMatchTellusSoftwareName, _company.SimulatorEncrypedDatabaseId).OrderByDescending(o => o, Comparer<string>.Create(CompareVersions)).FirstOrDefault();
       if (isoMatchTellusDocVersion != null)
       {
         HandleSoftwareVersionReleaseNotes(isoMatchTellusSoftwareName, isoMatchTellusDocVersion);
@@ -522,7 +544,7 @@ namespace FensaLio.IsoMatchSimulator
           if (mCurrentDocuments != null && mCurrentDocuments.Count > 0 &&
               mCurrentDocuments.Any(file => file.ToLower() == docInfo.Name.ToLower()))
           {
-            mCurrentDocuments.Remove(docInfo.Name);
+            mCurrentDocuments.Remove(mCurrentDocuments.First(file => file.ToLower() == docInfo.Name.ToLower()));
           }
         }
       }

@@ -48,8 +48,8 @@ namespace FensaLio.IsoMatchSimulator.Tests
             implement.PackagePath = Path.Combine(fm.GetImplementsFolder(), "seeder.sim");
             File.WriteAllText(implement.PackagePath, "package");
             File.WriteAllText(Path.Combine(fm.GetImplementsImagesFolder(), "seeder.png"), "image");
-            File.WriteAllText(Path.Combine(fm.GetReleaseNotesFolder(), "Seeder-1.2-en.txt"), "notes");
-            File.WriteAllText(Path.Combine(fm.GetReleaseNotesFolder(), "Baler-1.2-en.txt"), "other notes");
+            File.WriteAllText(Path.Combine(fm.GetReleaseNotesFolder(), "Seeder-V1.2-en.txt"), "notes");
+            File.WriteAllText(Path.Combine(fm.GetReleaseNotesFolder(), "Baler-V1.2-en.txt"), "other notes");
 
             handler.RemoveImplementSoftware(implement);
 
@@ -57,7 +57,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Assert.Empty(handler.GetImplements());
             Assert.False(File.Exists(implement.PackagePath));
             Assert.False(File.Exists(Path.Combine(fm.GetImplementsImagesFolder(), "seeder.png")));
-            Assert.Equal(new[] { "Baler-1.2-en.txt" }, Directory.GetFiles(fm.GetReleaseNotesFolder()).Select(Path.GetFileName));
+            Assert.Equal(new[] { "Baler-V1.2-en.txt" }, Directory.GetFiles(fm.GetReleaseNotesFolder()).Select(Path.GetFileName));
             Assert.Equal(1, notesRemoved);
         }
 

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using FensaLio.Common.IsoMatchSimulator;
+using FensaLio.IsoMatchSimulator.Views;
+using FensaLio.Security.IsoMatchSimulator;
+using FensaLio.ServiceDb;
+using FensaLio.ServiceDb.Database;
+using Xunit;
+using SdSoftwareProperties = FensaLio.ServiceDb.IsoMatchSimulator.Database.SdSoftwareProperties;
+
+namespace FensaLio.IsoMatchSimulator.Tests
+{
+    /// <summary>
+    /// Update runs of the program's own controller, updater and implements handler against the update server
+    /// stand-in, on temporary roots, with the main window following them.
+    /// </summary>
+    public class UpdateRunTests : IDisposable
+    {
+        private static readonly byte[] SeederPackage = Encoding.ASCII.GetBytes("seeder package 1.9");
+        private static readonly byte[] SeederImage = { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
+
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "fl-upd-" + Guid.NewGuid().ToString("N"));
+        private readonly Process _server;
+        private readonly SimulatorController _controller;
+        private readonly MainForm _form;
+
+        public UpdateRunTests()
+        {
+            // 100 is the software type of simulator.cfg's SimulatorDatabaseId.
+            Write("software/100/Seeder/1.0/package/seeder.sim", SeederPackage);
+            Write("software/100/Seeder/1.0/image/seeder.png", SeederImage);
+            Write("software/100/Seeder/1.0/info.txt", "SimulatorSetup=1\nPackageVersion=1.9\nExecutable=seeder\n");
+            Write("software/100/Seeder/1.0/releasenotes/en.txt", "Seeder 1.0\nFaster seeding\n");
+            Write("software/100/Seeder/1.0/releasenotes/lt.txt", "Seeder 1.0 lt\nGreitesnis\n");
+            Write("software/100/Seeder/1.0/documents/seeder-manual.txt", "seeder manual");
+            Write("software/100/Baler/2.0/package/baler.sim", "baler package");
+            Write("software/100/Baler/2.0/image/baler.png", "baler image");
+            Write("software/100/Baler/2.0/info.txt", "PackageVersion=1.0\nExecutable=baler\n");
+            Write("software/100/Baler/2.0/releasenotes/de.txt", "Ballenpresse\nSchneller\n");
+            // the documentation placeholder: its newest version's documents (1.10 is newer than 1.9)
+            Write("software/100/SimulatorDocumentation/1.9/info.txt", "SimulatorSetup=2\n");
+            Write("software/100/SimulatorDocumentation/1.9/documents/old-guide.txt", "old guide");
+            Write("software/100/SimulatorDocumentation/1.10/info.txt", "SimulatorSetup=2\n");
+            Write("software/100/SimulatorDocumentation/1.10/documents/guide.txt", "guide");
+
+            var exe = typeof(UpdateServer.Program).Assembly.Location;
+            _server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" 0", exe, Path.Combine(_dir, "server")))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            string root = _server.StandardOutput.ReadLine();
+
+            _controller = new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+            // the runs are driven by the test, not by the updater's timer
+            _controller.RemoteUpdater.Stop();
+            var servers = new UpdateServers(_controller.Database);
+            servers.AddServer(root);
+            servers.Commit();
+            _form = new MainForm(_controller);
+            _form.ShowView(MainForm.CommandUpdates);
+            _form.Show();
+        }
+
+        public void Dispose()
+        {
+            _form.Dispose();
+            _controller.Dispose();
+            _server.Kill();
+            _server.WaitForExit();
+            _server.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        private SimulatorFileManager Files => _controller.SimulatorFileManager;
+
+        private void Write(string path, string text)
+        {
+            Write(path, Encoding.ASCII.GetBytes(text));
+        }
+
+        private void Write(string path, byte[] bytes)
+        {
+            path = Path.Combine(_dir, "server", path);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, bytes);
+        }
+
+        private static void Until(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(60);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// One run of the updater's own worker, as its timer starts it, until the main window shows it completed.
+        /// </summary>
+        private string Run()
+        {
+            if (!_controller.ServiceDb.RemoteOk)
+                Assert.True(_controller.ServiceDb.ConnectRemote());
+            var worker = (BackgroundWorker)typeof(RemoteUpdater).GetField("_remoteUpdateWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_controller.RemoteUpdater);
+            bool done = false;
+            RunWorkerCompletedEventHandler completed = (s, e) => done = true;
+            worker.RunWorkerCompleted += completed;
+            worker.RunWorkerAsync();
+            Until(() => done && _form.UpdatesView.TileTexts.Any(t => t.Contains("versions checked")));
+            worker.RunWorkerCompleted -= completed;
+            return _form.UpdatesView.TileTexts.First(t => t.Contains("versions checked"));
+        }
+
+        private SdSoftwareProperties Properties(string name)
+        {
+            return _controller.Database.SingleOrDefault<SdSoftwareProperties>(
+                "WHERE [SoftwareInfoId] IN (SELECT [SoftwareInfoId] FROM [SdSoftwareInfo] WHERE [SoftwareName]=@0)", name);
+        }
+
+        private string[] Documents()
+        {
+            return DocumentationManager.Instance.GetAllDocumentNames().OrderBy(d => d).ToArray();
+        }
+
+        [Fact]
+        public void ANewVersionIsDownloadedWithItsNotesAndDocuments_ARunWithNothingNewSaysSoAndDownloadsNothing()
+        {
+            string tile = Run();
+
+            var package = Path.Combine(Files.GetImplementsFolder(), "seeder.sim");
+            Assert.NotEqual(SeederPackage, File.ReadAllBytes(package));
+            Assert.Equal(SeederPackage, EncryptionExtension.DecryptFile(File.ReadAllBytes(package)));
+            Assert.Equal(SeederImage, File.ReadAllBytes(Path.Combine(Files.GetImplementsImagesFolder(), "seeder.png")));
+            var seeder = Properties("Seeder");
+            Assert.Equal(package, seeder.PackagePath);
+            Assert.Equal("1.9", seeder.PackageVersion);
+            Assert.Equal(1, seeder.UpdateType);
+            Assert.NotNull(_controller.Database.SingleOrDefault<SdAdditionalPicture>("WHERE [SoftwareName]='Seeder'"));
+            Assert.Equal(new[] { "Baler 2.0", "Seeder 1.0" }, _controller.ImplementsHandler.GetImplements());
+
+            // English and the languages after it, the simulator's own (lt) included
+            Assert.StartsWith("Seeder 1.0", File.ReadAllText(Files.GetReleaseNoteFile("Seeder", "1.0", "en")));
+            Assert.StartsWith("Seeder 1.0 lt", File.ReadAllText(Files.GetReleaseNoteFile("Seeder", "1.0", "lt")));
+            Assert.StartsWith("Ballenpresse", File.ReadAllText(Files.GetReleaseNoteFile("Baler", "2.0", "de")));
+            Assert.Contains("Seeder 1.0", _form.UpdatesView.ReleaseNotesText);
+
+            Assert.Equal(new[] { "guide.txt", "seeder-manual.txt" }, Documents());
+            Assert.Equal("guide", File.ReadAllText(Path.Combine(Files.GetDocumentationFolder(), "guide.txt")));
+            Assert.Contains("2 versions checked, 2 updated", tile);
+
+            // nothing new: no version is stored again, and the window says so
+            var stored = new List<string>();
+            _controller.ImplementsHandler.ImplementAdded += (s, e) => stored.Add(e.Implement.ListName);
+            _controller.ImplementsHandler.ImplementUpdated += (s, e) => stored.Add(e.Implement.ListName);
+            _controller.ImplementsHandler.SetUpdateTypeForImplement(_controller.ImplementsHandler.GetImplementByListName("Seeder 1.0"), 0);
+
+            tile = Run();
+
+            Assert.Contains("2 versions checked, 0 updated", tile);
+            Assert.Empty(stored);
+            Assert.Equal(0, Properties("Seeder").UpdateType);
+            Assert.Equal(new[] { "Baler 2.0", "Seeder 1.0" }, _controller.ImplementsHandler.GetImplements());
+            Assert.Equal(new[] { "guide.txt", "seeder-manual.txt" }, Documents());
+        }
+
+        [Fact]
+        public void AChangedPackageIsDownloadedAgain_WhatIsGoneFromTheServerIsRemovedAfterItsSimulationStopped()
+        {
+            Run();
+            var implements = _controller.ImplementsHandler;
+            var baler = implements.GetImplementByListName("Baler 2.0");
+            var balerFiles = new[] { baler.PackagePath, Path.Combine(Files.GetImplementsImagesFolder(), "baler.png"), Files.GetReleaseNoteFile("Baler", "2.0", "de") };
+            Assert.All(balerFiles, f => Assert.True(File.Exists(f)));
+
+            // a simulation of the baler runs, in a machine whose VBoxManage answers every call
+            var vboxManage = Path.Combine(_dir, "VBoxManage");
+            File.WriteAllText(vboxManage, "#!/bin/sh\necho \"$@\" >> \"$0.log\"\necho \"started guest process with PID 4711\"\n");
+            Mono.Unix.Native.Syscall.chmod(vboxManage, Mono.Unix.Native.FilePermissions.S_IRWXU);
+            _controller.SimulationHandler.VirtualMachineHandler = new VirtualMachineHandler(vboxManage, Files.GetVMVBoxFile(), "tellus", "tellus");
+            _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(baler));
+            Until(() => _controller.SimulationHandler.IsSimulationActive("Baler"));
+
+            // on the server: a new package for the seeder; the baler and the seeder's manual are gone; the guide's name
+            // differs in case only
+            var newPackage = Encoding.ASCII.GetBytes("seeder package 1.10");
+            Write("software/100/Seeder/1.0/package/seeder.sim", newPackage);
+            Write("software/100/Seeder/1.0/info.txt", "SimulatorSetup=1\nPackageVersion=1.10\nExecutable=seeder\n");
+            File.Delete(Path.Combine(_dir, "server/software/100/Seeder/1.0/documents/seeder-manual.txt"));
+            Directory.Delete(Path.Combine(_dir, "server/software/100/Baler"), true);
+            File.Delete(Path.Combine(_dir, "server/software/100/SimulatorDocumentation/1.10/documents/guide.txt"));
+            Write("software/100/SimulatorDocumentation/1.10/documents/Guide.txt", "guide 2");
+            var events = new List<string>();
+            _controller.SimulationHandler.SimulationStopped += (s, e) => events.Add("stopped " + e.SimSoftProperties.Name);
+            implements.ImplementRemoved += (s, e) => events.Add("removed " + e.Implement.ListName);
+
+            string tile = Run();
+
+            Assert.Contains("1 versions checked, 1 updated", tile);
+            var seeder = Properties("Seeder");
+            Assert.Equal(newPackage, EncryptionExtension.DecryptFile(File.ReadAllBytes(seeder.PackagePath)));
+            Assert.Equal("1.10", seeder.PackageVersion);
+            Assert.Equal(3, seeder.UpdateType);
+            Assert.Equal(3, implements.GetImplementByListName("Seeder 1.0").UpdateType);
+
+            Assert.Equal(new[] { "stopped Baler", "removed Baler 2.0" }, events);
+            Assert.Contains("closeprocess --username tellus --password tellus 4711", File.ReadAllText(vboxManage + ".log"));
+            Assert.False(_controller.SimulationHandler.IsSimulationActive("Baler"));
+            Assert.Equal(new[] { "Seeder 1.0" }, implements.GetImplements());
+            Assert.All(balerFiles, f => Assert.False(File.Exists(f)));
+            Assert.Null(Properties("Baler"));
+            Assert.Empty(_controller.Database.Query<SdSoftwareInfo>("WHERE [SoftwareName]='Baler'"));
+            Assert.Null(_controller.Database.SingleOrDefault<SdAdditionalPicture>("WHERE [SoftwareName]='Baler'"));
+            Assert.Equal(new[] { "guide.txt" }, Documents());
+            Assert.Equal("guide 2", File.ReadAllText(Path.Combine(Files.GetDocumentationFolder(), "guide.txt")));
+            Assert.False(File.Exists(Path.Combine(Files.GetDocumentationFolder(), "seeder-manual.txt")));
+        }
+
+        [Fact]
+        public void ANewerVersionOfTheProgramIsOfferedDownloadedWhenTheUserAgreesAndReportedReady()
+        {
+            var setup = Encoding.ASCII.GetBytes("setup of the simulator 1.1.0");
+            Write("apps/FensaLio.IsoMatchSimulator/1.1.0/FensaLio.IsoMatchSimulator.exe", setup);
+            string question = null, ready = null;
+            _form.AskUser = q => { question = q; return true; };
+            _form.ApplicationUpdateReady += (s, path) => ready = path;
+
+            _controller.CheckRemoteConnection();
+            Until(() => ready != null);
+
+            Assert.Contains("Version 1.1.0", question);
+            Assert.Equal(Path.Combine(Files.GetApplicationUpdatesFolder(), "FensaLio.IsoMatchSimulator_1.1.0_setup.exe"), ready);
+            Assert.Equal(setup, File.ReadAllBytes(ready));
+            Assert.Contains(ready, _form.StatusBar.StatusMessage);
+        }
+    }
+}
