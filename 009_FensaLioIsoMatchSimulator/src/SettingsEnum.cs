@@ -15,6 +15,7 @@ namespace FensaLio.IsoMatchSimulator
         GuestPassword,
         TerminalPlatform,
         UsbSerialPlatforms,
-        SimulatorDatabaseId
+        SimulatorDatabaseId,
+        UpdateServer
     }
 }

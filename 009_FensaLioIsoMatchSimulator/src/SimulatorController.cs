@@ -12,6 +12,7 @@ using FensaLio.Common.Logging;
 using FensaLio.Logging;
 using FensaLio.UI.Terminals.Models;
 using FensaLio.ServiceDb;
+using FensaLio.ServiceDb.Database;
 using FensaLio.ServiceDb.AppUpdater;
 using FensaLio.ServiceDb.RemoteAccess;
 
@@ -43,6 +44,9 @@ namespace FensaLio.IsoMatchSimulator
             ReadSettings(fileManager.DianosticsCfgFilePath);
 
             Database = new PetaPoco.Database("Data Source=" + fileManager.DatabaseFilename);
+            var servers = new UpdateServers(Database);
+            if (GetSetting(SettingsEnum.UpdateServer).Length > 0 && servers.AddServer(GetSetting(SettingsEnum.UpdateServer)))
+                servers.Commit();
             ServiceDb = new ServiceDbAccess(Database);
             Company = new CompanyInfo { SimulatorEncrypedDatabaseId = GetIntSetting(SettingsEnum.SimulatorDatabaseId) };
             Culture = CultureInfo.CurrentUICulture;

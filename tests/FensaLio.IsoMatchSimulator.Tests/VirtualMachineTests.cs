@@ -62,6 +62,8 @@ namespace FensaLio.IsoMatchSimulator.Tests
             SimulationStarted started = (s, e) => done.Set();
             _controller.SimulationHandler.SimulationStarted += started;
             _controller.DisplayErrorMessage += (s, m) => done.Set();
+            // a window of an earlier test may have left this thread a context whose window is gone
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
             _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(implement));
             // the start ends on the thread that owns a window (a worker's completion), so keep its messages going
             for (int i = 0; i < 600 && !done.WaitOne(50); i++)
