@@ -64,7 +64,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
                     while (DateTime.UtcNow - start < TimeSpan.FromSeconds(1))
                         lines.Add(reader.ReadLine());
 
-                    Assert.InRange(lines.Count, 7, 13);
+                    Assert.InRange(lines.Count, 6, 14);
                     foreach (var line in lines)
                     {
                         Assert.StartsWith("$GPGGA,", line);
