@@ -11,7 +11,7 @@ namespace FensaLio.IsoMatchSimulator
 	/// </summary>
 	public class SimulationHandler : ISimulationHandler
 	{
-		private const string IMPLEMENT_STORE_PATH = @"/home/tellus/implements/";
+		internal const string IMPLEMENT_STORE_PATH = @"/home/tellus/implements/";
 
 		private ImplementsHandler mImplementsHandler;
 		private VirtualMachineHandler mVMHandler;

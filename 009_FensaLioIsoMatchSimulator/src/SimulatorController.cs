@@ -45,7 +45,8 @@ namespace FensaLio.IsoMatchSimulator
 
             Database = new PetaPoco.Database("Data Source=" + fileManager.DatabaseFilename);
             var servers = new UpdateServers(Database);
-            if (GetSetting(SettingsEnum.UpdateServer).Length > 0 && servers.AddServer(GetSetting(SettingsEnum.UpdateServer)))
+            string updateServer = GetSetting(SettingsEnum.UpdateServer);
+            if (updateServer.Length > 0 && servers.AddServer(updateServer))
                 servers.Commit();
             ServiceDb = new ServiceDbAccess(Database);
             Company = new CompanyInfo { SimulatorEncrypedDatabaseId = GetIntSetting(SettingsEnum.SimulatorDatabaseId) };

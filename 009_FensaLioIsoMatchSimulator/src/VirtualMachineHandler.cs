@@ -21,11 +21,6 @@ namespace FensaLio.IsoMatchSimulator
 	public class VirtualMachineHandler : IRemoteOperations, IDisposable
 	{
 		/// <summary>
-		/// The guest folder the implement packages are copied to and installed from
-		/// </summary>
-		private const string IMPLEMENT_STORE_PATH = @"/home/tellus/implements/";
-
-		/// <summary>
 		/// The guest's shell, which runs every guest command line
 		/// </summary>
 		private const string GUEST_SHELL = @"/bin/sh";
@@ -136,14 +131,14 @@ namespace FensaLio.IsoMatchSimulator
 
 				string output;
 				if (RunVBoxManage(out output, "guestcontrol", mMachineName, "copyto", "--username", mGuestUser, "--password", mGuestPassword,
-					"--target-directory", IMPLEMENT_STORE_PATH, packageFile) != 0)
+					"--target-directory", SimulationHandler.IMPLEMENT_STORE_PATH, packageFile) != 0)
 				{
 					mlog.Write(LogLevel.Error, "VirtualMachineHandler: the package '{0}' could not be copied into the machine", packageName);
 					return false;
 				}
 
 				string install = "chmod +x " + ShellQuote(packageName) + " && ./" + ShellQuote(packageName);
-				if (RunGuestCommand(install, implement.PackageArguments, IMPLEMENT_STORE_PATH) != 0)
+				if (RunGuestCommand(install, implement.PackageArguments, SimulationHandler.IMPLEMENT_STORE_PATH) != 0)
 				{
 					mlog.Write(LogLevel.Error, "VirtualMachineHandler: the package '{0}' could not be installed", packageName);
 					return false;

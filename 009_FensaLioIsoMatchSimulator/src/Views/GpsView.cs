@@ -74,9 +74,7 @@ namespace FensaLio.IsoMatchSimulator.Views
                 ShowAngle(_gps.SteeringAngle);
         }
 
-        public string SpeedText => _speed.Text;
         public string AngleText => _angle.Text;
-        public string LatitudeText => _latitude.Text;
         public string RequestedSpeedText => _requestedSpeed.Text;
 
         private void ShowSpeed(double speed)

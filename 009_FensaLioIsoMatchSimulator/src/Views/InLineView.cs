@@ -61,7 +61,6 @@ namespace FensaLio.IsoMatchSimulator.Views
 
         public Color GuidanceColor(int led) => _guidance[led - 1].BackColor;
         public Color SectionColor(int led) => _sections[led - 1].BackColor;
-        public Color SteeringLeftColor => _left.BackColor;
         public string SegmentsText => _segments.Text;
 
         private static Color Color(LedState led)

@@ -160,7 +160,7 @@ namespace FensaLio.IsoMatchSimulator.Views
         /// </summary>
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
-            if (_controller.Gps != null && (keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Up || keyData == Keys.Down))
+            if (keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Up || keyData == Keys.Down)
             {
                 _controller.Gps.ProcessKeyPress(this, new KeyEventArgs(keyData));
                 return true;

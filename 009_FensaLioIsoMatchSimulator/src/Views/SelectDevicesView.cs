@@ -102,19 +102,9 @@ namespace FensaLio.IsoMatchSimulator.Views
             get { return _implements; }
         }
 
-        public ListBox Running
-        {
-            get { return _running; }
-        }
-
         public TerminalPlatform SelectedPlatform
         {
             get { return _platforms.SelectedItems.Count > 0 ? (TerminalPlatform)_platforms.SelectedItems[0].Tag : null; }
-        }
-
-        public ListView Platforms
-        {
-            get { return _platforms; }
         }
 
         public void ShowImplements()
