@@ -22,7 +22,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
 
         public GpsInLineTests()
         {
-            _controller = new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+            _controller = SimulatorTests.NewController(_dir);
         }
 
         public void Dispose()
@@ -47,7 +47,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
         {
             string socketPath = Path.Combine(_dir, "serial");
             File.WriteAllText(_controller.SimulatorFileManager.DianosticsCfgFilePath, "SerialPortPipe = " + socketPath);
-            using (var controller = new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template")))
+            using (var controller = SimulatorTests.NewController(_dir))
             using (var server = new Socket(AddressFamily.Unix, SocketType.Stream, ProtocolType.IP))
             {
                 server.Bind(new UnixEndPoint(socketPath));

@@ -16,7 +16,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
 
         public ImplementsHandlerTests()
         {
-            _controller = new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+            _controller = SimulatorTests.NewController(_dir);
         }
 
         public void Dispose()

@@ -20,15 +20,22 @@ namespace FensaLio.IsoMatchSimulator.Tests
     public class SimulatorTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "fl-sim-" + Guid.NewGuid().ToString("N"));
-        private readonly string _template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template");
 
-        private string UserRoot => Path.Combine(_dir, "user");
         private string CommonRoot => Path.Combine(_dir, "common");
         private string Product => SimBuildConfiguration.Instance.Product;
 
         public void Dispose()
         {
             if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
+        }
+
+        /// <summary>
+        /// The program's controller on the user and common roots "user" and "common" of the folder, with the
+        /// template tree the build puts beside the tests.
+        /// </summary>
+        internal static SimulatorController NewController(string dir)
+        {
+            return new SimulatorController(Path.Combine(dir, "user"), Path.Combine(dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
         }
 
         internal static long AddImplement(PetaPoco.Database db, string name, string version, string executable = "run.sh")
@@ -42,7 +49,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
         [Fact]
         public void FirstStartLaysOutTheFoldersAndListsTheStoredImplements()
         {
-            using (var first = new SimulatorController(UserRoot, CommonRoot, _template))
+            using (var first = NewController(_dir))
             {
                 var fm = first.SimulatorFileManager;
                 Assert.True(File.Exists(fm.DatabaseFilename));
@@ -55,7 +62,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 AddImplement(first.Database, "Seeder", "1.2");
             }
 
-            using (var controller = new SimulatorController(UserRoot, CommonRoot, _template))
+            using (var controller = NewController(_dir))
             using (var form = new MainForm(controller))
             {
                 controller.Start();
@@ -73,7 +80,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
         [Fact]
         public void FirstUseCopiesOnlyWhatIsMissingAndRewritesTheSharedFolder()
         {
-            using (var controller = new SimulatorController(UserRoot, CommonRoot, _template))
+            using (var controller = NewController(_dir))
             {
                 var fm = controller.SimulatorFileManager;
                 string vbox = File.ReadAllText(fm.GetVMVBoxFile());

@@ -59,7 +59,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             });
             string root = _server.StandardOutput.ReadLine();
 
-            _controller = new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+            _controller = SimulatorTests.NewController(_dir);
             // the runs are driven by the test, not by the updater's timer
             _controller.RemoteUpdater.Stop();
             var servers = new UpdateServers(_controller.Database);

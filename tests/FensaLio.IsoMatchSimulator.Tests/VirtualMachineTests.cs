@@ -28,16 +28,11 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Environment.SetEnvironmentVariable("VBOX_STANDIN_HOME", Path.Combine(_dir, "vbox"));
             _machine = Path.Combine(_dir, "vbox", "machines", "IMT");
             string settings;
-            using (var first = NewController())
+            using (var first = SimulatorTests.NewController(_dir))
                 settings = first.SimulatorFileManager.DianosticsCfgFilePath;
             File.WriteAllText(settings,
                 "VBoxManage = " + VBoxManage + "\nSerialPortPipe = " + Path.Combine(_dir, "serial") + "\nUsbSerialPlatforms = IMT2\nGuestUser = tellus\nInLinePort = 6561\n");
-            _controller = NewController();
-        }
-
-        private SimulatorController NewController()
-        {
-            return new SimulatorController(Path.Combine(_dir, "user"), Path.Combine(_dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+            _controller = SimulatorTests.NewController(_dir);
         }
 
         public void Dispose()
