@@ -295,13 +295,13 @@ namespace FensaLio.ServiceDb.AppUpdater
                     if (File.Exists(_remoteVersionDownload.FilePath))
                     {
                         _log.Write(LogLevel.Informational, "AppUpdater: resuming download.");
-                        _remoteVersionDownload.ResumeAsync();
                         IsDownloading = true;
+                        _remoteVersionDownload.ResumeAsync();
                     }
                     else
                     {
-                        _remoteVersionDownload.DownloadAsync();
                         IsDownloading = true;
+                        _remoteVersionDownload.DownloadAsync();
                         _log.Write(LogLevel.Informational, "AppUpdater: starting download.");
                     }
                 }
