@@ -42,6 +42,11 @@ namespace FensaLio.IsoMatchSimulator.Tests
             return int.Parse(f[2].Substring(0, 2)) + double.Parse(f[2].Substring(2), System.Globalization.CultureInfo.InvariantCulture) / 60;
         }
 
+        private static TimeSpan Time(string sentence)
+        {
+            return TimeSpan.ParseExact(sentence.Split(',')[1], "hhmmss\\.ff", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         [Fact]
         public void SentencesReachTheSerialPortTenTimesASecond()
         {
@@ -59,12 +64,11 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 using (var reader = new StreamReader(new NetworkStream(client), Encoding.ASCII))
                 {
                     reader.ReadLine();
-                    var start = DateTime.UtcNow;
-                    var lines = new List<string>();
-                    while (DateTime.UtcNow - start < TimeSpan.FromSeconds(1))
+                    var lines = new List<string> { reader.ReadLine() };
+                    while (Time(lines.Last()) - Time(lines[0]) < TimeSpan.FromSeconds(1))
                         lines.Add(reader.ReadLine());
 
-                    Assert.InRange(lines.Count, 6, 14);
+                    Assert.InRange(lines.Count - 1, 6, 14);
                     foreach (var line in lines)
                     {
                         Assert.StartsWith("$GPGGA,", line);
@@ -72,13 +76,16 @@ namespace FensaLio.IsoMatchSimulator.Tests
                         Assert.Equal(Checksum(line.Substring(1, star - 1)), line.Substring(star + 1));
                     }
 
-                    // driving north at 36 km/h moves 10 m (0.00009°) a second
-                    double before = Latitude(lines.Last());
+                    // driving north at 36 km/h moves 10 m (0.00009°) a second of the sentences' own time
                     controller.Gps.HandleRequestedSpeedChanged(this, 36);
+                    var changed = DateTime.UtcNow.TimeOfDay;
+                    string line1;
+                    do line1 = reader.ReadLine(); while (Time(line1) < changed);
                     string line2 = null;
-                    for (start = DateTime.UtcNow; DateTime.UtcNow - start < TimeSpan.FromSeconds(1);)
+                    for (var start = DateTime.UtcNow; DateTime.UtcNow - start < TimeSpan.FromSeconds(1);)
                         line2 = reader.ReadLine();
-                    Assert.InRange(Latitude(line2) - before, 0.00007, 0.00012);
+                    double seconds = (Time(line2) - Time(line1)).TotalSeconds;
+                    Assert.InRange((Latitude(line2) - Latitude(line1)) / seconds, 0.00007, 0.00012);
                 }
             }
         }

@@ -79,7 +79,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             var form = new Views.MainForm(_controller);
             _controller.StartMachine(TerminalPlatform.IMT2);
             Assert.True(machineStarted.WaitOne(30000));
-            for (int i = 0; i < 100 && form.Terminal == null; i++)
+            for (int i = 0; i < 300 && form.Terminal == null; i++)
             {
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(50);

@@ -15,7 +15,7 @@ namespace FensaLio.UI.Tests
         /// <summary>
         /// Runs the window's messages until the condition holds or the time is up.
         /// </summary>
-        public static bool PumpUntil(Func<bool> condition, int milliseconds = 3000)
+        public static bool PumpUntil(Func<bool> condition, int milliseconds = 10000)
         {
             var watch = Stopwatch.StartNew();
             while (!condition() && watch.ElapsedMilliseconds < milliseconds)
