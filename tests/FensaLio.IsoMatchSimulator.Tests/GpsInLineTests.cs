@@ -42,6 +42,15 @@ namespace FensaLio.IsoMatchSimulator.Tests
             return int.Parse(f[2].Substring(0, 2)) + double.Parse(f[2].Substring(2), System.Globalization.CultureInfo.InvariantCulture) / 60;
         }
 
+        /// <summary>
+        /// The time between two sentences by their own UTC times of day, across midnight too.
+        /// </summary>
+        private static TimeSpan Between(string earlier, string later)
+        {
+            var span = Time(later) - Time(earlier);
+            return span < TimeSpan.Zero ? span + TimeSpan.FromDays(1) : span;
+        }
+
         private static TimeSpan Time(string sentence)
         {
             return TimeSpan.ParseExact(sentence.Split(',')[1], "hhmmss\\.ff", System.Globalization.CultureInfo.InvariantCulture);
@@ -65,7 +74,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 {
                     reader.ReadLine();
                     var lines = new List<string> { reader.ReadLine() };
-                    while (Time(lines.Last()) - Time(lines[0]) < TimeSpan.FromSeconds(1))
+                    while (Between(lines[0], lines.Last()) < TimeSpan.FromSeconds(1))
                         lines.Add(reader.ReadLine());
 
                     Assert.InRange(lines.Count - 1, 6, 14);
@@ -78,13 +87,12 @@ namespace FensaLio.IsoMatchSimulator.Tests
 
                     // driving north at 36 km/h moves 10 m (0.00009°) a second of the sentences' own time
                     controller.Gps.HandleRequestedSpeedChanged(this, 36);
-                    var changed = DateTime.UtcNow.TimeOfDay;
                     string line1;
-                    do line1 = reader.ReadLine(); while (Time(line1) < changed);
+                    do line1 = reader.ReadLine(); while (Latitude(line1) == Latitude(lines.Last()));
                     string line2 = null;
                     for (var start = DateTime.UtcNow; DateTime.UtcNow - start < TimeSpan.FromSeconds(1);)
                         line2 = reader.ReadLine();
-                    double seconds = (Time(line2) - Time(line1)).TotalSeconds;
+                    double seconds = Between(line1, line2).TotalSeconds;
                     Assert.InRange((Latitude(line2) - Latitude(line1)) / seconds, 0.00007, 0.00012);
                 }
             }
