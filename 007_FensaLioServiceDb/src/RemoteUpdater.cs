@@ -1029,11 +1029,11 @@ namespace FensaLio.ServiceDb
         {
           string languageCode = _availableLanguages[index][1];
 
-          string notePath = _basectlr.FileManager.GetReleaseNoteFile(softwareName, versionNumber, languageCode);
+          bool noteExists;
+          string notePath = getOwnReleaseNoteFile(softwareName, versionNumber, languageCode, out noteExists);
 
-          // Languages whose note file already exists are not requested again. For a missing language the
-          // path is the English note's, so only a file of this language counts.
-          if (!File.Exists(notePath) || !notePath.EndsWith("-" + languageCode + ".txt", StringComparison.OrdinalIgnoreCase))
+          // Languages whose note file already exists are not requested again.
+          if (!noteExists)
           {
             GetReleaseNoteResult result = getReleaseNote(softwareName, versionNumber, languageCode);
 
@@ -1046,7 +1046,7 @@ namespace FensaLio.ServiceDb
 
             // The path is rebuilt from the returned names, so the file is stored under what the
             // server sent back.
-            notePath = _basectlr.FileManager.GetReleaseNoteFile(result.softwareName, result.softwareVersion, result.languageCode);
+            notePath = getOwnReleaseNoteFile(result.softwareName, result.softwareVersion, result.languageCode, out noteExists);
 
             if (!string.IsNullOrEmpty(result.releaseNote))
             {
@@ -1065,6 +1065,16 @@ namespace FensaLio.ServiceDb
       catch (Exception)
       {
       }
+    }
+
+    /// <summary>
+    /// The path of the note's file in this language, named as FileManager.GetReleaseNoteFile names it
+    /// (Name-VVersion-language.txt), without its fallback to the English note.
+    /// </summary>
+    private string getOwnReleaseNoteFile(string softwareName, string versionNumber, string languageCode, out bool exists)
+    {
+      string version = versionNumber.ToUpper().StartsWith("V") ? versionNumber : "V" + versionNumber;
+      return _basectlr.FileManager.GetReleaseNoteFile(softwareName + "-" + version, languageCode, out exists);
     }
 
     private void remoteUpdateWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

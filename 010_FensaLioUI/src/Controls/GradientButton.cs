@@ -108,13 +108,13 @@ namespace FensaLio.UI.Controls
                 return;
             }
 
-            // Hot lightens the gradient, Pressed turns it upside down, Disabled greys it.
+            // Hot lightens the gradient, Pressed turns it upside down, Disabled greys it; each keeps the colours' alpha.
             Color light = _lightColor, dark = _darkColor;
             ButtonState state = Enabled ? _state : ButtonState.Disabled;
             if (state == ButtonState.Hot)
             {
-                light = ControlPaint.Light(light);
-                dark = ControlPaint.Light(dark);
+                light = Color.FromArgb(light.A, ControlPaint.Light(light));
+                dark = Color.FromArgb(dark.A, ControlPaint.Light(dark));
             }
             else if (state == ButtonState.Pressed)
             {
