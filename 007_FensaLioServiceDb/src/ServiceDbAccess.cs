@@ -13,10 +13,6 @@ namespace FensaLio.ServiceDb
     /// </summary>
     public class ServiceDbAccess : IServiceDb
     {
-        private bool _remoteOk;
-        private bool _isNetworkUp;
-        private bool _dbAccessOk;
-
         public ServiceDbAccess(PetaPoco.Database localDatabase)
         {
             DbLocal = localDatabase;
@@ -32,12 +28,6 @@ namespace FensaLio.ServiceDb
             }
         }
 
-        public event RemoteStateChangedHandler RemoteStateChanged;
-
-        public event NetworkStateChangedHandler NetworkStateChanged;
-
-        public event DbAccessStateChangedHandler DbAccessStateChanged;
-
         public PetaPoco.Database DbLocal { get; set; }
 
         public ServiceDatabase DbRemote { get; set; }
@@ -46,38 +36,11 @@ namespace FensaLio.ServiceDb
 
         public bool AutomaticUpdate { get; set; }
 
-        public bool RemoteOk
-        {
-            get { return _remoteOk; }
-            set
-            {
-                if (_remoteOk == value) return;
-                _remoteOk = value;
-                RemoteStateChanged?.Invoke(this, value);
-            }
-        }
+        public bool RemoteOk { get; set; }
 
-        public bool IsNetworkUp
-        {
-            get { return _isNetworkUp; }
-            set
-            {
-                if (_isNetworkUp == value) return;
-                _isNetworkUp = value;
-                NetworkStateChanged?.Invoke(this, value);
-            }
-        }
+        public bool IsNetworkUp { get; set; }
 
-        public bool DbAccessOk
-        {
-            get { return _dbAccessOk; }
-            set
-            {
-                if (_dbAccessOk == value) return;
-                _dbAccessOk = value;
-                DbAccessStateChanged?.Invoke(this, value);
-            }
-        }
+        public bool DbAccessOk { get; set; }
 
         /// <summary>
         /// Asks the servers of the stored update server list in turn for their software names; the first that

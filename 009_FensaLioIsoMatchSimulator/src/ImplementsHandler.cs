@@ -41,7 +41,7 @@ namespace FensaLio.IsoMatchSimulator
 			_implementsRepository = ImplementsRepository;
 			// The data path is the entry assembly's folder with "\Data\Implements" appended as
 			// plain text, so no separator is normalised.
-			// A host without an entry assembly, such as a test runner, takes this assembly's folder.
+			// Without an entry assembly, this assembly's folder is taken.
 			mDataPath = System.IO.Path.GetDirectoryName((System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly()).Location) + PATH_TO_IMPLEMENTS;
 
 		}
@@ -438,7 +438,7 @@ namespace FensaLio.IsoMatchSimulator
 			// database, while only this entry changes in memory.
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET Used=@0 
-                     WHERE SoftwareInfoId IN (SELECT SoftwareInfoId 
+                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
                                              FROM SdSoftwareInfo 
                                              WHERE SoftwareName = @1)";
 
@@ -457,7 +457,7 @@ namespace FensaLio.IsoMatchSimulator
 
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET Installed=@0 
-                     WHERE SoftwareInfoId IN (SELECT SoftwareInfoId 
+                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
                                              FROM SdSoftwareInfo 
                                              WHERE SoftwareName = @1)";
 
@@ -498,7 +498,7 @@ namespace FensaLio.IsoMatchSimulator
 
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET UpdateType=@0 
-                     WHERE SoftwareInfoId IN (SELECT SoftwareInfoId 
+                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
                                              FROM SdSoftwareInfo 
                                              WHERE SoftwareName = @1)";
 

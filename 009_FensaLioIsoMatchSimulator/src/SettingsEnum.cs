@@ -13,7 +13,6 @@ namespace FensaLio.IsoMatchSimulator
         VBoxManage,
         GuestUser,
         GuestPassword,
-        TerminalPlatform,
         UsbSerialPlatforms,
         SimulatorDatabaseId,
         UpdateServer

@@ -57,7 +57,6 @@ namespace FensaLio.IsoMatchSimulator
             VirtualMachine = new VirtualMachineHandler(GetSetting(SettingsEnum.VBoxManage), fileManager.GetVMVBoxFile(),
                                                        GetSetting(SettingsEnum.GuestUser), GetSetting(SettingsEnum.GuestPassword));
             SimulationHandler = new SimulationHandler { ImplementsHandler = ImplementsHandler, VirtualMachineHandler = VirtualMachine };
-            Log.Instance.OnAddLogEntry += ShowSimulationErrors;
             DocumentationManager.Instance.FileManager = fileManager;
             DocumentationManager.Instance.Database = Database;
 
@@ -202,16 +201,6 @@ namespace FensaLio.IsoMatchSimulator
         }
 
         /// <summary>
-        /// A simulation that can't be installed or started is logged by the simulation handler; the user is told too.
-        /// </summary>
-        private void ShowSimulationErrors(object sender, LogEventArgs e)
-        {
-            int caller = e.Text.IndexOf(" SimulationHandler.", StringComparison.Ordinal);
-            if (e.Text.StartsWith("E") && caller > 0 && caller < 32)
-                DisplayErrorMessage?.Invoke(this, e.Text.Substring(e.Text.IndexOf(" - ", StringComparison.Ordinal) + 3));
-        }
-
-        /// <summary>
         /// Looks for an update server that answers, away from the caller's thread.
         /// </summary>
         public void CheckRemoteConnection()
@@ -267,7 +256,6 @@ namespace FensaLio.IsoMatchSimulator
             Gps?.Stop();
             CloseSerialPort();
             VirtualMachine.Dispose();
-            Log.Instance.OnAddLogEntry -= ShowSimulationErrors;
             InLineReceiver?.Stop();
             Log.Instance.Write(LogLevel.Info, "Simulator stopped");
             _logWriter?.Dispose();

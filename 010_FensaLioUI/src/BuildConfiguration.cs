@@ -4,16 +4,15 @@ namespace FensaLio.UI
 {
     /// <summary>
     /// What the program built on this library configures for its windows: the application icon
-    /// that dialogs such as MessageDialog show. The program sets it at start; null shows no icon.
+    /// that dialogs such as MessageDialog show; null shows no icon.
     /// </summary>
     public class BuildConfiguration
     {
-        private static BuildConfiguration _instance = new BuildConfiguration();
+        private static readonly BuildConfiguration _instance = new BuildConfiguration();
 
         public static BuildConfiguration Instance
         {
             get { return _instance; }
-            protected set { _instance = value; }
         }
 
         public Icon ApplicationIcon { get; set; }

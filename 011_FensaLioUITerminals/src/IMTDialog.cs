@@ -68,10 +68,6 @@ namespace FensaLio.UI.Terminals
 
         public event DisplaySettingsChangedHandler DisplaySettingsChanged;
 
-        public event TerminalChangedHandler TerminalChanged;
-
-        public event TerminalScaleChangedHandler TerminalScaleChanged;
-
         /// <summary>
         /// Setting a platform shows it at the zoom that fits the screen, Normal where it can.
         /// </summary>
@@ -177,17 +173,6 @@ namespace FensaLio.UI.Terminals
             vmCanvas.BackgroundImage = terminal.GetSplash();
             ClientSize = terminal.TerminalBezelSize;
             terminal.Activate(this, HandleRotaryKey);
-
-            var changed = TerminalChanged;
-            if (changed != null)
-            {
-                changed(this, terminal);
-            }
-            var scaleChanged = TerminalScaleChanged;
-            if (scaleChanged != null && (previous == null || previous.ScaleFactor != terminal.ScaleFactor))
-            {
-                scaleChanged(this, terminal.ScaleFactor);
-            }
         }
 
         private void HandleMouseDown(object sender, MouseEventArgs e)

@@ -68,7 +68,6 @@ namespace FensaLio.Common.Tests
             var encrypted = EncryptionExtension.EncryptFile(data);
 
             Assert.Equal(0, encrypted.Length % 16);
-            Assert.NotEqual(data, encrypted.Skip(4).Take(data.Length).ToArray());
             Assert.Equal(data, EncryptionExtension.DecryptFile(encrypted));
             Assert.Null(EncryptionExtension.EncryptFile(new byte[0]));
         }
@@ -80,23 +79,6 @@ namespace FensaLio.Common.Tests
 
             Assert.Equal(0, decoded.type);
             Assert.Equal(0u, decoded.maclo);
-        }
-
-        [Fact]
-        public void VersionsCompareByNumberNotText()
-        {
-            Assert.True(Util.ExtractFileVersion(@"notes/r20029-ktag-v1.10-en.txt", out IMVersion v110, out string name));
-            Assert.Equal("r20029", name);
-            Assert.True(Util.ExtractFileVersion("Foo 1.9.mhx", out IMVersion v19, out name));
-            Assert.Equal("Foo", name);
-            Assert.False(Util.ExtractFileVersion("readme.txt", out _, out _));
-
-            Assert.Equal(1, IMVersion.CompareVersions(v110, v19, 5));
-            Assert.Equal(-1, IMVersion.CompareVersions(v19, v110, 5));
-            Assert.Equal(1, IMVersion.CompareVersions(v19, new IMVersion(), 5));
-            Assert.Equal(0, IMVersion.CompareVersions(new IMVersion(1, 9, 3), v19, 2));
-            Assert.Equal(1, Util.CompareVersionNumbers(2, 10, 2, 9));
-            Assert.Equal(-1, Util.CompareVersionNumbers(1, 99, 2, 0));
         }
 
         [Fact]

@@ -109,7 +109,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 Assert.Equal(12, gps.Speed);
                 view.RequestSpeed("99");
                 Assert.Equal(12, gps.Speed);
-                Assert.Equal(12.0.ToString("0.0"), view.RequestedSpeedText);
+                Assert.Equal(12.0.ToString("0.0"), SimulatorTests.ControlsOf<TextBox>(view)[0].Text);
 
                 view.RequestAngle("-60");
                 Assert.Equal(0, gps.SteeringAngle);
@@ -121,7 +121,8 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 }
                 Assert.Equal(-6, gps.SteeringAngle);
                 Assert.Equal(11, gps.Speed);
-                Assert.Equal("-6", view.AngleText);
+                var labels = SimulatorTests.ControlsOf<Label>(view);
+                Assert.Equal("-6", labels[labels.FindIndex(l => l.Text.StartsWith("Steering angle")) + 1].Text);
             }
         }
 
@@ -165,11 +166,12 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 send(Packet(0x89, 0x12, 0x34, 0x56));
                 Assert.Equal(0x34, last.SegmentMeter);
 
-                var view = form.InLineView;
-                Assert.Equal(Color.LimeGreen.ToArgb(), view.GuidanceColor(1).ToArgb());
-                Assert.Equal(Color.Red.ToArgb(), view.SectionColor(2).ToArgb());
-                Assert.Equal(Color.LimeGreen.ToArgb(), view.SectionColor(1).ToArgb());
-                Assert.Equal("12 34 56", view.SegmentsText);
+                // the lights: steering left, guidance 1-18, steering right, sections 1-24
+                var leds = SimulatorTests.ControlsOf<Panel>(form.InLineView);
+                Assert.Equal(Color.LimeGreen.ToArgb(), leds[1].BackColor.ToArgb());
+                Assert.Equal(Color.LimeGreen.ToArgb(), leds[20].BackColor.ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), leds[21].BackColor.ToArgb());
+                Assert.Equal("12 34 56", SimulatorTests.ControlsOf<Label>(form.InLineView).Last().Text);
             }
         }
     }

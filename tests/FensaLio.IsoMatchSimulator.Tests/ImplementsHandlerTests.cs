@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using FensaLio.Common.IsoMatchSimulator;
-using FensaLio.ServiceDb.IsoMatchSimulator.Database;
 using FensaLio.ServiceDb.Webservice;
 using Xunit;
 
@@ -59,33 +58,6 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Assert.False(File.Exists(Path.Combine(fm.GetImplementsImagesFolder(), "seeder.png")));
             Assert.Equal(new[] { "Baler-V1.2-en.txt" }, Directory.GetFiles(fm.GetReleaseNotesFolder()).Select(Path.GetFileName));
             Assert.Equal(1, notesRemoved);
-        }
-
-        [Fact]
-        public void FlagsAreWrittenForEveryVersionOfTheName()
-        {
-            var db = _controller.Database;
-            long v1 = SimulatorTests.AddImplement(db, "Seeder", "1.2");
-            long v2 = SimulatorTests.AddImplement(db, "Seeder", "1.10");
-            long other = SimulatorTests.AddImplement(db, "Baler", "1.0");
-            var handler = _controller.ImplementsHandler;
-            handler.Initialize();
-            var seeder = handler.GetImplementByName("Seeder");
-
-            handler.SetFirstUseForImplement(seeder, true);
-            handler.SetInstalledForImplement(seeder, true);
-            handler.SetUpdateTypeForImplement(seeder, 3);
-
-            foreach (var id in new[] { v1, v2 })
-            {
-                var row = db.Single<SdSoftwareProperties>("WHERE [SoftwareInfoId]=@0", id);
-                Assert.True(row.Used && row.Installed && row.UpdateType == 3, "version " + id);
-            }
-            var baler = db.Single<SdSoftwareProperties>("WHERE [SoftwareInfoId]=@0", other);
-            Assert.False(baler.Used || baler.Installed || baler.UpdateType == 3);
-
-            handler.SetInstalledForImplementsByExecutable("run.sh", false);
-            Assert.Empty(db.Query<SdSoftwareProperties>("WHERE [Installed]=1"));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,6 +39,21 @@ namespace FensaLio.IsoMatchSimulator.Tests
             return new SimulatorController(Path.Combine(dir, "user"), Path.Combine(dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
         }
 
+        /// <summary>
+        /// The controls of exactly type T in a window or view, depth first in the order they were added.
+        /// </summary>
+        internal static List<T> ControlsOf<T>(Control parent) where T : Control
+        {
+            var found = new List<T>();
+            foreach (Control child in parent.Controls)
+            {
+                if (child.GetType() == typeof(T))
+                    found.Add((T)child);
+                found.AddRange(ControlsOf<T>(child));
+            }
+            return found;
+        }
+
         internal static long AddImplement(PetaPoco.Database db, string name, string version, string executable = "run.sh")
         {
             var info = new SdSoftwareInfo { SoftwareName = name, VersionNumber = version, Availability = true, SoftwarePath = "", ImagePath = "" };
@@ -67,13 +83,13 @@ namespace FensaLio.IsoMatchSimulator.Tests
             {
                 controller.Start();
                 controller.RemoteUpdater.Stop();
-                var view = (SelectDevicesView)form.SelectDevices.View;
-                Assert.Equal(new[] { "Seeder" }, view.Implements.Items.Cast<ListViewItem>().Select(i => i.Text));
-                Assert.Equal("1.2", view.Implements.Items[0].SubItems[2].Text);
+                var implements = ControlsOf<ListView>(form.SelectDevices.View)[0];
+                Assert.Equal(new[] { "Seeder" }, implements.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("1.2", implements.Items[0].SubItems[2].Text);
 
                 // an implement stored while the program runs appears
                 controller.ImplementsHandler.StoreImplementSoftware(new VersionInfo { SoftwareName = "Baler", VersionNumber = "2.0", Image = new byte[] { 1 } }, null);
-                Assert.Equal(new[] { "Baler", "Seeder" }, view.Implements.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "Baler", "Seeder" }, implements.Items.Cast<ListViewItem>().Select(i => i.Text));
             }
         }
 

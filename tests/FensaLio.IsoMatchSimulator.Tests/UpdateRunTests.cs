@@ -13,6 +13,7 @@ using FensaLio.IsoMatchSimulator.Views;
 using FensaLio.Security.IsoMatchSimulator;
 using FensaLio.ServiceDb;
 using FensaLio.ServiceDb.Database;
+using FensaLio.UI.Terminals.Models;
 using Xunit;
 using SdSoftwareProperties = FensaLio.ServiceDb.IsoMatchSimulator.Database.SdSoftwareProperties;
 
@@ -31,6 +32,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
         private readonly Process _server;
         private readonly SimulatorController _controller;
         private readonly MainForm _form;
+        private VirtualMachineHandler _machine;
 
         public UpdateRunTests()
         {
@@ -74,6 +76,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
         {
             _form.Dispose();
             _controller.Dispose();
+            _machine?.Dispose();
             _server.Kill();
             _server.WaitForExit();
             _server.Dispose();
@@ -81,6 +84,13 @@ namespace FensaLio.IsoMatchSimulator.Tests
         }
 
         private SimulatorFileManager Files => _controller.SimulatorFileManager;
+
+        private string ReleaseNote(string fileName) => Path.Combine(Files.GetReleaseNotesFolder(), fileName);
+
+        /// <summary>
+        /// Title and text of each tile of the updates view, in the order shown.
+        /// </summary>
+        private string[] Tiles() => SimulatorTests.ControlsOf<Label>(_form.UpdatesView).Select(l => l.Text).ToArray();
 
         private void Write(string path, string text)
         {
@@ -118,9 +128,9 @@ namespace FensaLio.IsoMatchSimulator.Tests
             RunWorkerCompletedEventHandler completed = (s, e) => done = true;
             worker.RunWorkerCompleted += completed;
             worker.RunWorkerAsync();
-            Until(() => done && _form.UpdatesView.TileTexts.Any(t => t.Contains("versions checked")));
+            Until(() => done && Tiles().Any(t => t.Contains("versions checked")));
             worker.RunWorkerCompleted -= completed;
-            return _form.UpdatesView.TileTexts.First(t => t.Contains("versions checked"));
+            return Tiles().First(t => t.Contains("versions checked"));
         }
 
         private SdSoftwareProperties Properties(string name)
@@ -150,11 +160,12 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Assert.NotNull(_controller.Database.SingleOrDefault<SdAdditionalPicture>("WHERE [SoftwareName]='Seeder'"));
             Assert.Equal(new[] { "Baler 2.0", "Seeder 1.0" }, _controller.ImplementsHandler.GetImplements());
 
-            // English and the languages after it, the simulator's own (lt) included
-            Assert.StartsWith("Seeder 1.0", File.ReadAllText(Files.GetReleaseNoteFile("Seeder", "1.0", "en")));
-            Assert.StartsWith("Seeder 1.0 lt", File.ReadAllText(Files.GetReleaseNoteFile("Seeder", "1.0", "lt")));
-            Assert.StartsWith("Ballenpresse", File.ReadAllText(Files.GetReleaseNoteFile("Baler", "2.0", "de")));
-            Assert.Contains("Seeder 1.0", _form.UpdatesView.ReleaseNotesText);
+            // each language's note in its own file, the simulator's own languages (lt) included; the view shows English
+            Assert.Equal(new[] { "Seeder 1.0", "Faster seeding" }, File.ReadAllLines(ReleaseNote("Seeder-V1.0-en.txt")));
+            Assert.Equal(new[] { "Seeder 1.0 lt", "Greitesnis" }, File.ReadAllLines(ReleaseNote("Seeder-V1.0-lt.txt")));
+            Assert.Equal(new[] { "Ballenpresse", "Schneller" }, File.ReadAllLines(ReleaseNote("Baler-V2.0-de.txt")));
+            Assert.False(File.Exists(ReleaseNote("Baler-V2.0-en.txt")));
+            Assert.Contains("Faster seeding", SimulatorTests.ControlsOf<TextBox>(_form.UpdatesView)[0].Text);
 
             Assert.Equal(new[] { "guide.txt", "seeder-manual.txt" }, Documents());
             Assert.Equal("guide", File.ReadAllText(Path.Combine(Files.GetDocumentationFolder(), "guide.txt")));
@@ -181,16 +192,17 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Run();
             var implements = _controller.ImplementsHandler;
             var baler = implements.GetImplementByListName("Baler 2.0");
-            var balerFiles = new[] { baler.PackagePath, Path.Combine(Files.GetImplementsImagesFolder(), "baler.png"), Files.GetReleaseNoteFile("Baler", "2.0", "de") };
+            var balerFiles = new[] { baler.PackagePath, Path.Combine(Files.GetImplementsImagesFolder(), "baler.png"), ReleaseNote("Baler-V2.0-de.txt") };
             Assert.All(balerFiles, f => Assert.True(File.Exists(f)));
 
-            // a simulation of the baler runs, in a machine whose VBoxManage answers every call
-            var vboxManage = Path.Combine(_dir, "VBoxManage");
-            File.WriteAllText(vboxManage, "#!/bin/sh\necho \"$@\" >> \"$0.log\"\necho \"started guest process with PID 4711\"\n");
-            Mono.Unix.Native.Syscall.chmod(vboxManage, Mono.Unix.Native.FilePermissions.S_IRWXU);
-            _controller.SimulationHandler.VirtualMachineHandler = new VirtualMachineHandler(vboxManage, Files.GetVMVBoxFile(), "tellus", "tellus");
+            // a simulation of the baler runs in the terminal's machine (the VirtualBox stand-in)
+            Environment.SetEnvironmentVariable("VBOX_STANDIN_HOME", Path.Combine(_dir, "vbox"));
+            _machine = new VirtualMachineHandler(VirtualMachineTests.VBoxManage, Files.GetVMVBoxFile(), "tellus", "tellus");
+            Assert.True(_machine.StartMachine(TerminalPlatform.IMTGo.StartScript));
+            _controller.SimulationHandler.VirtualMachineHandler = _machine;
             _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(baler));
             Until(() => _controller.SimulationHandler.IsSimulationActive("Baler"));
+            string balerProcess = "\tcloseprocess\ttellus\t0\t" + baler.ProcessId + "\n";
 
             // on the server: a new package for the seeder; the baler and the seeder's manual are gone; the guide's name
             // differs in case only
@@ -215,7 +227,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Assert.Equal(3, implements.GetImplementByListName("Seeder 1.0").UpdateType);
 
             Assert.Equal(new[] { "stopped Baler", "removed Baler 2.0" }, events);
-            Assert.Contains("closeprocess --username tellus --password tellus 4711", File.ReadAllText(vboxManage + ".log"));
+            Assert.Contains(balerProcess, File.ReadAllText(Path.Combine(_dir, "vbox", "machines", "IMT", "guestcontrol.log")));
             Assert.False(_controller.SimulationHandler.IsSimulationActive("Baler"));
             Assert.Equal(new[] { "Seeder 1.0" }, implements.GetImplements());
             Assert.All(balerFiles, f => Assert.False(File.Exists(f)));
@@ -232,17 +244,16 @@ namespace FensaLio.IsoMatchSimulator.Tests
         {
             var setup = Encoding.ASCII.GetBytes("setup of the simulator 1.1.0");
             Write("apps/FensaLio.IsoMatchSimulator/1.1.0/FensaLio.IsoMatchSimulator.exe", setup);
-            string question = null, ready = null;
+            string question = null;
             _form.AskUser = q => { question = q; return true; };
-            _form.ApplicationUpdateReady += (s, path) => ready = path;
+            string ready = Path.Combine(Files.GetApplicationUpdatesFolder(), "FensaLio.IsoMatchSimulator_1.1.0_setup.exe");
 
             _controller.CheckRemoteConnection();
-            Until(() => ready != null);
+            Until(() => _form.StatusBar.StatusMessage.Contains("ready to be installed"));
 
             Assert.Contains("Version 1.1.0", question);
-            Assert.Equal(Path.Combine(Files.GetApplicationUpdatesFolder(), "FensaLio.IsoMatchSimulator_1.1.0_setup.exe"), ready);
-            Assert.Equal(setup, File.ReadAllBytes(ready));
             Assert.Contains(ready, _form.StatusBar.StatusMessage);
+            Assert.Equal(setup, File.ReadAllBytes(ready));
         }
     }
 }

@@ -1,10 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
 using FensaLio.Common.IsoMatchSimulator;
+using FensaLio.Common.Logging;
 using FensaLio.Security.IsoMatchSimulator;
 using FensaLio.ServiceDb.IsoMatchSimulator.Database;
 using FensaLio.UI.Terminals.Models;
@@ -18,7 +18,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
     /// </summary>
     public class VirtualMachineTests : IDisposable
     {
-        private static readonly string VBoxManage = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/VirtualBox/VBoxManage"));
+        internal static readonly string VBoxManage = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/VirtualBox/VBoxManage"));
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "fl-vm-" + Guid.NewGuid().ToString("N"));
         private readonly string _machine;
         private SimulatorController _controller;
@@ -51,12 +51,16 @@ namespace FensaLio.IsoMatchSimulator.Tests
 
         private string GuestLog => File.ReadAllText(Path.Combine(_machine, "guestcontrol.log"));
 
+        /// <summary>
+        /// Starts the simulation and waits until it started, or the simulation handler logged that its start failed.
+        /// </summary>
         private void StartAndWait(SimSoftProperties implement)
         {
             var done = new ManualResetEvent(false);
             SimulationStarted started = (s, e) => done.Set();
+            AddLogEntry failed = (s, e) => { if (e.Text.Contains("SimulationHandler: received an invalid processID")) done.Set(); };
             _controller.SimulationHandler.SimulationStarted += started;
-            _controller.DisplayErrorMessage += (s, m) => done.Set();
+            Log.Instance.OnAddLogEntry += failed;
             // a window of an earlier test may have left this thread a context whose window is gone
             SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
             _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(implement));
@@ -65,6 +69,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 System.Windows.Forms.Application.DoEvents();
             Assert.True(done.WaitOne(0));
             _controller.SimulationHandler.SimulationStarted -= started;
+            Log.Instance.OnAddLogEntry -= failed;
         }
 
         [Fact]
@@ -116,7 +121,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
         }
 
         [Fact]
-        public void AFailedStartIsShownAndTheListStaysAsItWas()
+        public void AFailedStartLeavesTheSimulationStoppedAndTheListAsItWas()
         {
             AddImplement("Seeder", Encoding.ASCII.GetBytes("seeder package"));
             _controller.Start();
@@ -127,11 +132,9 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Assert.True(machineStarted.WaitOne(30000));
             File.WriteAllText(Path.Combine(_machine, "guest-fail.txt"), "exec seeder");
 
-            var errors = new List<string>();
-            _controller.DisplayErrorMessage += (s, m) => errors.Add(m);
             StartAndWait(_controller.ImplementsHandler.GetImplementByName("Seeder"));
 
-            Assert.Contains(errors, m => m.Contains("Seeder"));
+            Assert.False(_controller.SimulationHandler.IsSimulationActive("Seeder"));
             Assert.Null(_controller.SimulationHandler.GetActiveSimulations());
             Assert.DoesNotContain("ttyUSB0", GuestLog);
         }

@@ -19,7 +19,7 @@ namespace FensaLio.ServiceDb.Tests
         }
 
         [Fact]
-        public void Updater_downloads_a_newer_setup_resuming_after_a_cancel_and_leaves_it_ready()
+        public void UpdaterDownloadsANewerSetupResumingAfterACancelAndLeavesItReady()
         {
             var serviceDb = _server.Connect();
             var folder = UpdateServerFixture.NewFolder();
@@ -53,7 +53,7 @@ namespace FensaLio.ServiceDb.Tests
         }
 
         [Fact]
-        public void A_download_whose_hash_does_not_match_fails_and_is_deleted()
+        public void ADownloadWhoseHashDoesNotMatchFailsAndIsDeleted()
         {
             var serviceDb = _server.Connect();
             var folder = UpdateServerFixture.NewFolder();
@@ -75,7 +75,7 @@ namespace FensaLio.ServiceDb.Tests
         }
 
         [Fact]
-        public void LocalUpdateAvailable_picks_the_highest_version_and_clears_an_installed_one()
+        public void LocalUpdateAvailablePicksTheHighestVersionAndClearsAnInstalledOne()
         {
             var folder = UpdateServerFixture.NewFolder();
             File.WriteAllText(Path.Combine(folder, "FensaLioSim_2.9.0_setup.exe"), "");
@@ -89,7 +89,7 @@ namespace FensaLio.ServiceDb.Tests
         }
 
         [Fact]
-        public void The_meta_text_gives_link_version_and_hash_and_is_written_back_alike()
+        public void TheMetaTextGivesLinkVersionAndHashAndIsWrittenBackAlike()
         {
             var text = "Link=http://files.example/get?name=setup.exe&v=2\r\nVersion=V2.10.1\r\nHash=0a1b\r\n";
 

@@ -32,8 +32,6 @@ namespace FensaLio.ServiceDb.Tests
             Write("software/7/Baler/1.1/info.txt", "SimulatorSetup=1\nGroupNumber=4\nExecutable=baler\n");
             Write("software/7/Baler/1.1/releasenotes/de.txt", "Neu\nBallen schneller\n");
             Write("software/7/Baler/1.1/documents/manual.txt", "manual");
-            Write("software/7/Sprayer/2.0/package/sprayer.sim", "sprayer");
-            Write("groups.txt", "3;Balers;0;2024-01-02;5;1\n");
             new Random(1).NextBytes(Setup);
             Directory.CreateDirectory(Path.Combine(Data, "apps/FensaLioSim/2.1.0"));
             File.WriteAllBytes(Path.Combine(Data, "apps/FensaLioSim/2.1.0/FensaLioSim_2.1.0.exe"), Setup);

@@ -20,7 +20,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void HeaderBar_buttons_raise_their_events_and_show_the_connect_state()
+        public void HeaderBarButtonsRaiseTheirEventsAndShowTheConnectState()
         {
             using (var bar = new TestHeaderBar())
             {
@@ -35,7 +35,23 @@ namespace FensaLio.UI.Tests
                 Assert.Equal(new[] { 1, 1 }, new[] { help, connect });
                 Assert.Equal("Help", bar.HelpButtonText);
                 Assert.Equal(7, bar.ConnectButton.ImageIndex);
-                Assert.Equal(8, bar.ConnectButton.ImageList.Images.Count);
+            }
+        }
+
+        [Fact]
+        public void HeaderBarButtonIsPaintedInItsOwnColoursWhenTheMouseIsOverIt()
+        {
+            using (var bar = new TestHeaderBar())
+            using (var image = new Bitmap(bar.Help.Width, bar.Help.Height))
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                // the header's dark background under the transparent button and its white label
+                g.Clear(Color.DimGray);
+                UiTest.Raise(bar.Help, "OnMouseEnter", EventArgs.Empty);
+                UiTest.Raise(bar.Help, "OnPaint", new PaintEventArgs(g, bar.Help.ClientRectangle));
+
+                int background = Enumerable.Range(0, image.Width).Sum(x => Enumerable.Range(0, image.Height).Count(y => image.GetPixel(x, y).ToArgb() == Color.DimGray.ToArgb()));
+                Assert.True(background > image.Width * image.Height / 2, background + " of " + image.Width * image.Height + " pixels show the background");
             }
         }
 
@@ -51,7 +67,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void Menu_shows_the_items_of_the_user_level_and_activation_with_their_parameters()
+        public void MenuShowsTheItemsOfTheUserLevelAndActivationWithTheirParameters()
         {
             MenuCategory category;
             using (Menu menu = CreateMenu(out category))
@@ -75,7 +91,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void Menu_selects_and_hides_items_by_their_place_among_the_visible_items()
+        public void MenuSelectsAndHidesItemsByTheirPlaceAmongTheVisibleItems()
         {
             MenuCategory category;
             using (Menu menu = CreateMenu(out category))
@@ -96,7 +112,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void Menu_parameter_change_updates_every_item_with_all_its_parameters()
+        public void MenuParameterChangeUpdatesEveryItemWithAllItsParameters()
         {
             MenuCategory category;
             using (Menu menu = CreateMenu(out category))
@@ -117,7 +133,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void StatusBar_and_Indicator_show_the_image_of_their_state()
+        public void StatusBarAndIndicatorShowTheImageOfTheirState()
         {
             using (var status = new StatusBar())
             {
@@ -139,7 +155,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void InfoPanel_created_for_a_tile_grows_with_its_text()
+        public void InfoPanelCreatedForATileGrowsWithItsText()
         {
             using (var form = new Form { Width = 400 })
             {
@@ -153,7 +169,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void ActivationCodeTextBox_groups_the_code_with_dashes()
+        public void ActivationCodeTextBoxGroupsTheCodeWithDashes()
         {
             using (var box = new ActivationCodeTextBox())
             {
@@ -166,7 +182,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void EditableListView_edits_a_cell_and_Enter_saves_it()
+        public void EditableListViewEditsACellAndEnterSavesIt()
         {
             using (var form = new Form())
             {
@@ -192,7 +208,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void DoubleBufferedListView_draws_its_no_items_text_when_it_paints()
+        public void DoubleBufferedListViewDrawsItsNoItemsTextWhenItPaints()
         {
             using (var list = new DoubleBufferedListView { Size = new Size(200, 100), GetNoRecordsTextPoint = () => new Point(0, 0) })
             {

@@ -9,7 +9,7 @@ namespace FensaLio.UI.Tests
     public class DialogTests
     {
         [Fact]
-        public void MessageDialog_returns_the_button_clicked_and_Enter_clicks_the_default_button()
+        public void MessageDialogReturnsTheButtonClickedAndEnterClicksTheDefaultButton()
         {
             using (var dialog = new MessageDialog("Save the changes?", "Question", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
             {
@@ -23,7 +23,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void MessageDialog_wraps_a_long_text_above_its_buttons()
+        public void MessageDialogWrapsALongTextAboveItsButtons()
         {
             string text = string.Join(" ", Enumerable.Repeat("A long message that has to wrap.", 30));
             using (var dialog = new MessageDialog(text, "Long", MessageBoxButtons.OK))
@@ -38,7 +38,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void LogonDialog_returns_the_PIN_and_remember_me()
+        public void LogonDialogReturnsThePINAndRememberMe()
         {
             using (var dialog = new LogonDialog())
             {
@@ -57,7 +57,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void ConnectDialog_raises_remote_and_returns_partner_and_host()
+        public void ConnectDialogRaisesRemoteAndReturnsPartnerAndHost()
         {
             using (var dialog = new ConnectDialog())
             {
@@ -81,7 +81,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void RemoteConnectDialog_returns_the_partner_id()
+        public void RemoteConnectDialogReturnsThePartnerId()
         {
             using (var dialog = new RemoteConnectDialog())
             {

@@ -13,7 +13,7 @@ namespace FensaLio.UI.Tests
     public class NewsTests
     {
         [Fact]
-        public void NewsController_keeps_its_tiles_in_the_model_and_hands_release_notes_to_its_view()
+        public void NewsControllerKeepsItsTilesInTheModelAndHandsReleaseNotesToItsView()
         {
             string root = Path.Combine(Path.GetTempPath(), "ui-news-" + Path.GetRandomFileName());
             try
@@ -51,7 +51,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void NewsModel_adds_then_replaces_by_name_and_lists_by_name()
+        public void NewsModelAddsThenReplacesByNameAndListsByName()
         {
             var model = new NewsModel();
             var changes = new List<string>();
@@ -69,7 +69,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void ResourceManager_gives_the_English_text_and_the_key_when_there_is_none()
+        public void ResourceManagerGivesTheEnglishTextAndTheKeyWhenThereIsNone()
         {
             var strings = FensaLio.ResourceManager.ResourceManager.Instance;
             Assert.Equal("&OK", strings.GetString("buttonTextOK"));

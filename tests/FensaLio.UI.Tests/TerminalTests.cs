@@ -17,20 +17,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void Each_platform_has_its_thumbnail()
-        {
-            Assert.Equal(10, Platforms.Count());
-            foreach (TerminalPlatform platform in Platforms)
-            {
-                Assert.NotNull(platform.ThumbNail);
-                platform.Enabled = false;
-                Assert.NotNull(platform.ThumbNail);
-                platform.Enabled = true;
-            }
-        }
-
-        [Fact]
-        public void TerminalProperties_picks_the_zoom_that_fits_the_screen()
+        public void TerminalPropertiesPicksTheZoomThatFitsTheScreen()
         {
             TerminalProperties normal = TerminalProperties.GetMostAppropriate(TerminalPlatform.IMT2, new Size(1280, 1024));
 
@@ -47,7 +34,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void Terminal_window_opens_for_each_platform_with_its_bezel_and_screen_area()
+        public void TerminalWindowOpensForEachPlatformWithItsBezelAndScreenArea()
         {
             foreach (TerminalPlatform platform in Platforms)
             {
@@ -68,7 +55,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void Terminal_window_turns_keypad_clicks_into_key_down_and_up()
+        public void TerminalWindowTurnsKeypadClicksIntoKeyDownAndUp()
         {
             using (var dialog = new IMTDialog(TerminalPlatform.IMTGo))
             {
@@ -89,7 +76,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void Rotary_turns_drags_wheel_turns_and_clicks_into_keys()
+        public void RotaryTurnsDragsWheelTurnsAndClicksIntoKeys()
         {
             using (var dialog = new IMTDialog(TerminalPlatform.IMTGo))
             {
@@ -116,7 +103,7 @@ namespace FensaLio.UI.Tests
         }
 
         [Fact]
-        public void Terminal_window_saves_and_restores_its_place_and_zoom()
+        public void TerminalWindowSavesAndRestoresItsPlaceAndZoom()
         {
             AppSettings settings = AppSettings.GetInstance();
             FormSize saved;

@@ -122,11 +122,7 @@ namespace FensaLio.Common.Logging
                     var method = frame.GetMethod();
                     if (method == null || method.DeclaringType == typeof(Log))
                         continue;
-                    // a lambda's method sits in a nested compiler-generated class: name the class that holds it
-                    var declaringType = method.DeclaringType;
-                    while (declaringType != null && declaringType.Name.StartsWith("<") && declaringType.DeclaringType != null)
-                        declaringType = declaringType.DeclaringType;
-                    string type = declaringType != null ? declaringType.Name + "." : string.Empty;
+                    string type = method.DeclaringType != null ? method.DeclaringType.Name + "." : string.Empty;
                     return (type + method.Name).Replace("-", string.Empty);
                 }
             }

@@ -74,9 +74,6 @@ namespace FensaLio.IsoMatchSimulator.Views
                 ShowAngle(_gps.SteeringAngle);
         }
 
-        public string AngleText => _angle.Text;
-        public string RequestedSpeedText => _requestedSpeed.Text;
-
         private void ShowSpeed(double speed)
         {
             _speed.Text = Format(speed);

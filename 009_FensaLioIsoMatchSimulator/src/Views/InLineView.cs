@@ -59,10 +59,6 @@ namespace FensaLio.IsoMatchSimulator.Views
             });
         }
 
-        public Color GuidanceColor(int led) => _guidance[led - 1].BackColor;
-        public Color SectionColor(int led) => _sections[led - 1].BackColor;
-        public string SegmentsText => _segments.Text;
-
         private static Color Color(LedState led)
         {
             if (led.Red) return System.Drawing.Color.Red;

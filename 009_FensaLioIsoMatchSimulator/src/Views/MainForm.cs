@@ -107,12 +107,7 @@ namespace FensaLio.IsoMatchSimulator.Views
         }
 
         /// <summary>
-        /// Raised on the UI thread when the program's own update is ready to be installed, with the setup's path.
-        /// </summary>
-        public event EventHandler<string> ApplicationUpdateReady;
-
-        /// <summary>
-        /// Asks the user whether to download a newer version of the program; the tests answer it themselves.
+        /// Asks the user whether to download a newer version of the program: true downloads it.
         /// </summary>
         public Func<string, bool> AskUser { get; set; }
 
@@ -148,11 +143,7 @@ namespace FensaLio.IsoMatchSimulator.Views
         private void ReportApplicationUpdate(Version version)
         {
             string setup = ServiceDb.AppUpdater.Updater.LocalUpdateAvailable(_controller.AppUpdater.ApplicationName, _controller.AppUpdater.InstalledVersion, _controller.AppUpdater.DownloadLocation);
-            this.OnUiThread(() =>
-            {
-                StatusBar.StatusMessage = string.Format("Version {0} of the simulator is ready to be installed: {1}", version, setup);
-                ApplicationUpdateReady?.Invoke(this, setup);
-            });
+            this.OnUiThread(() => StatusBar.StatusMessage = string.Format("Version {0} of the simulator is ready to be installed: {1}", version, setup));
         }
 
         /// <summary>

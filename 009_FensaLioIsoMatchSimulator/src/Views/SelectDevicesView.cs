@@ -97,11 +97,6 @@ namespace FensaLio.IsoMatchSimulator.Views
             simulations.NumberSimulationsChanged += (s, e) => this.OnUiThread(ShowRunning);
         }
 
-        public ListView Implements
-        {
-            get { return _implements; }
-        }
-
         public TerminalPlatform SelectedPlatform
         {
             get { return _platforms.SelectedItems.Count > 0 ? (TerminalPlatform)_platforms.SelectedItems[0].Tag : null; }

@@ -31,19 +31,6 @@ namespace FensaLio.IsoMatchSimulator.Views
 
         public NewsController News { get; private set; }
 
-        /// <summary>
-        /// Title and text of each tile, in the order shown.
-        /// </summary>
-        public string[] TileTexts
-        {
-            get { return _tiles.Controls.Cast<Control>().OrderBy(c => c.Name).Select(c => c.Text).ToArray(); }
-        }
-
-        public string ReleaseNotesText
-        {
-            get { return _notes.Text; }
-        }
-
         private void ShowTile(string name)
         {
             var item = ((NewsModel)News.Model).GetNewsItem(name);

@@ -17,8 +17,8 @@ namespace FensaLio.UI.Controls
         {
             this.DoubleBuffered = true;
 
-            // Under Mono the items are painted by an inner control of the ListView and no WM_PAINT
-            // reaches WndProc, so the text is drawn when that inner control paints.
+            // Under Mono no WM_PAINT reaches WndProc: the items are painted by an inner control that covers the
+            // ListView, so there the text is drawn when that inner control paints.
             var itemControl = typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this) as Control;
             if (itemControl != null)
             {
@@ -39,38 +39,48 @@ namespace FensaLio.UI.Controls
             // Trap the WM_PAINT message.
             if (m.Msg == WM_PAINT)
             {
-                using (Graphics g = CreateGraphics())
+                // Without a text delegate the resource string is used. An empty result means no
+                // message is drawn.
+                string noResultMessage = this.GetNoRecordsText != null ? this.GetNoRecordsText() : ResourceManager.Instance.GetString("No_items_to_show");
+
+                if (this.Items.Count == 0 && !string.IsNullOrEmpty(noResultMessage))
                 {
-                    this.PaintNoItemsText(g, this.Size);
+                    this._emptyTextMsgShown = true;
+                    
+                    // Draw the custom text
+                    using (Graphics g = CreateGraphics())
+                    {
+                        Font emptyListFont = this.GetNoRecordsTextFont != null ? this.GetNoRecordsTextFont() : this.Font;
+                        Size textSize = g.MeasureString(noResultMessage, emptyListFont).ToSize();
+                        // By default the text is centred. For example, a width of 200 and a text
+                        // width of 80 give X = 60.
+                        Point textPoint = this.GetNoRecordsTextPoint != null ? this.GetNoRecordsTextPoint() : new Point((Width - textSize.Width) / 2, (Height - textSize.Height) / 2);
+                        g.DrawString(noResultMessage, emptyListFont, SystemBrushes.WindowText, textPoint.X, textPoint.Y);
+                    }
+                }
+
+                else if (this._emptyTextMsgShown)
+                {
+                    // Once items appear, one repaint clears the old message. The flag is then
+                    // cleared so this happens only once per change from empty to filled.
+                    this.Invalidate();
+                    this._emptyTextMsgShown = false;
                 }
             }
         }
 
+        /// <summary>
+        /// Draws the text that WndProc draws for an empty list, on the graphics of an area of the given size.
+        /// </summary>
         private void PaintNoItemsText(Graphics g, Size area)
         {
-            // Without a text delegate the resource string is used. An empty result means no
-            // message is drawn.
             string noResultMessage = this.GetNoRecordsText != null ? this.GetNoRecordsText() : ResourceManager.Instance.GetString("No_items_to_show");
-
             if (this.Items.Count == 0 && !string.IsNullOrEmpty(noResultMessage))
             {
-                this._emptyTextMsgShown = true;
-
-                // Draw the custom text
                 Font emptyListFont = this.GetNoRecordsTextFont != null ? this.GetNoRecordsTextFont() : this.Font;
                 Size textSize = g.MeasureString(noResultMessage, emptyListFont).ToSize();
-                // By default the text is centred. For example, a width of 200 and a text
-                // width of 80 give X = 60.
                 Point textPoint = this.GetNoRecordsTextPoint != null ? this.GetNoRecordsTextPoint() : new Point((area.Width - textSize.Width) / 2, (area.Height - textSize.Height) / 2);
                 g.DrawString(noResultMessage, emptyListFont, SystemBrushes.WindowText, textPoint.X, textPoint.Y);
-            }
-
-            else if (this._emptyTextMsgShown)
-            {
-                // Once items appear, one repaint clears the old message. The flag is then
-                // cleared so this happens only once per change from empty to filled.
-                this.Invalidate();
-                this._emptyTextMsgShown = false;
             }
         }
     }

@@ -375,8 +375,8 @@ namespace FensaLio.UI.Controls
       // 
       // imageList1
       // 
-      // Mono cannot write an ImageListStreamer into .resources, so the eight blank 32x32 placeholder
-      // images are made here, in the order of the key names below; the connect states differ in colour.
+      // The eight blank 32x32 placeholder images, in the order of the key names below; the connect
+      // states differ in colour.
       this.imageList1.ImageSize = new System.Drawing.Size(32, 32);
       foreach (var color in new[] { Color.Gray, Color.Gray, Color.Gray, Color.Gray, Color.Gray, Color.DimGray, Color.ForestGreen, Color.SteelBlue })
       {
