@@ -1,7 +1,8 @@
 // Stand-in for VirtualBox's command-line tool VBoxManage (VirtualBox and the terminal's guest image can't be had).
-// It answers the commands the simulator sends (list, registervm, startvm, controlvm poweroff, guestcontrol run, start,
-// closeprocess, copyto) from a state folder, serves a running machine's serial port as a Unix socket and logs what
-// arrives there, and sends InLine packets to a local TCP port on its operator's command. It runs no guest command on
+// It answers the commands the simulator sends (list vms|runningvms, registervm, startvm --type headless, controlvm
+// poweroff, guestcontrol run, start, closeprocess, copyto of one file) from a state folder, serves a running machine's
+// serial port as a Unix socket and logs what arrives there, and sends InLine packets to a local TCP port on its
+// operator's command. It runs no guest command on
 // this machine: a guest process is a placeholder "sleep". README.md beside this file gives the commands and the layout.
 using System;
 using System.Collections.Generic;
@@ -81,7 +82,7 @@ namespace VirtualBox
 
 		private static StandInException Syntax(string message)
 		{
-			return new StandInException(2, message + "\nUsage: VBoxManage list vms|runningvms | registervm FILE | startvm NAME [--type headless]"
+			return new StandInException(2, message + "\nUsage: VBoxManage list vms|runningvms | registervm FILE | startvm NAME --type headless"
 				+ " | controlvm NAME poweroff | guestcontrol NAME run|start|closeprocess|copyto ... | inline PORT HEXPACKET...|--file FILE");
 		}
 
@@ -120,12 +121,11 @@ namespace VirtualBox
 			}
 		}
 
-		private static Machine FindMachine(string nameOrUuid)
+		private static Machine FindMachine(string name)
 		{
-			string uuid = nameOrUuid.Trim('{', '}');
-			Machine machine = Machines().FirstOrDefault(m => m.Name == nameOrUuid || string.Equals(m.Uuid, uuid, StringComparison.OrdinalIgnoreCase));
+			Machine machine = Machines().FirstOrDefault(m => m.Name == name);
 			if (machine == null)
-				throw Error("Could not find a registered machine named '" + nameOrUuid + "'");
+				throw Error("Could not find a registered machine named '" + name + "'");
 			return machine;
 		}
 
@@ -231,8 +231,8 @@ namespace VirtualBox
 
 		private static int StartVm(string[] args)
 		{
-			if (args.Length != 2 && !(args.Length == 4 && args[2] == "--type"))
-				throw Syntax("startvm NAME [--type gui|headless|separate]");
+			if (args.Length != 4 || args[2] != "--type" || args[3] != "headless")
+				throw Syntax("startvm NAME --type headless");
 			Machine machine = FindMachine(args[1]);
 			if (RunningProcess(machine) != 0)
 				throw Error("The machine '" + machine.Name + "' is already locked by a session (it runs)");
@@ -296,8 +296,7 @@ namespace VirtualBox
 
 		#region guest control
 
-		private static readonly string[] ValueOptions = { "--username", "--password", "--passwordfile", "--domain", "--exe", "--timeout", "--cwd",
-			"--putenv", "-E", "--target-directory" };
+		private static readonly string[] ValueOptions = { "--username", "--password", "--exe", "--target-directory" };
 
 		private static int GuestControl(string[] args)
 		{
@@ -316,16 +315,12 @@ namespace VirtualBox
 					rest.Add(arg);
 				else if (arg == "--")
 					afterDashes = true;
-				else if (arg.StartsWith("--") && arg.Contains('='))
-					options[arg.Substring(0, arg.IndexOf('='))] = arg.Substring(arg.IndexOf('=') + 1);
 				else if (ValueOptions.Contains(arg))
 				{
 					if (++i == args.Length)
 						throw Syntax("option " + arg + " needs a value");
 					options[arg] = args[i];
 				}
-				else if (arg.StartsWith("-"))
-					options[arg] = "";
 				else
 					rest.Add(arg);
 			}
@@ -342,7 +337,7 @@ namespace VirtualBox
 				case "start":
 					return RunGuestCommand(machine, verb, user, options, rest);
 				case "closeprocess":
-					return CloseProcesses(machine, user, rest);
+					return CloseProcess(machine, user, rest);
 				case "copyto":
 					return CopyTo(machine, user, options, rest);
 				default:
@@ -363,10 +358,8 @@ namespace VirtualBox
 		private static int RunGuestCommand(Machine machine, string verb, string user, Dictionary<string, string> options, List<string> argv)
 		{
 			string exe;
-			if (!options.TryGetValue("--exe", out exe))
-				exe = argv.FirstOrDefault();
-			if (string.IsNullOrEmpty(exe))
-				throw Syntax("guestcontrol " + verb + " needs --exe or a program after --");
+			if (!options.TryGetValue("--exe", out exe) || exe == "")
+				throw Syntax("guestcontrol " + verb + " needs --exe");
 			string commandLine = exe + (argv.Count > 1 ? " " + string.Join(" ", argv.Skip(1)) : "");
 
 			string failFile = machine.File("guest-fail.txt");
@@ -402,70 +395,43 @@ namespace VirtualBox
 				.Select(l => new KeyValuePair<int, string>(int.Parse(l.Substring(0, l.IndexOf('\t'))), l.Substring(l.IndexOf('\t') + 1))).ToList();
 		}
 
-		private static int CloseProcesses(Machine machine, string user, List<string> pids)
+		private static int CloseProcess(Machine machine, string user, List<string> pids)
 		{
-			if (pids.Count == 0)
-				throw Syntax("guestcontrol closeprocess needs a process id");
+			if (pids.Count != 1)
+				throw Syntax("guestcontrol closeprocess needs one process id");
 			var processes = GuestProcesses(machine);
-			foreach (string text in pids)
-			{
-				int pid;
-				if (!int.TryParse(text, out pid) || !processes.Any(p => p.Key == pid))
-					throw Error("No guest process with PID " + text + " found");
-				End(pid, "sleep");
-				processes.RemoveAll(p => p.Key == pid);
-				LogGuest(machine, "closeprocess", user, text, 0);
-			}
+			string text = pids[0];
+			int pid;
+			if (!int.TryParse(text, out pid) || !processes.Any(p => p.Key == pid))
+				throw Error("No guest process with PID " + text + " found");
+			End(pid, "sleep");
+			processes.RemoveAll(p => p.Key == pid);
+			LogGuest(machine, "closeprocess", user, text, 0);
 			File.WriteAllLines(machine.File("processes.txt"), processes.Select(p => p.Key + "\t" + p.Value));
 			return 0;
 		}
 
 		/// <summary>
-		/// Copies host files (folders with --recursive) into the guest folder: guest path /a/b is guest/a/b in the machine's folder
+		/// Copies a host file into the guest folder: guest path /a/b is guest/a/b in the machine's folder
 		/// </summary>
 		private static int CopyTo(Machine machine, string user, Dictionary<string, string> options, List<string> sources)
 		{
 			string target;
-			if (!options.TryGetValue("--target-directory", out target))
-			{
-				if (sources.Count < 2)
-					throw Syntax("guestcontrol copyto SOURCE... --target-directory GUESTFOLDER");
-				target = sources.Last();
-				sources = sources.Take(sources.Count - 1).ToList();
-			}
-			if (sources.Count == 0)
-				throw Syntax("guestcontrol copyto needs a source");
+			if (!options.TryGetValue("--target-directory", out target) || sources.Count != 1)
+				throw Syntax("guestcontrol copyto --target-directory GUESTFOLDER FILE");
+			string source = sources[0];
 
 			string guestRoot = Path.GetFullPath(machine.File("guest"));
 			string hostTarget = Path.GetFullPath(Path.Combine(guestRoot, target.TrimStart('/')));
 			if (!target.StartsWith("/") || !(hostTarget + "/").StartsWith(guestRoot + "/"))
 				throw Error("Invalid guest path '" + target + "'");
-			bool recursive = options.ContainsKey("-R") || options.ContainsKey("--recursive");
+			if (!File.Exists(source))
+				throw Error("Source '" + source + "' does not exist");
 
-			foreach (string source in sources)
-			{
-				string destination = Path.Combine(hostTarget, Path.GetFileName(source.TrimEnd('/')));
-				if (File.Exists(source))
-				{
-					Directory.CreateDirectory(hostTarget);
-					File.Copy(source, destination, true);
-				}
-				else if (Directory.Exists(source) && recursive)
-					CopyFolder(source, destination);
-				else
-					throw Error("Source '" + source + "' does not exist" + (Directory.Exists(source) ? " as a file (use --recursive)" : ""));
-				LogGuest(machine, "copyto", user, source + " -> " + target, 0);
-			}
+			Directory.CreateDirectory(hostTarget);
+			File.Copy(source, Path.Combine(hostTarget, Path.GetFileName(source)), true);
+			LogGuest(machine, "copyto", user, source + " -> " + target, 0);
 			return 0;
-		}
-
-		private static void CopyFolder(string source, string destination)
-		{
-			Directory.CreateDirectory(destination);
-			foreach (string file in Directory.GetFiles(source))
-				File.Copy(file, Path.Combine(destination, Path.GetFileName(file)), true);
-			foreach (string folder in Directory.GetDirectories(source))
-				CopyFolder(folder, Path.Combine(destination, Path.GetFileName(folder)));
 		}
 
 		#endregion
