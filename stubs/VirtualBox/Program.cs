@@ -2,8 +2,8 @@
 // It answers the commands the simulator sends (list vms|runningvms, registervm, startvm --type headless, controlvm
 // poweroff, guestcontrol run, start, closeprocess, copyto of one file) from a state folder, serves a running machine's
 // serial port as a Unix socket and logs what arrives there, and sends InLine packets to a local TCP port on its
-// operator's command. It runs no guest command on
-// this machine: a guest process is a placeholder "sleep". README.md beside this file gives the commands and the layout.
+// operator's command. It runs no guest command on this machine: a guest process is a placeholder "sleep". README.md
+// beside this file gives the commands and the layout.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
