@@ -91,10 +91,8 @@ namespace FensaLio.IsoMatchSimulator.Views
             implements.ImplementUpdated += (s, e) => this.OnUiThread(ShowImplements);
             implements.ImplementRemoved += (s, e) => this.OnUiThread(ShowImplements);
 
-            var simulations = _controller.SimulationHandler;
-            simulations.SimulationStarted += (s, e) => this.OnUiThread(ShowRunning);
-            simulations.SimulationStopped += (s, e) => this.OnUiThread(ShowRunning);
-            simulations.NumberSimulationsChanged += (s, e) => this.OnUiThread(ShowRunning);
+            // Raised after every start and stop.
+            _controller.SimulationHandler.NumberSimulationsChanged += (s, e) => this.OnUiThread(ShowRunning);
         }
 
         public TerminalPlatform SelectedPlatform
