@@ -243,15 +243,23 @@ namespace UpdateServer
             return string.IsNullOrEmpty(name) || name.IndexOfAny(new[] { '/', '\\' }) >= 0 || name == "." || name == ".." ? null : name;
         }
 
+        /// <summary>
+        /// The folder of a software type: software/TYPE.
+        /// </summary>
+        private static string TypeFolder(int type)
+        {
+            return Path.Combine(_data, "software", type.ToString(CultureInfo.InvariantCulture));
+        }
+
         private static IEnumerable<string> SoftwareNames(int type)
         {
-            return SubFolders(Path.Combine(_data, "software", type.ToString(CultureInfo.InvariantCulture)));
+            return SubFolders(TypeFolder(type));
         }
 
         private static IEnumerable<string> Versions(int type, string name)
         {
             return Safe(name) == null ? Enumerable.Empty<string>()
-                : SubFolders(Path.Combine(_data, "software", type.ToString(CultureInfo.InvariantCulture), name));
+                : SubFolders(Path.Combine(TypeFolder(type), name));
         }
 
         /// <summary>
@@ -260,7 +268,7 @@ namespace UpdateServer
         private static string VersionFolder(string name, string version)
         {
             if (Safe(name) == null || Safe(version) == null) return null;
-            return SoftwareTypes().Select(t => Path.Combine(_data, "software", t.ToString(CultureInfo.InvariantCulture), name, version))
+            return SoftwareTypes().Select(t => Path.Combine(TypeFolder(t), name, version))
                 .FirstOrDefault(Directory.Exists);
         }
 
@@ -276,7 +284,7 @@ namespace UpdateServer
         private static Typed VersionInfo(int type, string name, string version, bool skipBinaries)
         {
             if (Safe(name) == null || Safe(version) == null) return null;
-            var folder = Path.Combine(_data, "software", type.ToString(CultureInfo.InvariantCulture), name, version);
+            var folder = Path.Combine(TypeFolder(type), name, version);
             if (!Directory.Exists(folder)) return null;
             var info = new Typed("VersionInfo") { { "SoftwareName", name }, { "VersionNumber", version }, { "GroupNumber", 0 } };
             var text = Path.Combine(folder, "info.txt");
@@ -374,11 +382,12 @@ namespace UpdateServer
         {
             if (Safe(application) == null) return new Typed[0];
             Version parsed;
-            var newest = SubFolders(Path.Combine(_data, "apps", application))
-                .Where(v => Version.TryParse(v, out parsed) && OneFile(Path.Combine(_data, "apps", application), v) != null)
+            var folder = Path.Combine(_data, "apps", application);
+            var newest = SubFolders(folder)
+                .Where(v => Version.TryParse(v, out parsed) && OneFile(folder, v) != null)
                 .OrderBy(v => Version.Parse(v)).LastOrDefault();
             if (newest == null) return new Typed[0];
-            var setup = OneFile(Path.Combine(_data, "apps", application), newest);
+            var setup = OneFile(folder, newest);
             var link = string.Format("{0}/files/apps/{1}/{2}/{3}", root, Uri.EscapeDataString(application),
                 Uri.EscapeDataString(newest), Uri.EscapeDataString(Path.GetFileName(setup)));
             var meta = string.Format("Link={0}\r\nVersion=V{1}\r\nHash={2}\r\n", link, newest, Sha1(setup));
@@ -394,7 +403,7 @@ namespace UpdateServer
         private static DateTime LastUpdate(string name)
         {
             if (Safe(name) == null) return DateTime.MinValue;
-            var times = SoftwareTypes().Select(t => Path.Combine(_data, "software", t.ToString(CultureInfo.InvariantCulture), name))
+            var times = SoftwareTypes().Select(t => Path.Combine(TypeFolder(t), name))
                 .Where(Directory.Exists).SelectMany(d => Directory.GetFiles(d, "*", SearchOption.AllDirectories))
                 .Select(File.GetLastWriteTime).ToList();
             return times.Count > 0 ? times.Max() : DateTime.MinValue;

@@ -159,6 +159,24 @@ namespace VirtualBox
 			}
 		}
 
+		/// <summary>
+		/// Runs /bin/sh with the arguments, whose command starts a process in the background and echoes its id: that id
+		/// </summary>
+		private static int StartInBackground(string shellArguments)
+		{
+			var startInfo = new ProcessStartInfo("/bin/sh", shellArguments)
+			{
+				UseShellExecute = false,
+				RedirectStandardOutput = true
+			};
+			using (Process shell = Process.Start(startInfo))
+			{
+				int pid = int.Parse(shell.StandardOutput.ReadToEnd().Trim());
+				shell.WaitForExit();
+				return pid;
+			}
+		}
+
 		private static void End(int pid, string commandLineText)
 		{
 			if (!IsAlive(pid, commandLineText))
@@ -245,18 +263,8 @@ namespace VirtualBox
 			// The machine is a background process of its own, in its own session, with no tie to this one's output.
 			string mono = Process.GetCurrentProcess().MainModule.FileName;
 			string exe = typeof(Program).Assembly.Location;
-			var startInfo = new ProcessStartInfo("/bin/sh", string.Join(" ", new[] { "-c", "setsid \"$0\" \"$1\" " + MachineProcessCommand
-				+ " \"$2\" </dev/null >>\"$3\" 2>&1 & echo $!", mono, exe, machine.Name, machine.File("machine.log") }.Select(Quote)))
-			{
-				UseShellExecute = false,
-				RedirectStandardOutput = true
-			};
-			int pid;
-			using (Process shell = Process.Start(startInfo))
-			{
-				pid = int.Parse(shell.StandardOutput.ReadToEnd().Trim());
-				shell.WaitForExit();
-			}
+			int pid = StartInBackground(string.Join(" ", new[] { "-c", "setsid \"$0\" \"$1\" " + MachineProcessCommand
+				+ " \"$2\" </dev/null >>\"$3\" 2>&1 & echo $!", mono, exe, machine.Name, machine.File("machine.log") }.Select(Quote)));
 
 			for (int i = 0; i < 200; i++)
 			{
@@ -370,17 +378,7 @@ namespace VirtualBox
 			if (verb == "run")
 				return 0;
 
-			var startInfo = new ProcessStartInfo("/bin/sh", "-c \"sleep 2147483647 </dev/null >/dev/null 2>&1 & echo $!\"")
-			{
-				UseShellExecute = false,
-				RedirectStandardOutput = true
-			};
-			int pid;
-			using (Process shell = Process.Start(startInfo))
-			{
-				pid = int.Parse(shell.StandardOutput.ReadToEnd().Trim());
-				shell.WaitForExit();
-			}
+			int pid = StartInBackground("-c \"sleep 2147483647 </dev/null >/dev/null 2>&1 & echo $!\"");
 			File.AppendAllText(machine.File("processes.txt"), pid + "\t" + commandLine + "\n");
 			Console.WriteLine("Process '{0}' (PID {1}) started", exe, pid);
 			return 0;
