@@ -54,6 +54,21 @@ namespace FensaLio.IsoMatchSimulator.Tests
             return found;
         }
 
+        /// <summary>
+        /// Keeps the thread's window messages going until the condition holds; fails when it does not within the time.
+        /// </summary>
+        internal static void Until(Func<bool> condition, int seconds = 60)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Application.DoEvents();
+        }
+
         internal static long AddImplement(PetaPoco.Database db, string name, string version, string executable = "run.sh")
         {
             var info = new SdSoftwareInfo { SoftwareName = name, VersionNumber = version, Availability = true, SoftwarePath = "", ImagePath = "" };

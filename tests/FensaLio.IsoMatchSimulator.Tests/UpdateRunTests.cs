@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using FensaLio.Common.IsoMatchSimulator;
 using FensaLio.IsoMatchSimulator.Views;
@@ -104,18 +103,6 @@ namespace FensaLio.IsoMatchSimulator.Tests
             File.WriteAllBytes(path, bytes);
         }
 
-        private static void Until(Func<bool> condition)
-        {
-            var end = DateTime.Now.AddSeconds(60);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Application.DoEvents();
-        }
-
         /// <summary>
         /// One run of the updater's own worker, as its timer starts it, until the main window shows it completed.
         /// </summary>
@@ -128,7 +115,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             RunWorkerCompletedEventHandler completed = (s, e) => done = true;
             worker.RunWorkerCompleted += completed;
             worker.RunWorkerAsync();
-            Until(() => done && Tiles().Any(t => t.Contains("versions checked")));
+            SimulatorTests.Until(() => done && Tiles().Any(t => t.Contains("versions checked")));
             worker.RunWorkerCompleted -= completed;
             return Tiles().First(t => t.Contains("versions checked"));
         }
@@ -201,7 +188,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Assert.True(_machine.StartMachine(TerminalPlatform.IMTGo.StartScript));
             _controller.SimulationHandler.VirtualMachineHandler = _machine;
             _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(baler));
-            Until(() => _controller.SimulationHandler.IsSimulationActive("Baler"));
+            SimulatorTests.Until(() => _controller.SimulationHandler.IsSimulationActive("Baler"));
             string balerProcess = "\tcloseprocess\ttellus\t0\t" + baler.ProcessId + "\n";
 
             // on the server: a new package for the seeder; the baler and the seeder's manual are gone; the guide's name
@@ -249,7 +236,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             string ready = Path.Combine(Files.GetApplicationUpdatesFolder(), "FensaLio.IsoMatchSimulator_1.1.0_setup.exe");
 
             _controller.CheckRemoteConnection();
-            Until(() => _form.StatusBar.StatusMessage.Contains("ready to be installed"));
+            SimulatorTests.Until(() => _form.StatusBar.StatusMessage.Contains("ready to be installed"));
 
             Assert.Contains("Version 1.1.0", question);
             Assert.Contains(ready, _form.StatusBar.StatusMessage);

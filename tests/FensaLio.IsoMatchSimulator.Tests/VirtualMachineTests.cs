@@ -65,9 +65,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
             _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(implement));
             // the start ends on the thread that owns a window (a worker's completion), so keep its messages going
-            for (int i = 0; i < 600 && !done.WaitOne(50); i++)
-                System.Windows.Forms.Application.DoEvents();
-            Assert.True(done.WaitOne(0));
+            SimulatorTests.Until(() => done.WaitOne(0), 30);
             _controller.SimulationHandler.SimulationStarted -= started;
             Log.Instance.OnAddLogEntry -= failed;
         }
@@ -84,11 +82,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             var form = new Views.MainForm(_controller);
             _controller.StartMachine(TerminalPlatform.IMT2);
             Assert.True(machineStarted.WaitOne(30000));
-            for (int i = 0; i < 300 && form.Terminal == null; i++)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                Thread.Sleep(50);
-            }
+            SimulatorTests.Until(() => form.Terminal != null, 15);
             Assert.Equal(TerminalPlatform.IMT2, form.Terminal.CurrentPlatform);
             Assert.Contains("startup-tellus2", GuestLog);
             Assert.Contains("ln -s /dev/ttyS2 /dev/ttyUSB0", GuestLog);
