@@ -587,9 +587,11 @@ namespace FensaLio.UI.Controls
             {
                 if (category.ContainsMenuItem(menuItemId))
                 {
+                    var index = category.IndexOf(menuItemId);
+                    category.MenuItems[index].Visible = visible;
+
                     // The list holds only the visible items, so the list's own index is used there.
-                    var index = this.listBox1.Items.IndexOf(category.MenuItems[category.IndexOf(menuItemId)]);
-                    category.MenuItems[category.IndexOf(menuItemId)].Visible = visible;
+                    index = this.listBox1.Items.IndexOf(category.MenuItems[index]);
 
                     // Reselect only when the item being hidden is the one selected in the list now
                     // on screen.
