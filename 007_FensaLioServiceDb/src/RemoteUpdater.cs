@@ -1073,7 +1073,7 @@ namespace FensaLio.ServiceDb
     /// </summary>
     private string getOwnReleaseNoteFile(string softwareName, string versionNumber, string languageCode, out bool exists)
     {
-      string version = versionNumber.ToUpper().StartsWith("V") ? versionNumber : "V" + versionNumber;
+      string version = string.IsNullOrEmpty(versionNumber) || versionNumber.ToUpper().StartsWith("V") ? versionNumber : "V" + versionNumber;
       return _basectlr.FileManager.GetReleaseNoteFile(softwareName + "-" + version, languageCode, out exists);
     }
 
