@@ -277,10 +277,11 @@ namespace FensaLio.IsoMatchSimulator
 
     private VersionInfo HandleSoftwareVersion(string softwareName, string versionNumber, int softwaretype)
     {
-      // A version stored with its package, whose package version the server still gives, is not downloaded again.
+      // A version stored with its package and picture, whose package version the server still gives, is not downloaded again.
       var info = GetSoftwareInfoFromLocalDb(softwareName, versionNumber);
       var props = GetSoftwarePropertiesFromLocalDb(info);
-      var stored = (props != null && info.Availability && props.PackageVersion != null && File.Exists(props.PackagePath))
+      var stored = (props != null && info.Availability && props.PackageVersion != null && File.Exists(props.PackagePath)
+                    && (string.IsNullOrEmpty(info.ImagePath) || File.Exists(info.ImagePath)))
         ? _serviceDb.DbRemote.GetSoftwareVersion(softwareName, versionNumber, softwaretype, true) : null;
       if (stored != null && stored.SimulatorSetup != "2" && stored.PackageVersion == props.PackageVersion)
       {

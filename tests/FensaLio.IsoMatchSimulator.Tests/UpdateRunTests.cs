@@ -171,6 +171,12 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Assert.Equal(0, Properties("Seeder").UpdateType);
             Assert.Equal(new[] { "Baler 2.0", "Seeder 1.0" }, _controller.ImplementsHandler.GetImplements());
             Assert.Equal(new[] { "guide.txt", "seeder-manual.txt" }, Documents());
+
+            // a picture gone from the user's folder is fetched again
+            var image = Path.Combine(Files.GetImplementsImagesFolder(), "seeder.png");
+            File.Delete(image);
+            Run();
+            Assert.Equal(SeederImage, File.ReadAllBytes(image));
         }
 
         [Fact]
