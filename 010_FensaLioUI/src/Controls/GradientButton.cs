@@ -155,6 +155,11 @@ namespace FensaLio.UI.Controls
                 {
                     ControlPaint.DrawImageDisabled(g, image, imageRect.X, imageRect.Y, Color.Transparent);
                 }
+                // The image list gives a new copy of its picture on each read.
+                if (ImageList != null)
+                {
+                    image.Dispose();
+                }
             }
 
             TextRenderer.DrawText(g, Text, Font, content, Enabled ? ForeColor : SystemColors.GrayText,
