@@ -159,20 +159,31 @@ namespace FensaLio.UI.Terminals
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Shows the geometry with new copies of its images, unless it is shown already; the images it replaces
+        /// are disposed.
+        /// </summary>
         private void SetTerminal(TerminalProperties terminal)
         {
             TerminalProperties previous = Terminal;
+            if (previous == terminal)
+            {
+                return;
+            }
             if (previous != null)
             {
                 previous.DeActivate(this, HandleRotaryKey);
             }
 
+            Image bezel = alphaFormTransformer1.BackgroundImage, splash = vmCanvas.BackgroundImage;
             Terminal = terminal;
             alphaFormTransformer1.BackgroundImage = terminal.GetBezel();
             vmCanvas.Bounds = terminal.VMCanvasBounds;
             vmCanvas.BackgroundImage = terminal.GetSplash();
             ClientSize = terminal.TerminalBezelSize;
             terminal.Activate(this, HandleRotaryKey);
+            bezel?.Dispose();
+            splash?.Dispose();
         }
 
         private void HandleMouseDown(object sender, MouseEventArgs e)
