@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FensaLio.UI;
 using FensaLio.UI.Views.Controllers;
-using FensaLio.UI.Views.Models;
 
 namespace FensaLio.IsoMatchSimulator.Views
 {
@@ -33,7 +32,7 @@ namespace FensaLio.IsoMatchSimulator.Views
 
         private void ShowTile(string name)
         {
-            var item = ((NewsModel)News.Model).GetNewsItem(name);
+            var item = News.GetNewsItem(name);
             if (item == null)
                 return;
 

@@ -247,8 +247,6 @@ namespace FensaLio.UI.Terminals.Models
         private TerminalProperties(int value , string name)
                 : base(value , name)
         {
-            // A root template is its own size, as the copies scaled by 1 are.
-            ScaleFactor = 1;
         }
 
         /// <summary>
