@@ -509,7 +509,7 @@ namespace FensaLio.ServiceDb.AppUpdater
             try
             {
                 _localVersionChecked = true;
-                var metas = from f in Directory.EnumerateFiles(DownloadLocation, "*" + METAPOSTFIX) orderby FileVersion(f, METAPOSTFIX) select f;
+                var metas = from f in Directory.EnumerateFiles(DownloadLocation, "*" + METAPOSTFIX) orderby f.ToString() select f;
                 if (metas.Count() > 0)
                 {
                     return new AppUpdateInfo(File.ReadAllBytes(metas.Last().ToString()));
