@@ -187,10 +187,6 @@ namespace PetaPoco
             }
             var map = Map(typeof(T));
             var columns = string.Join(", ", map.Columns.Values.Select(p => "[" + p.Name + "]"));
-            if (trimmed.StartsWith("FROM", StringComparison.OrdinalIgnoreCase))
-            {
-                return "SELECT " + columns + " " + sql;
-            }
             return string.Format("SELECT {0} FROM [{1}] {2}", columns, map.Table, sql);
         }
 
