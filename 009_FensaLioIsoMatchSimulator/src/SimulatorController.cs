@@ -34,7 +34,7 @@ namespace FensaLio.IsoMatchSimulator
         public SimulatorController(string root, string commonRoot, string templateFolder)
         {
             var fileManager = new SimulatorFileManager(root, commonRoot);
-            LayOutCommonFolder(fileManager, templateFolder);
+            fileManager.LayOutCommonFolder(templateFolder);
             _logWriter = new LogWriter(Log.Instance, fileManager.GetApplicationLogFile("simulator_%D.log"), throwUnhandledException: false);
             fileManager.FirstUse(commonRoot);
             fileManager.EnsureDirectoryStructure();
@@ -260,42 +260,6 @@ namespace FensaLio.IsoMatchSimulator
             Log.Instance.Write(LogLevel.Info, "Simulator stopped");
             _logWriter?.Dispose();
             _logWriter = null;
-        }
-
-        /// <summary>
-        /// Lays out what the installer used to put in the common folder, where it is missing: the
-        /// version folder with the database (made from the schema) and simulator.cfg, the virtual
-        /// machine's folder with its .vbox, the machine's shared folders and the implement images folder.
-        /// </summary>
-        private static void LayOutCommonFolder(SimulatorFileManager fileManager, string templateFolder)
-        {
-            string database = fileManager.CommonDatabaseFilename;
-            string versionRoot = Path.GetDirectoryName(database);
-            string commonAppRoot = Path.GetDirectoryName(versionRoot);
-
-            if (!File.Exists(database))
-            {
-                using (var db = new PetaPoco.Database("Data Source=" + database))
-                {
-                    foreach (var script in Directory.GetFiles(Path.Combine(templateFolder, "sql"), "*.sql"))
-                        db.Execute(File.ReadAllText(script));
-                }
-            }
-
-            CopyIfMissing(Path.Combine(templateFolder, "simulator.cfg"), fileManager.CommonDianosticsCfgFilePath);
-            CopyIfMissing(Path.Combine(templateFolder, "Vm", "IMT.vbox"), Path.Combine(commonAppRoot, @"Vm\1.06", "IMT.vbox"));
-            foreach (var file in Directory.GetFiles(Path.Combine(templateFolder, "VmShared"), "*", SearchOption.AllDirectories))
-                CopyIfMissing(file, Path.Combine(commonAppRoot, "VmShared", file.Substring(Path.Combine(templateFolder, "VmShared").Length + 1)));
-            Directory.CreateDirectory(Path.Combine(commonAppRoot, "VmShared", "Cam"));
-            Directory.CreateDirectory(Path.Combine(versionRoot, @"resource\images\implements"));
-        }
-
-        private static void CopyIfMissing(string source, string target)
-        {
-            if (File.Exists(target))
-                return;
-            Directory.CreateDirectory(Path.GetDirectoryName(target));
-            File.Copy(source, target);
         }
 
         private void ReadSettings(string filename)

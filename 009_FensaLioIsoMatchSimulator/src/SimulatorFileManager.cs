@@ -96,6 +96,35 @@ namespace FensaLio.IsoMatchSimulator
         }
 
         /// <summary>
+        /// Lays out what the installer used to put in the common folder, where it is missing: the
+        /// version folder with the database (made from the schema) and simulator.cfg, the virtual
+        /// machine's folder with its .vbox, the machine's shared folders and the implement images folder.
+        /// </summary>
+        public void LayOutCommonFolder(string templateFolder) {
+            if (!File.Exists(CommonDatabaseFilename)) {
+                using (var db = new PetaPoco.Database("Data Source=" + CommonDatabaseFilename)) {
+                    foreach (var script in Directory.GetFiles(Path.Combine(templateFolder, "sql"), "*.sql"))
+                        db.Execute(File.ReadAllText(script));
+                }
+            }
+
+            CopyIfMissing(Path.Combine(templateFolder, "simulator.cfg"), CommonDianosticsCfgFilePath);
+            CopyIfMissing(Path.Combine(templateFolder, "Vm", "IMT.vbox"), Path.Combine(CommonAppRoot, VM_ROOT, VM_VBOXFILE));
+            string sharedTemplate = Path.Combine(templateFolder, "VmShared");
+            foreach (var file in Directory.GetFiles(sharedTemplate, "*", SearchOption.AllDirectories))
+                CopyIfMissing(file, Path.Combine(CommonAppRoot, VM_SHAREDFOLDER, file.Substring(sharedTemplate.Length + 1)));
+            Directory.CreateDirectory(Path.Combine(CommonAppRoot, VM_SHAREDFOLDER, VM_SHAREDCAMFOLDER));
+            Directory.CreateDirectory(Path.Combine(CommonVersionRoot, IMAGES_IMPLEMENTS));
+        }
+
+        private static void CopyIfMissing(string source, string target) {
+            if (File.Exists(target))
+                return;
+            Directory.CreateDirectory(Path.GetDirectoryName(target));
+            File.Copy(source, target);
+        }
+
+        /// <summary>
         /// Each step only adds what is missing, so calling this again leaves existing user files
         /// alone. Any exception is logged rather than thrown, and the steps after the failing one
         /// are skipped.
