@@ -144,7 +144,6 @@ namespace FensaLio.IsoMatchSimulator.Tests
             var form = new Views.MainForm(_controller);
             _controller.InLineReceiver.ImInLineDataReceived += (s, d) => { last = d; received.Set(); };
             _controller.Start();
-            _controller.RemoteUpdater.Stop();
 
             using (form)
             using (var client = new TcpClient())

@@ -32,11 +32,13 @@ namespace FensaLio.IsoMatchSimulator.Tests
 
         /// <summary>
         /// The program's controller on the user and common roots "user" and "common" of the folder, with the
-        /// template tree the build puts beside the tests.
+        /// template tree the build puts beside the tests; the updater's timer is stopped, so the tests drive its runs.
         /// </summary>
         internal static SimulatorController NewController(string dir)
         {
-            return new SimulatorController(Path.Combine(dir, "user"), Path.Combine(dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+            var controller = new SimulatorController(Path.Combine(dir, "user"), Path.Combine(dir, "common"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template"));
+            controller.RemoteUpdater.Stop();
+            return controller;
         }
 
         /// <summary>
@@ -97,7 +99,6 @@ namespace FensaLio.IsoMatchSimulator.Tests
             using (var form = new MainForm(controller))
             {
                 controller.Start();
-                controller.RemoteUpdater.Stop();
                 var implements = ControlsOf<ListView>(form.SelectDevices.View)[0];
                 Assert.Equal(new[] { "Seeder" }, implements.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal("1.2", implements.Items[0].SubItems[2].Text);

@@ -61,8 +61,6 @@ namespace FensaLio.IsoMatchSimulator.Tests
             string root = _server.StandardOutput.ReadLine();
 
             _controller = SimulatorTests.NewController(_dir);
-            // the runs are driven by the test, not by the updater's timer
-            _controller.RemoteUpdater.Stop();
             var servers = new UpdateServers(_controller.Database);
             servers.AddServer(root);
             servers.Commit();

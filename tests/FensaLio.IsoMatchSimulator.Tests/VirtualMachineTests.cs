@@ -76,7 +76,6 @@ namespace FensaLio.IsoMatchSimulator.Tests
             AddImplement("Seeder", Encoding.ASCII.GetBytes("seeder package"));
             AddImplement("Baler", Encoding.ASCII.GetBytes("baler package"));
             _controller.Start();
-            _controller.RemoteUpdater.Stop();
             var machineStarted = new ManualResetEvent(false);
             _controller.MachineStarted += (s, p) => machineStarted.Set();
             var form = new Views.MainForm(_controller);
@@ -119,7 +118,6 @@ namespace FensaLio.IsoMatchSimulator.Tests
         {
             AddImplement("Seeder", Encoding.ASCII.GetBytes("seeder package"));
             _controller.Start();
-            _controller.RemoteUpdater.Stop();
             var machineStarted = new ManualResetEvent(false);
             _controller.MachineStarted += (s, p) => machineStarted.Set();
             _controller.StartMachine(TerminalPlatform.IMTGo);
