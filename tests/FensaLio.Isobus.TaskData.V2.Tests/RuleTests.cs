@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
 using Xunit;
 using V2 = FensaLio.Isobus.TaskData.V2;
 
@@ -9,12 +8,10 @@ namespace FensaLio.Isobus.TaskData.Tests
     /// <summary>The rules the jobs rest on: time values.</summary>
     public class RuleTests
     {
-        private static readonly string Folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TASKDATA");
-
         [Fact]
         public void TimeValuesKeepTheirInstantWithTheirOffset()
         {
-            var root = V2.ISO11783_TaskData.Parse(File.ReadAllText(Path.Combine(Folder, "TASKDATA.XML")));
+            var root = V2.ISO11783_TaskData.Parse(TaskDataTests.Sample("TASKDATA.XML"));
             V2.TIM time = root.TSK[0].TIM[0];
             Assert.Equal(new DateTimeOffset(2020, 5, 1, 8, 0, 0, TimeSpan.Zero), time.Start);
 

@@ -16,7 +16,7 @@ namespace FensaLio.Isobus.TaskData.Tests
     {
         private static readonly string Folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TASKDATA");
 
-        private static string Sample(string name)
+        internal static string Sample(string name)
         {
             return File.ReadAllText(Path.Combine(Folder, name));
         }

@@ -4,19 +4,14 @@ using Xunit;
 
 namespace FensaLio.ServiceDb.Tests
 {
-    public class LocalDatabaseTests : IClassFixture<UpdateServerFixture>
+    public class LocalDatabaseTests
     {
         private static readonly string[] Defaults =
         {
             "https://www.portaltest.example/ServiceDB", "https://www.portal.example/ServiceDB", "http://updatehost.example:6560"
         };
 
-        private readonly UpdateServerFixture _server;
-
-        public LocalDatabaseTests(UpdateServerFixture server)
-        {
-            _server = server;
-        }
+        private const string Root = "http://localhost:6560/ServiceDB";
 
         [Fact]
         public void UpdateServersListsAddsAndCommitsTheServers()
@@ -25,11 +20,11 @@ namespace FensaLio.ServiceDb.Tests
             var servers = new UpdateServers(db);
             Assert.Equal(Defaults, servers.Servers);
 
-            Assert.True(servers.AddServer(_server.Root));
-            Assert.False(servers.AddServer(_server.Root));
+            Assert.True(servers.AddServer(Root));
+            Assert.False(servers.AddServer(Root));
             servers.Commit();
 
-            Assert.Equal(Defaults.Concat(new[] { _server.Root }), new UpdateServers(db).Servers);
+            Assert.Equal(Defaults.Concat(new[] { Root }), new UpdateServers(db).Servers);
         }
     }
 }
