@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using FensaLio.Common.IsoMatchSimulator;
 using FensaLio.Common.Logging;
 using FensaLio.Security.IsoMatchSimulator;
@@ -41,11 +42,11 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Directory.Delete(_dir, true);
         }
 
-        private void AddImplement(string name, byte[] package)
+        private void AddImplement(string name, byte[] package, string version = "1.0")
         {
-            string path = Path.Combine(_controller.SimulatorFileManager.GetImplementsFolder(), name.ToLower() + ".sim");
+            string path = Path.Combine(_controller.SimulatorFileManager.GetImplementsFolder(), name.ToLower() + "-" + version + ".sim");
             File.WriteAllBytes(path, EncryptionExtension.EncryptFile(package));
-            long id = SimulatorTests.AddImplement(_controller.Database, name, "1.0", name.ToLower());
+            long id = SimulatorTests.AddImplement(_controller.Database, name, version, name.ToLower());
             _controller.Database.Execute("UPDATE SdSoftwareProperties SET PackagePath=@0, PackageArguments='-q' WHERE SoftwareInfoId=@1", path, id);
         }
 
@@ -56,14 +57,19 @@ namespace FensaLio.IsoMatchSimulator.Tests
         /// </summary>
         private void StartAndWait(SimSoftProperties implement)
         {
+            StartAndWait(() => _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(implement)));
+        }
+
+        private void StartAndWait(Action start)
+        {
             var done = new ManualResetEvent(false);
             SimulationStarted started = (s, e) => done.Set();
             AddLogEntry failed = (s, e) => { if (e.Text.Contains("SimulationHandler: received an invalid processID")) done.Set(); };
             _controller.SimulationHandler.SimulationStarted += started;
             Log.Instance.OnAddLogEntry += failed;
             // a window of an earlier test may have left this thread a context whose window is gone
-            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
-            _controller.SimulationHandler.StartSimulation(this, new SimulationEventArgs(implement));
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            start();
             // the start ends on the thread that owns a window (a worker's completion), so keep its messages going
             SimulatorTests.Until(() => done.WaitOne(0), 30);
             _controller.SimulationHandler.SimulationStarted -= started;
@@ -74,11 +80,13 @@ namespace FensaLio.IsoMatchSimulator.Tests
         public void ImplementsAreInstalledOnTheirFirstStartRunAndStop()
         {
             AddImplement("Seeder", Encoding.ASCII.GetBytes("seeder package"));
+            AddImplement("Seeder", Encoding.ASCII.GetBytes("seeder 2 package"), "2.0");
             AddImplement("Baler", Encoding.ASCII.GetBytes("baler package"));
             _controller.Start();
             var machineStarted = new ManualResetEvent(false);
             _controller.MachineStarted += (s, p) => machineStarted.Set();
             var form = new Views.MainForm(_controller);
+            form.Show();
             _controller.StartMachine(TerminalPlatform.IMT2);
             Assert.True(machineStarted.WaitOne(30000));
             SimulatorTests.Until(() => form.Terminal != null, 15);
@@ -86,24 +94,28 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Assert.Contains("startup-tellus2", GuestLog);
             Assert.Contains("ln -s /dev/ttyS2 /dev/ttyUSB0", GuestLog);
 
-            var seeder = _controller.ImplementsHandler.GetImplementByName("Seeder");
+            // the second version of the seeder starts and stops from its row in the view
+            var view = form.SelectDevices.View;
+            var buttons = SimulatorTests.ControlsOf<Button>(view);
+            SimulatorTests.ControlsOf<ListView>(view)[0].Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "2.0").Selected = true;
+            var seeder = _controller.ImplementsHandler.GetImplementByListName("Seeder 2.0");
             var baler = _controller.ImplementsHandler.GetImplementByName("Baler");
-            StartAndWait(seeder);
+            StartAndWait(() => buttons.Single(b => b.Text == "Start").PerformClick());
             StartAndWait(baler);
 
-            Assert.Equal("seeder package", File.ReadAllText(Path.Combine(_machine, "guest/home/tellus/implements/seeder.sim")));
-            Assert.True(_controller.Database.Single<SdSoftwareProperties>("WHERE [SoftwareInfoId]=@0", seeder.SoftwareInfoId).Installed);
-            Assert.Equal(new[] { "Baler", "Seeder" }, _controller.SimulationHandler.GetActiveSimulations().Select(s => s.Name).OrderBy(n => n));
+            Assert.Equal("seeder 2 package", File.ReadAllText(Path.Combine(_machine, "guest/home/tellus/implements/seeder-2.0.sim")));
+            Assert.True(_controller.Database.Single<SdSoftwareProperties>("WHERE [SoftwareInfoId]=@0", baler.SoftwareInfoId).Installed);
+            Assert.Equal(new[] { "Baler 1.0", "Seeder 2.0" }, _controller.SimulationHandler.GetActiveSimulations().Select(s => s.ListName).OrderBy(n => n));
             Assert.True(seeder.ProcessId > 0 && baler.ProcessId > 0 && seeder.ProcessId != baler.ProcessId);
 
-            _controller.SimulationHandler.StopSimulation(this, new SimulationEventArgs(seeder));
+            buttons.Single(b => b.Text == "Stop").PerformClick();
             Assert.Equal(new[] { "Baler" }, _controller.SimulationHandler.GetActiveSimulations().Select(s => s.Name));
             Assert.Contains("closeprocess", GuestLog);
 
             // a second start of an installed implement doesn't install it again
-            int installs = GuestLog.Split('\n').Count(l => l.Contains("./'seeder.sim'"));
+            int installs = GuestLog.Split('\n').Count(l => l.Contains("./'seeder-2.0.sim'"));
             StartAndWait(seeder);
-            Assert.Equal(installs, GuestLog.Split('\n').Count(l => l.Contains("./'seeder.sim'")));
+            Assert.Equal(installs, GuestLog.Split('\n').Count(l => l.Contains("./'seeder-2.0.sim'")));
 
             form.Dispose();
             _controller.Dispose();

@@ -102,12 +102,12 @@ namespace FensaLio.IsoMatchSimulator.Views
 
         public void ShowImplements()
         {
-            string selected = _implements.SelectedItems.Count > 0 ? _implements.SelectedItems[0].Text : null;
+            string selected = _implements.SelectedItems.Count > 0 ? ListNameOf(_implements.SelectedItems[0]) : null;
             _implements.BeginUpdate();
             _implements.Items.Clear();
             _implements.Items.AddRange(_controller.ImplementsHandler.GetImplementsDetails());
             foreach (ListViewItem item in _implements.Items)
-                item.Selected = item.Text == selected;
+                item.Selected = ListNameOf(item) == selected;
             _implements.EndUpdate();
         }
 
@@ -124,9 +124,17 @@ namespace FensaLio.IsoMatchSimulator.Views
             if (_implements.SelectedItems.Count == 0)
                 return;
 
-            var implement = _controller.ImplementsHandler.GetImplementByName(_implements.SelectedItems[0].Text);
+            var implement = _controller.ImplementsHandler.GetImplementByListName(ListNameOf(_implements.SelectedItems[0]));
             if (implement != null)
                 action(this, new SimulationEventArgs(implement));
+        }
+
+        /// <summary>
+        /// The handler's key of a row (SimSoftProperties.ListName): its name and version.
+        /// </summary>
+        private static string ListNameOf(ListViewItem item)
+        {
+            return item.SubItems[1].Text + " " + item.SubItems[2].Text;
         }
     }
 }
