@@ -93,6 +93,11 @@ namespace FensaLio.IsoMatchSimulator.Views
 
             // Raised after every start and stop.
             _controller.SimulationHandler.NumberSimulationsChanged += (s, e) => this.OnUiThread(ShowRunning);
+
+            // ControllerBase creates the view's window before the view is placed in the main window; a fill before the
+            // main window is shown then leaves the list's column header stacked below its rows, and a fill once the
+            // view is visible puts it back on top.
+            VisibleChanged += (s, e) => { if (Visible) ShowImplements(); };
         }
 
         public TerminalPlatform SelectedPlatform
