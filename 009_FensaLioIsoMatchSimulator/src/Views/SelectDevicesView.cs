@@ -135,11 +135,11 @@ namespace FensaLio.IsoMatchSimulator.Views
         }
 
         /// <summary>
-        /// The handler's key of a row (SimSoftProperties.ListName): its name and version.
+        /// The handler's key of a row, the ListName of its name and version.
         /// </summary>
         private static string ListNameOf(ListViewItem item)
         {
-            return item.SubItems[1].Text + " " + item.SubItems[2].Text;
+            return new SimSoftProperties { Name = item.SubItems[1].Text, Version = item.SubItems[2].Text }.ListName;
         }
     }
 }
