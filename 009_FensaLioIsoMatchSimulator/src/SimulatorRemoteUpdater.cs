@@ -164,9 +164,9 @@ namespace FensaLio.IsoMatchSimulator
 
     private void HandleRemoteUpdateSoftwareDownloadedEvent(SdSoftwareInfo swInfo, VersionInfo versionInfo, SdSoftwareProperties properties)
     {
-      // The list holds the implements' ListNames.
+      // The list holds the implements' ListNames, "Name Version".
       if (swInfo != null && mCurrentImplements != null)
-        mCurrentImplements.Remove(new SimSoftProperties { Name = swInfo.SoftwareName, Version = swInfo.VersionNumber }.ListName);
+        mCurrentImplements.Remove(swInfo.SoftwareName + " " + swInfo.VersionNumber);
 
       ImplementsHandler.StoreImplementSoftware(versionInfo, properties, false);
     }
@@ -285,7 +285,7 @@ namespace FensaLio.IsoMatchSimulator
         ? _serviceDb.DbRemote.GetSoftwareVersion(softwareName, versionNumber, softwaretype, true) : null;
       if (stored != null && stored.SimulatorSetup != "2" && stored.PackageVersion == props.PackageVersion)
       {
-        mCurrentImplements?.Remove(new SimSoftProperties { Name = softwareName, Version = versionNumber }.ListName);
+        mCurrentImplements?.Remove(softwareName + " " + versionNumber);
         return stored;
       }
       VersionInfo result = getSoftwareVersionFromRemote(softwareName, versionNumber, softwaretype);
