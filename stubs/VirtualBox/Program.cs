@@ -160,7 +160,7 @@ namespace VirtualBox
 		}
 
 		/// <summary>
-		/// Runs /bin/sh with the arguments, whose command starts a process in the background and echoes its id: that id
+		/// Runs /bin/sh with the arguments, whose command starts a process in the background and echoes its id, and returns that id
 		/// </summary>
 		private static int StartInBackground(string shellArguments)
 		{
