@@ -75,11 +75,11 @@ namespace FensaLio.Security.IsoMatchSimulator
                     break;
                 case SoapMessageStage.AfterSerialize:
                     try { Encrypt(); }
-                    catch (Exception ex) { WriteErrorToLog(ex, "[Encryption] error while encrypting:"); }
+                    catch (Exception ex) { WriteErrorToLog(ex, "[Encryption] error while encrypting:"); throw; }
                     break;
                 case SoapMessageStage.BeforeDeserialize:
                     try { Decrypt(); }
-                    catch (Exception ex) { WriteErrorToLog(ex, "[Encryption] error while decrypting:"); }
+                    catch (Exception ex) { WriteErrorToLog(ex, "[Encryption] error while decrypting:"); throw; }
                     break;
                 case SoapMessageStage.AfterDeserialize:
                     break;
@@ -207,10 +207,10 @@ namespace FensaLio.Security.IsoMatchSimulator
             switch (target)
             {
                 case Target.Method:
-                    node = node.FirstChild.FirstChild;
+                    node = node["Body", Constraints.SOAP_NAMESPACE_URI].FirstChild;
                     break;
                 case Target.Body:
-                    node = node.FirstChild;
+                    node = node["Body", Constraints.SOAP_NAMESPACE_URI];
                     break;
                 case Target.Envelope:
                     break;
@@ -270,10 +270,10 @@ namespace FensaLio.Security.IsoMatchSimulator
             switch (target)
             {
                 case Target.Method:
-                    node = node.FirstChild.FirstChild;
+                    node = node["Body", Constraints.SOAP_NAMESPACE_URI].FirstChild;
                     break;
                 case Target.Body:
-                    node = node.FirstChild;
+                    node = node["Body", Constraints.SOAP_NAMESPACE_URI];
                     break;
                 case Target.Envelope:
                     break;
