@@ -434,15 +434,13 @@ namespace FensaLio.IsoMatchSimulator
 				mImplementsList[implementProperties.ListName].Used = value;
 			}
 
-			// Matches by software name, so every version with that name is updated in the
-			// database, while only this entry changes in memory.
+			// Matches by this entry's SoftwareInfoId, so only this version is updated in the
+			// database.
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET Used=@0 
-                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
-                                             FROM SdSoftwareInfo 
-                                             WHERE SoftwareName = @1)";
+                     WHERE SoftwareInfoId = @1";
 
-			_dbLocal.Execute(sql, (value ? 1 : 0), implementProperties.Name);
+			_dbLocal.Execute(sql, (value ? 1 : 0), implementProperties.SoftwareInfoId);
 		}
 
 		/// <summary>
@@ -457,11 +455,9 @@ namespace FensaLio.IsoMatchSimulator
 
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET Installed=@0 
-                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
-                                             FROM SdSoftwareInfo 
-                                             WHERE SoftwareName = @1)";
+                     WHERE SoftwareInfoId = @1";
 
-			_dbLocal.Execute(sql, (value ? 1 : 0), implementProperties.Name);
+			_dbLocal.Execute(sql, (value ? 1 : 0), implementProperties.SoftwareInfoId);
 		}
 
 		/// <summary>
@@ -471,8 +467,8 @@ namespace FensaLio.IsoMatchSimulator
 		{
 			if (mImplementsList != null)
 			{
-				// Throws if an entry has a null Executable.
-				foreach (SimSoftProperties implementToChange in mImplementsList.Where(i => i.Value.Executable.Equals(executable)).Select(i => i.Value))
+				// Entries with a null Executable are skipped.
+				foreach (SimSoftProperties implementToChange in mImplementsList.Where(i => i.Value.Executable != null && i.Value.Executable.Equals(executable)).Select(i => i.Value))
 				{
 					implementToChange.Installed = value;
 				}
@@ -498,11 +494,9 @@ namespace FensaLio.IsoMatchSimulator
 
 			string sql = @"UPDATE SdSoftwareProperties 
                      SET UpdateType=@0 
-                     WHERE SoftwareInfoId = (SELECT SoftwareInfoId 
-                                             FROM SdSoftwareInfo 
-                                             WHERE SoftwareName = @1)";
+                     WHERE SoftwareInfoId = @1";
 
-			_dbLocal.Execute(sql, value, implementProperties.Name);
+			_dbLocal.Execute(sql, value, implementProperties.SoftwareInfoId);
 		}
 
 	}
