@@ -146,6 +146,12 @@ namespace FensaLio.IsoMatchSimulator
 			// first.
 			instExecWorker.RunWorkerCompleted += (object bwWorkCompletedSender, RunWorkerCompletedEventArgs args) =>
 			{
+				if (mRunningSimulations.ContainsKey(e.SimSoftProperties.Name))
+				{
+					mlog.Write(Common.Logging.LogLevel.Error, "SimulationHandler: a simulation named '{0}' is already running", e.SimSoftProperties.Name);
+					return;
+				}
+
 				//execute the simulation
 				int processId = mVMHandler.SimulationStart(implementpath, e.SimSoftProperties.Arguments);
 				// Process id 0 or below means the start failed.
