@@ -62,14 +62,17 @@ namespace FensaLio.IsoMatchSimulator
 		{
 			_listener.Close(1000);
 
-			// Runs without _clientsLock while receive callbacks may remove entries concurrently.
-			foreach (Socket client in _clients)
+			// Runs under _clientsLock so receive callbacks cannot remove entries concurrently.
+			lock (_clientsLock)
 			{
-				client.Shutdown(SocketShutdown.Both);
-				client.Close();
-				client.Dispose();
+				foreach (Socket client in _clients)
+				{
+					client.Shutdown(SocketShutdown.Both);
+					client.Close();
+					client.Dispose();
+				}
+				_clients.Clear();
 			}
-			_clients.Clear();
 		}
 
 		private void AcceptClients(IAsyncResult ar)
