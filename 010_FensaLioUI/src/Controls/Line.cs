@@ -12,10 +12,11 @@ namespace FensaLio.UI.Controls
         public Line()
         {
             InitializeComponent();
+            LineColor = SystemColors.ControlDarkDark;
         }
 
         /// <summary>
-        /// DefaultValue only informs the designer; the property starts as an empty Color until set.
+        /// DefaultValue informs the designer; the constructor sets the property to the same value.
         /// </summary>
         [Category("Appearance")]
         [DefaultValue(typeof(Color), "SystemColors.ControlDarkDark")]
