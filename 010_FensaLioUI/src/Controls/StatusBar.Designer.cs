@@ -210,7 +210,7 @@ namespace FensaLio.UI.Controls
             lblCanState.Left = left;
 
             // Set error message width
-            int right = Width - (pictureBox1.Width + lblCanState.Left + 4);
+            int right = lblCanState.Left - (lblErrorMessage.Left + 4);
             lblErrorMessage.Width = right;
 
             base.OnResize(e);
