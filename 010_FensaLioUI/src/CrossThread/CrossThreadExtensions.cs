@@ -56,6 +56,12 @@ namespace FensaLio.UI.CrossThread
 
         private static void WaitForActiveControl(Control target, double timeoutInSeconds)
         {
+            // On a thread running a message loop or owning the handle, sleeping cannot let the control show.
+            if (Application.MessageLoop || (target.IsHandleCreated && !target.InvokeRequired))
+            {
+                return;
+            }
+
             // UTC keeps the deadline unaffected by local clock shifts.
             var timeout = DateTime.UtcNow + TimeSpan.FromSeconds(timeoutInSeconds);
             // Loops while the handle is missing or the control is hidden, polling every 50 ms;
