@@ -66,7 +66,7 @@ namespace FensaLio.UI.Views.Models.Data
         {
             // This changes the culture of the shared ResourceManager instance, not just this item.
             ResourceManager.Instance.Culture = culture;
-            Content = ResourceManager.Instance.GetString(mContentKey);
+            ContentResourceKey = mContentKey;
             Title = ResourceManager.Instance.GetString(mTitleKey);
         }
     }
