@@ -97,7 +97,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         Xml.Schema.Linq.SchemaOrigin IXMetaData.TypeOrigin {
             get {
-                return Xml.Schema.Linq.SchemaOrigin.DerivedType;
+                return Xml.Schema.Linq.SchemaOrigin.Element;
             }
         }
         
