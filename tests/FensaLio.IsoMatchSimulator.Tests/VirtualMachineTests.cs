@@ -64,7 +64,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
         {
             var done = new ManualResetEvent(false);
             SimulationStarted started = (s, e) => done.Set();
-            AddLogEntry failed = (s, e) => { if (e.Text.Contains("SimulationHandler: received an invalid processID")) done.Set(); };
+            AddLogEntry failed = (s, e) => { if (e.Text.Contains("SimulationHandler: received an invalid processID") || e.Text.Contains("is already running")) done.Set(); };
             _controller.SimulationHandler.SimulationStarted += started;
             Log.Instance.OnAddLogEntry += failed;
             // a window of an earlier test may have left this thread a context whose window is gone
@@ -104,9 +104,19 @@ namespace FensaLio.IsoMatchSimulator.Tests
             StartAndWait(baler);
 
             Assert.Equal("seeder 2 package", File.ReadAllText(Path.Combine(_machine, "guest/home/tellus/implements/seeder-2.0.sim")));
-            Assert.True(_controller.Database.Single<SdSoftwareProperties>("WHERE [SoftwareInfoId]=@0", baler.SoftwareInfoId).Installed);
+            Func<SimSoftProperties, SdSoftwareProperties> row = i => _controller.Database.Single<SdSoftwareProperties>("WHERE [SoftwareInfoId]=@0", i.SoftwareInfoId);
+            Assert.True(row(baler).Installed);
+            // the started version's row is marked, not the other version's
+            Assert.True(row(seeder).Installed && row(seeder).Used);
+            Assert.False(row(_controller.ImplementsHandler.GetImplementByListName("Seeder 1.0")).Installed);
             Assert.Equal(new[] { "Baler 1.0", "Seeder 2.0" }, _controller.SimulationHandler.GetActiveSimulations().Select(s => s.ListName).OrderBy(n => n));
             Assert.True(seeder.ProcessId > 0 && baler.ProcessId > 0 && seeder.ProcessId != baler.ProcessId);
+
+            // a second start of a running implement starts no second process
+            int processId = seeder.ProcessId;
+            StartAndWait(seeder);
+            Assert.Equal(processId, seeder.ProcessId);
+            Assert.Equal(2, _controller.SimulationHandler.GetActiveSimulations().Count);
 
             buttons.Single(b => b.Text == "Stop").PerformClick();
             Assert.Equal(new[] { "Baler" }, _controller.SimulationHandler.GetActiveSimulations().Select(s => s.Name));
