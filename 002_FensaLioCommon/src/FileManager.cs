@@ -235,71 +235,71 @@ namespace FensaLio.Common
             }
 
             // logfile directory path
-            string s = Path.Combine(VersionRoot, LOGS_ROOT);
+            string folder = Path.Combine(VersionRoot, LOGS_ROOT);
             // Each step stops at the first folder that cannot be created, and leaves the folders
             // made before it in place.
-            if (!EnsureDirectory(s))
+            if (!EnsureDirectory(folder))
             {
                 return false;
             }
 
-            s = Path.Combine(VersionRoot, LOGS_CAN_ROOT);
-            if (!EnsureDirectory(s))
+            folder = Path.Combine(VersionRoot, LOGS_CAN_ROOT);
+            if (!EnsureDirectory(folder))
             {
                 return false;
             }
 
-            s = Path.Combine(VersionRoot, LOGS_APP_ROOT);
-            if (!EnsureDirectory(s))
+            folder = Path.Combine(VersionRoot, LOGS_APP_ROOT);
+            if (!EnsureDirectory(folder))
             {
                 return false;
             }
 
-            s = Path.Combine(VersionRoot, RESOURCE_ROOT);
-            if (!EnsureDirectory(s))
+            folder = Path.Combine(VersionRoot, RESOURCE_ROOT);
+            if (!EnsureDirectory(folder))
             {
                 return false;
             }
 
-            string ss = Path.Combine(VersionRoot, RELEASENOTES_ROOT);
-            if (!EnsureDirectory(ss))
+            string releaseNotesFolder = Path.Combine(VersionRoot, RELEASENOTES_ROOT);
+            if (!EnsureDirectory(releaseNotesFolder))
             {
                 return false;
             }
 
             // note image directory path
-            string sss = Path.Combine(s, @"images");
-            if (!EnsureDirectory(sss))
+            string imagesFolder = Path.Combine(folder, @"images");
+            if (!EnsureDirectory(imagesFolder))
             {
                 return false;
             }
 
-            string ssss = Path.Combine(sss, @"connections");
-            if (!EnsureDirectory(ssss))
+            string subfolder = Path.Combine(imagesFolder, @"connections");
+            if (!EnsureDirectory(subfolder))
             {
                 return false;
             }
 
-            ssss = Path.Combine(sss, @"implements");
-            if (!EnsureDirectory(ssss))
+            subfolder = Path.Combine(imagesFolder, @"implements");
+            if (!EnsureDirectory(subfolder))
             {
                 return false;
             }
 
-            ssss = Path.Combine(sss, @"solutions");
-            if (!EnsureDirectory(ssss))
+            subfolder = Path.Combine(imagesFolder, @"solutions");
+            if (!EnsureDirectory(subfolder))
             {
                 return false;
             }
 
-            ssss = Path.Combine(s, @"notes");
-            if (!EnsureDirectory(ssss))
+            subfolder = Path.Combine(folder, @"notes");
+            if (!EnsureDirectory(subfolder))
             {
                 return false;
             }
 
-            ssss = Path.Combine(s, @"versions");
-            if (!EnsureDirectory(ssss))
+            subfolder = Path.Combine(folder, @"versions");
+            if (!EnsureDirectory(subfolder))
             {
                 return false;
             }
@@ -480,10 +480,10 @@ namespace FensaLio.Common
         /// <returns>The full filename including path of the specific file located on the implement images subfolder</returns>
         public string GetImplementFile(string filename)
         {
-            string sss = Path.Combine(VersionRoot, IMAGES_IMPLEMENTS);
+            string implementImagesFolder = Path.Combine(VersionRoot, IMAGES_IMPLEMENTS);
             string fn = Path.GetFileName(filename);
 
-            return MapExactFilename(Path.Combine(sss, fn));
+            return MapExactFilename(Path.Combine(implementImagesFolder, fn));
         }
 
         /// <summary>
