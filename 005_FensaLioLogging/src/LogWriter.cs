@@ -263,7 +263,7 @@ namespace FensaLio.Logging
             try
             {
                 bool wroteSuccess    = false;
-                bool hasFileRotation = false;
+                bool rotationFailed  = false;
                 string filename      = _filename;
                 filename             = filename.Replace( "%D", now.ToString( "yyyyMMdd" ) );
                 filename             = filename.Replace( "%T", now.ToString( "HHmmss" ) );
@@ -279,7 +279,7 @@ namespace FensaLio.Logging
                     catch ( Exception ex )
                     {
                         ReportToEventLog( ex, 2, string.Empty );
-                        hasFileRotation = true;
+                        rotationFailed = true;
                     }
                 }
                 // Up to five attempts; each access-denied failure moves to a new file name before
@@ -304,7 +304,7 @@ namespace FensaLio.Logging
                                         sw.WriteLine( "**************************************************************************" );
                                         sw.WriteLine();
                                     }
-                                    if ( hasFileRotation )
+                                    if ( rotationFailed )
                                         { sw.WriteLine( "Error trying to rotate log file. Please see Windows Events log for more information." ); }
                                     sw.WriteLine( e.Text );
                                     sw.Close();

@@ -153,8 +153,8 @@ namespace FensaLio.ServiceDb
 
     private byte[] calculateSha256(byte[] data)
     {
-      SHA256Managed ingest = new SHA256Managed();
-      return ingest.ComputeHash(data);
+      SHA256Managed sha256 = new SHA256Managed();
+      return sha256.ComputeHash(data);
     }
 
     protected bool AreHashesEqual(byte[] file, string packageHash)
@@ -175,11 +175,11 @@ namespace FensaLio.ServiceDb
       return fileHash.ToUpper().Equals(packageHash.ToUpper());
     }
 
-    protected string ComputeFileHash(byte[] filename)
+    protected string ComputeFileHash(byte[] data)
     {
       using (SHA1 sha1 = SHA1.Create())
       {
-        byte[] hash = sha1.ComputeHash(filename);
+        byte[] hash = sha1.ComputeHash(data);
         StringBuilder builder = new StringBuilder();
         foreach (byte b in hash)
         {
@@ -474,10 +474,10 @@ namespace FensaLio.ServiceDb
       }
 
       // open the file
-      using (TextReader tw = new StreamReader(pathEmbedded))
+      using (TextReader reader = new StreamReader(pathEmbedded))
       {
         string textLine;
-        while ((textLine = tw.ReadLine()) != null)
+        while ((textLine = reader.ReadLine()) != null)
         {
           // if we found he string
           if (textLine.StartsWith(";** version      : "))

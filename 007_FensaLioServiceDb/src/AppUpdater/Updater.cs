@@ -315,8 +315,8 @@ namespace FensaLio.ServiceDb.AppUpdater
 
         private bool FileHashOk(string hash, string fileToCheck)
         {
-            var remoteHash = GetFileHash(fileToCheck);
-            return hash.ToLower().Equals(remoteHash.ToLower());
+            var fileHash = GetFileHash(fileToCheck);
+            return hash.ToLower().Equals(fileHash.ToLower());
         }
 
         private string GetFileHash(string file)
