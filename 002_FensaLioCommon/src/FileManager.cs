@@ -323,12 +323,11 @@ namespace FensaLio.Common
 
                     if (!string.IsNullOrEmpty(previousVersion))
                     {
-                        var sourcedir = previousVersion;
                         var targetdir = Path.Combine(appRoot, vs);
 
                         // Files already in the new version folder are replaced only when the
                         // earlier copy has a later write time.
-                        CopyDirectory(sourcedir, targetdir);
+                        CopyDirectory(previousVersion, targetdir);
                     }
                 }
             }

@@ -216,8 +216,7 @@ namespace FensaLio.Security.IsoMatchSimulator
                     break;
             }
 
-            var decryptedInnerXml = Decrypt(node.InnerXml);
-            node.InnerXml = decryptedInnerXml;
+            node.InnerXml = Decrypt(node.InnerXml);
 
             var outputStream = new MemoryStream();
             soapDocument.Save(outputStream);
@@ -279,8 +278,7 @@ namespace FensaLio.Security.IsoMatchSimulator
                     break;
             }
 
-            var encryptedInnerXml = CovertByteArrayToString(Encrypt(node.InnerXml));
-            node.InnerXml = encryptedInnerXml.ToString();
+            node.InnerXml = CovertByteArrayToString(Encrypt(node.InnerXml));
 
             var outputStream = new MemoryStream();
             soapDocument.Save(outputStream);

@@ -291,7 +291,7 @@ namespace FensaLio.ServiceDb.AppUpdater
                                     // calculate download speed
                                     if (elapsedTime > 0)
                                     {
-                                        downloadSpeed = (int)(totalDownloadSizeNow / elapsedTime);
+                                        downloadSpeed = totalDownloadSizeNow / elapsedTime;
                                     }
                                     RaiseDownloadProgressChanged(new DownloadFileProgressChangedEventArgs(_totalBytesReceived, (int)_contentLength, elapsedTime, downloadSpeed));
                                     break;
@@ -302,7 +302,7 @@ namespace FensaLio.ServiceDb.AppUpdater
                                         // calculate download speed
                                         if (elapsedTime > 0)
                                         {
-                                            downloadSpeed = (int)(totalDownloadSizeNow / elapsedTime);
+                                            downloadSpeed = totalDownloadSizeNow / elapsedTime;
                                         }
 
                                         RaiseDownloadProgressChanged(new DownloadFileProgressChangedEventArgs(_totalBytesReceived, (int)_contentLength, elapsedTime, downloadSpeed));
@@ -315,7 +315,7 @@ namespace FensaLio.ServiceDb.AppUpdater
                                         // calculate download speed
                                         if (elapsedTime > 0)
                                         {
-                                            downloadSpeed = (int)(totalDownloadSizeNow / elapsedTime);
+                                            downloadSpeed = totalDownloadSizeNow / elapsedTime;
                                         }
 
                                         RaiseDownloadProgressChanged(new DownloadFileProgressChangedEventArgs(_totalBytesReceived, (int)_contentLength, elapsedTime, downloadSpeed));

@@ -509,10 +509,10 @@ namespace FensaLio.ServiceDb.AppUpdater
             try
             {
                 _localVersionChecked = true;
-                var metas = from f in Directory.EnumerateFiles(DownloadLocation, "*" + METAPOSTFIX) orderby f.ToString() select f;
+                var metas = from f in Directory.EnumerateFiles(DownloadLocation, "*" + METAPOSTFIX) orderby f select f;
                 if (metas.Count() > 0)
                 {
-                    return new AppUpdateInfo(File.ReadAllBytes(metas.Last().ToString()));
+                    return new AppUpdateInfo(File.ReadAllBytes(metas.Last()));
                 }
                 else
                 {

@@ -707,11 +707,10 @@ namespace FensaLio.UI.Controls
                 e.Bounds.Y + topOffset,
                 e.Bounds.Width,
                 e.Bounds.Height);
-            var myBrush = Brushes.Black;
             e.Graphics.DrawString(
                 this.listBox1.Items[e.Index].ToString(), 
                 e.Font, 
-                myBrush, 
+                Brushes.Black, 
                 myDestinationRect, 
                 StringFormat.GenericDefault);
 

@@ -210,8 +210,7 @@ namespace FensaLio.UI.Controls
             lblCanState.Left = left;
 
             // Set error message width
-            int right = lblCanState.Left - (lblErrorMessage.Left + 4);
-            lblErrorMessage.Width = right;
+            lblErrorMessage.Width = lblCanState.Left - (lblErrorMessage.Left + 4);
 
             base.OnResize(e);
         }

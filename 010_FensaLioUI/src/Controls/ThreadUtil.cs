@@ -567,19 +567,18 @@ public static class ThreadUtil
     /// <param name="enabled">if set to <c>true</c> [enabled].</param>
     public static void SetControlEnabled(Control control, bool enabled)
     {
-        var ctrl = control;
         // A disposed control is skipped before InvokeRequired is read, so a late update after the
         // form has closed does nothing.
-        if (ctrl.IsDisposed)
+        if (control.IsDisposed)
         {
             return;
         }
-        if (!ctrl.InvokeRequired)
+        if (!control.InvokeRequired)
         {
-            ctrl.Enabled = enabled;
+            control.Enabled = enabled;
             return;
         }
-        ctrl.BeginInvoke(new SetControlEnabledDelegate(SetControlEnabled), ctrl, enabled);
+        control.BeginInvoke(new SetControlEnabledDelegate(SetControlEnabled), control, enabled);
     }
 
     /// <summary>
@@ -589,18 +588,17 @@ public static class ThreadUtil
     /// <param name="tag">The tag.</param>
     public static void SetControlTag(Control control, object tag)
     {
-        var ctrl = control;
         // Same disposed-control guard as SetControlEnabled.
-        if (ctrl.IsDisposed)
+        if (control.IsDisposed)
         {
             return;
         }
-        if (!ctrl.InvokeRequired)
+        if (!control.InvokeRequired)
         {
-            ctrl.Tag = tag;
+            control.Tag = tag;
             return;
         }
-        ctrl.BeginInvoke(new SetControlTagDelegate(SetControlTag), ctrl, tag);
+        control.BeginInvoke(new SetControlTagDelegate(SetControlTag), control, tag);
     }
 
     /// <summary>

@@ -115,8 +115,6 @@ namespace FensaLio.UI.Terminals.Models
 
         private void RotaryTimerTick(object state)
         {
-            var clicks = Keys.None;
-
             int pixelCopy;
             lock (_pixelLock)
             {
@@ -133,8 +131,7 @@ namespace FensaLio.UI.Terminals.Models
             {
                 // For example, 27 pixels / 5 gives 5.4 clicks, which maps to F9.
                 var virtualPixelClick = (double) pixelCopy/(double) PixelsPerClick;
-                clicks = DetermineKeyCode(virtualPixelClick);
-                OnRotaryEvent(clicks);
+                OnRotaryEvent(DetermineKeyCode(virtualPixelClick));
             }
         }
 
