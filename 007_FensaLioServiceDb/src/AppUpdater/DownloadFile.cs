@@ -137,7 +137,7 @@ namespace FensaLio.ServiceDb.AppUpdater
             if (wreq is HttpWebRequest)
             {
                 httpRequest = (HttpWebRequest)wreq;
-                httpRequest.UserAgent = "Mozilla/5.0 (Windows NT 6.3; Trident/7.0; rv:11.0) like Gecko";
+                httpRequest.UserAgent = Constants.Ie11UserAgentString;
                 httpRequest.Credentials = Credentials;
                 httpRequest.AllowAutoRedirect = true;
                 httpRequest.ReadWriteTimeout = 30 * 1000;

@@ -67,7 +67,7 @@ namespace FensaLio.ServiceDb.Webservice {
 			// Changing only one of them leaves the other in effect.
 			service.UseDefaultCredentials = true;
 			service.Credentials = CredentialCache.DefaultCredentials;
-			service.UserAgent = "Mozilla/5.0 (Windows NT 6.3; Trident/7.0; rv:11.0) like Gecko";
+			service.UserAgent = Constants.Ie11UserAgentString;
 			// This must run after the proxy is set up. It sets a process-wide callback on
 			// ServicePointManager, so it applies to every HTTPS connection in the process, not
 			// just this instance.

@@ -163,7 +163,7 @@ namespace FensaLio.UI.Controls
             }
 
             TextRenderer.DrawText(g, Text, Font, content, Enabled ? ForeColor : SystemColors.GrayText,
-                TextFlags(TextAlign) | TextFormatFlags.WordBreak | (ShowKeyboardCues ? 0 : TextFormatFlags.HidePrefix));
+                TextFlags(TextAlign) | TextFormatFlags.WordBreak | (ShowKeyboardCues ? TextFormatFlags.Default : TextFormatFlags.HidePrefix));
         }
 
         private Image GetImage()

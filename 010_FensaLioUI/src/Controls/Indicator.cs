@@ -15,10 +15,9 @@ namespace FensaLio.UI.Controls
             this.InitializeComponent();
 
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(Indicator));
-            // Slots follow the enum values: 0 is Off, 1 is Error and 2 is Ok.
-            this._images[0] = (System.Drawing.Image)resources.GetObject("ind_base_light_grey");
-            this._images[1] = (System.Drawing.Image)resources.GetObject("ind_base_light_grey");
-            this._images[2] = (System.Drawing.Image)resources.GetObject("ind_base");
+            this._images[(int)IndicatorState.Off] = (System.Drawing.Image)resources.GetObject("ind_base_light_grey");
+            this._images[(int)IndicatorState.Error] = (System.Drawing.Image)resources.GetObject("ind_base_light_grey");
+            this._images[(int)IndicatorState.Ok] = (System.Drawing.Image)resources.GetObject("ind_base");
 
             // _state starts as Ok, so this assignment passes the change check and the Off picture
             // is actually shown.
