@@ -251,13 +251,13 @@ namespace FensaLio.UI.Controls
       {
         pevent.Graphics.DrawPath(pen, graphicsPath);
       }
-      bool flag = false;
+      bool cornersInside = false;
       // Shrinks the rectangle by one pixel per side until all four corners lie inside the rounded
       // path, and keeps the result in _contentRect. The inset runs after each test, so even with
       // no rounded corners rect ends one pixel smaller on every side.
-      while (!flag && rect.Width >= 1 && rect.Height >= 1)
+      while (!cornersInside && rect.Width >= 1 && rect.Height >= 1)
       {
-        flag = (graphicsPath.IsVisible(rect.Left, rect.Top) && graphicsPath.IsVisible(rect.Right, rect.Top) &&
+        cornersInside = (graphicsPath.IsVisible(rect.Left, rect.Top) && graphicsPath.IsVisible(rect.Right, rect.Top) &&
                 graphicsPath.IsVisible(rect.Left, rect.Bottom) && graphicsPath.IsVisible(rect.Right, rect.Bottom));
         rect.Inflate(-1, -1);
       }

@@ -272,30 +272,30 @@ namespace FensaLio.UI.Controls
     {
       lblRunningStatus.Left = Width - (lblRunningStatus.Width + Margin.Right + 8); // 8 for padding
       btnActivate.Left = Width - (btnActivate.Width + Margin.Right + 8); // 8 for padding
-      decimal margin = lblRunningStatus.Left - (btnHelp.Width + 8);
-      btnHelp.Left = (int) margin;
+      decimal left = lblRunningStatus.Left - (btnHelp.Width + 8);
+      btnHelp.Left = (int) left;
 
       if (btnSettings.Visible)
       {
-        margin = margin - (btnSettings.Width + 8);
-        btnSettings.Left = (int) margin;
+        left = left - (btnSettings.Width + 8);
+        btnSettings.Left = (int) left;
       }
 
       if (btnUpdates.Visible)
       {
-        margin = margin - (btnUpdates.Width + 8);
-        btnUpdates.Left = (int) margin;
+        left = left - (btnUpdates.Width + 8);
+        btnUpdates.Left = (int) left;
       }
       if (btnSupport.Visible)
       {
-        margin = margin - (btnSupport.Width + 8);
-        btnSupport.Left = (int) margin;
+        left = left - (btnSupport.Width + 8);
+        btnSupport.Left = (int) left;
 
       }
       if (btnBack.Visible)
       {
-        margin = margin - (btnBack.Width + 8);
-        btnBack.Left = (int) margin;
+        left = left - (btnBack.Width + 8);
+        btnBack.Left = (int) left;
       }
 
       base.OnResize(e);

@@ -161,8 +161,8 @@ namespace FensaLio.UI.Controls
         }
 
         private void DrawBackground(PaintEventArgs e, GraphicsPath graphicsPath) {
-            Brush brship = new SolidBrush(_backgroundColor);
-            e.Graphics.FillPath(brship, graphicsPath);
+            Brush brush = new SolidBrush(_backgroundColor);
+            e.Graphics.FillPath(brush, graphicsPath);
         }
 
         private void DrawBorder(PaintEventArgs e, GraphicsPath graphicsPath) {

@@ -318,7 +318,7 @@ namespace FensaLio.UI.Controls
 
             // The key must match exactly here, but item texts are searched for it as a plain
             // substring.
-            var menuParameter = this.Parameters.Find(menuItem => menuItem.Key == parameter);
+            var menuParameter = this.Parameters.Find(item => item.Key == parameter);
 
             if (menuParameter == null)
             {
@@ -601,11 +601,11 @@ namespace FensaLio.UI.Controls
                         this.listBox1.SelectedIndex == index)
                     {
                         // Mark the list entry hidden so the loops below skip it.
-                        var nextitem = this.listBox1.Items[index] as MenuItem;
+                        var hiddenItem = this.listBox1.Items[index] as MenuItem;
 
-                        if (nextitem != null)
+                        if (hiddenItem != null)
                         {
-                            nextitem.Visible = false;
+                            hiddenItem.Visible = false;
                         }
 
                         // Get latest item in the list if the current selected item is the 1st item

@@ -233,7 +233,7 @@ namespace FensaLio.UI.Dialogs
             button1.Tag             = buttonList[i];
             button1.Click          += this.handleButtonClick;
             button1.Visible         = true;
-            button1.DialogResult    = this.getDialogResultFromCaption((string)button1.Tag);
+            button1.DialogResult    = this.getDialogResultFromKey((string)button1.Tag);
             buttonX = buttonX - buttonWidth - margin; continue;
           case 1:
             button2.Location        = new Point(buttonX, buttonY);
@@ -245,7 +245,7 @@ namespace FensaLio.UI.Dialogs
             button2.Tag             = buttonList[i];
             button2.Click          += this.handleButtonClick;
             button2.Visible         = true;
-            button2.DialogResult    = this.getDialogResultFromCaption((string)button2.Tag);
+            button2.DialogResult    = this.getDialogResultFromKey((string)button2.Tag);
             buttonX = buttonX - buttonWidth - margin; continue;
           case 2:
             button3.Location        = new Point(buttonX, buttonY);
@@ -257,7 +257,7 @@ namespace FensaLio.UI.Dialogs
             button3.Tag             = buttonList[i];
             button3.Click          += this.handleButtonClick;
             button3.Visible         = true;
-            button3.DialogResult    = this.getDialogResultFromCaption((string)button3.Tag);
+            button3.DialogResult    = this.getDialogResultFromKey((string)button3.Tag);
             buttonX = buttonX - buttonWidth - margin; continue;
         }
       }
@@ -325,9 +325,9 @@ namespace FensaLio.UI.Dialogs
     /// <summary>
     /// Maps a button key back to its result. Any other string gives None.
     /// </summary>
-    private DialogResult getDialogResultFromCaption(string caption)
+    private DialogResult getDialogResultFromKey(string key)
     {
-      switch (caption)
+      switch (key)
       {
         case Message.buttonTextAbort:  return DialogResult.Abort;
         case Message.buttonTextCancel: return DialogResult.Cancel;

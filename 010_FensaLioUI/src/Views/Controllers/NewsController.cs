@@ -96,20 +96,20 @@ namespace FensaLio.UI.Views.Controllers
         {
             lock (_handleLock)
             {
-                NewsItem autoTest = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
-                // autoModel is the AutomationModel for the item shown
-                if (autoTest == null) return; // not a subscriber
-                // Add arguments to autoModel;
-                autoTest.MessageParameters = args;
+                NewsItem newsItem = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
+                // newsItem is the tile shown for this news
+                if (newsItem == null) return; // not a subscriber
+                // Add arguments to newsItem;
+                newsItem.MessageParameters = args;
                 if (!String.IsNullOrEmpty(titleResourceKey))
                 {
-                    autoTest.TitleResourceKey = titleResourceKey;
+                    newsItem.TitleResourceKey = titleResourceKey;
                 }
                 if (!String.IsNullOrEmpty(messageResourceKey))
                 {
-                    autoTest.ContentResourceKey = messageResourceKey;
+                    newsItem.ContentResourceKey = messageResourceKey;
                 }
-                ((NewsModel)Model).StoreNewsItem(autoTest);
+                ((NewsModel)Model).StoreNewsItem(newsItem);
             }
         }
 
@@ -126,22 +126,22 @@ namespace FensaLio.UI.Views.Controllers
                 return;
             }
             
-            NewsItem autoModel = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
-            // autoModel is the AutomationModel for the item shown
-            if (autoModel == null) return; // not a subscriber
-            // Add arguments to autoModel;
-            autoModel.MessageParameters = null;
+            NewsItem newsItem = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
+            // newsItem is the tile shown for this news
+            if (newsItem == null) return; // not a subscriber
+            // Add arguments to newsItem;
+            newsItem.MessageParameters = null;
             // The fixed completed keys are set and stored again, so the view is notified even when
             // nothing changed.
-            if (autoModel.TitleResourceKey != "Completed_check_for_new_updates")
+            if (newsItem.TitleResourceKey != "Completed_check_for_new_updates")
             {
-                autoModel.TitleResourceKey = "Completed_check_for_new_updates";
+                newsItem.TitleResourceKey = "Completed_check_for_new_updates";
             }
-            if (autoModel.ContentResourceKey != "Update_finished_uptodate")
+            if (newsItem.ContentResourceKey != "Update_finished_uptodate")
             {
-                autoModel.ContentResourceKey = "Update_finished_uptodate";
+                newsItem.ContentResourceKey = "Update_finished_uptodate";
             }
-            ((NewsModel)Model).StoreNewsItem(autoModel);
+            ((NewsModel)Model).StoreNewsItem(newsItem);
         }
 
         /// <summary>
@@ -150,24 +150,24 @@ namespace FensaLio.UI.Views.Controllers
         /// </summary>
         public void HandleIsoBusStateChanged(object sender, string titleResourceKey, string messageResourceKey, params object[] args)
         {
-            NewsItem autoModel = GetNewsItem(NEWS_ITEM_CONNECTED_DEVICES);
+            NewsItem newsItem = GetNewsItem(NEWS_ITEM_CONNECTED_DEVICES);
 
-            // autoModel is the AutomationModel for the item shown
-            if (autoModel == null)
+            // newsItem is the tile shown for this news
+            if (newsItem == null)
             {
                 return; // not a subscriber
             }
-            // Add arguments to autoModel;
-            autoModel.MessageParameters = args;
+            // Add arguments to newsItem;
+            newsItem.MessageParameters = args;
             if (!String.IsNullOrEmpty(titleResourceKey))
             {
-                autoModel.TitleResourceKey = titleResourceKey;
+                newsItem.TitleResourceKey = titleResourceKey;
             }
             if (!String.IsNullOrEmpty(messageResourceKey))
             {
-                autoModel.ContentResourceKey = messageResourceKey;
+                newsItem.ContentResourceKey = messageResourceKey;
             }
-            ((NewsModel)Model).StoreNewsItem(autoModel);
+            ((NewsModel)Model).StoreNewsItem(newsItem);
         }
 
         /// <summary>
@@ -180,10 +180,10 @@ namespace FensaLio.UI.Views.Controllers
 
         public void OnRemoteConnectionUpdate(string titleResourceKey, string messageResourceKey)
         {
-            NewsItem autoTest = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
+            NewsItem newsItem = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
 
-            // autoModel is the AutomationModel for the item shown
-            if (autoTest == null)
+            // newsItem is the tile shown for this news
+            if (newsItem == null)
             {
                 return; // not a subscriber
             }
@@ -192,10 +192,10 @@ namespace FensaLio.UI.Views.Controllers
             // String.Empty and overwrites it with null. The message key is always overwritten.
             if (titleResourceKey != String.Empty)
             {
-                autoTest.TitleResourceKey = titleResourceKey;
+                newsItem.TitleResourceKey = titleResourceKey;
             }
-            autoTest.ContentResourceKey = messageResourceKey;
-            ((NewsModel)Model).StoreNewsItem(autoTest);
+            newsItem.ContentResourceKey = messageResourceKey;
+            ((NewsModel)Model).StoreNewsItem(newsItem);
         }
 
         /// <summary>
@@ -204,18 +204,18 @@ namespace FensaLio.UI.Views.Controllers
         /// </summary>
         public void OnRemoteUpdatesCompleted(bool success, params object[] args)
         {
-            NewsItem autoTest = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
+            NewsItem newsItem = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
 
-            // autoModel is the AutomationModel for the item shown
-            if (autoTest == null)
+            // newsItem is the tile shown for this news
+            if (newsItem == null)
             {
                 return; // not a subscriber
             }
-            // Add arguments to autoModel;
-            autoTest.MessageParameters = args;
-            autoTest.TitleResourceKey = "Completed_check_for_new_updates";
-            autoTest.ContentResourceKey = "Versions_checked_versions_updated";
-            ((NewsModel)Model).StoreNewsItem(autoTest);
+            // Add arguments to newsItem;
+            newsItem.MessageParameters = args;
+            newsItem.TitleResourceKey = "Completed_check_for_new_updates";
+            newsItem.ContentResourceKey = "Versions_checked_versions_updated";
+            ((NewsModel)Model).StoreNewsItem(newsItem);
             
         }
 
@@ -224,15 +224,15 @@ namespace FensaLio.UI.Views.Controllers
         /// </summary>
         public void OnRemoteUpdatesStart()
         {
-            NewsItem autoTest = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
+            NewsItem newsItem = GetNewsItem(NEWS_ITEM_AVAILABLE_UPDATES);
 
-            // autoModel is the AutomationModel for the item shown
-            if (autoTest == null)
+            // newsItem is the tile shown for this news
+            if (newsItem == null)
             {
                 return; // not a subscriber
             }
-            autoTest.ContentResourceKey = "Checking_for_updates";
-            ((NewsModel)Model).StoreNewsItem(autoTest);
+            newsItem.ContentResourceKey = "Checking_for_updates";
+            ((NewsModel)Model).StoreNewsItem(newsItem);
         }
 
         /// <summary>
