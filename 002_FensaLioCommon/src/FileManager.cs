@@ -608,7 +608,7 @@ namespace FensaLio.Common
 
             // Groups are built from English files only, so a note without an English file is never
             // listed.
-            foreach (var releaseNoteFileGroup in (from file in dateList where file.Name.ToLower().EndsWith($"-{@"en"}.txt") orderby file.LastWriteTime.Date descending select file).ToList())
+            foreach (var releaseNoteFileGroup in (from file in dateList where file.Name.ToLower().EndsWith("-en.txt") orderby file.LastWriteTime.Date descending select file).ToList())
             {
                 // filename format SW-Type-Version-Language.txt: r20029-ktag-v1.03-en.txt
                 string[] fileNameParts = releaseNoteFileGroup.Name.Split('-');
