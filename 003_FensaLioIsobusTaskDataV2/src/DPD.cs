@@ -132,7 +132,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         }
         
         /// <summary>
-        /// Gets a <see cref="XTypedSchemaOrigin"/> value that indicates what the origin
+        /// Gets a <see cref="Xml.Schema.Linq.SchemaOrigin"/> value that indicates what the origin
         /// of the model is.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]

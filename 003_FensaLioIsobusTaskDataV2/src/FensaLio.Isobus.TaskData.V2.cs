@@ -71,7 +71,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
             get {
                 // The type origin is fixed at the same value for every class in this file, so all
                 // of them report the same schema origin to the runtime.
-                return ((global::Xml.Schema.Linq.SchemaOrigin)(1));
+                return global::Xml.Schema.Linq.SchemaOrigin.Element;
             }
         }
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -234,7 +234,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         global::Xml.Schema.Linq.SchemaOrigin global::Xml.Schema.Linq.IXMetaData.TypeOrigin {
             get {
-                return ((global::Xml.Schema.Linq.SchemaOrigin)(1));
+                return global::Xml.Schema.Linq.SchemaOrigin.Element;
             }
         }
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -463,7 +463,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         global::Xml.Schema.Linq.SchemaOrigin global::Xml.Schema.Linq.IXMetaData.TypeOrigin {
             get {
-                return ((global::Xml.Schema.Linq.SchemaOrigin)(1));
+                return global::Xml.Schema.Linq.SchemaOrigin.Element;
             }
         }
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -542,7 +542,7 @@ namespace FensaLio.Isobus.TaskData.V2 {
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         global::Xml.Schema.Linq.SchemaOrigin global::Xml.Schema.Linq.IXMetaData.TypeOrigin {
             get {
-                return ((global::Xml.Schema.Linq.SchemaOrigin)(1));
+                return global::Xml.Schema.Linq.SchemaOrigin.Element;
             }
         }
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]

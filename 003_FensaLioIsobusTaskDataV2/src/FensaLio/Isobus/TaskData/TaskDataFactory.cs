@@ -131,12 +131,12 @@ namespace FensaLio.Isobus.TaskData
                 // Sets the position explicitly rather than trusting the read above, so the copy
                 // starts exactly after the mark. The input stream must be seekable.
                 stream.Position = _bom.Length;
-                byte[] bytesRead = new byte[4096];
-                int noOfBytesRead = stream.Read(bytesRead, 0, bytesRead.Length);                
+                byte[] buffer = new byte[4096];
+                int noOfBytesRead = stream.Read(buffer, 0, buffer.Length);                
                 while(noOfBytesRead > 0)
                 {
-                    ms.Write(bytesRead, 0, noOfBytesRead);
-                    noOfBytesRead = stream.Read(bytesRead, 0, bytesRead.Length);                    
+                    ms.Write(buffer, 0, noOfBytesRead);
+                    noOfBytesRead = stream.Read(buffer, 0, buffer.Length);                    
                 }
                 ms.Position = 0;
                 return new StreamReader(ms);                
