@@ -72,13 +72,11 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
                     cs.Add(cs.First());
                 }
 
-                var result = new Polygon(new LinearRing(cs.ToArray()));
-                return result;
+                return new Polygon(new LinearRing(cs.ToArray()));
             }
             else
             {
-                var result = new LineString(cs.ToArray());
-                return result;
+                return new LineString(cs.ToArray());
             }
         }
 

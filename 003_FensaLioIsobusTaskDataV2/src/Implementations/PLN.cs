@@ -81,8 +81,7 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
                 // a LinearRing directly.
                 var interiours = from l in LineStrings where l.Type == LineStringType.PolygonInterior select new LinearRing(l.GetWGS84Geography().Coordinates);
                 var shell = from c in exteriour select new LinearRing(c.GetWGS84Geography().Coordinates);
-                var result = new Polygon(shell.First(), interiours.ToArray());
-                return result;
+                return new Polygon(shell.First(), interiours.ToArray());
             }
             else
             {

@@ -50,8 +50,7 @@ namespace FensaLio.Isobus.TaskData.V2.Implementations
         public Geometry GetWGS84Geography()
         {
             // The geometry is built with X as longitude and Y as latitude, not latitude first.
-            var target = new Point((double)Longitude, (double)Latitude);
-            return target;
+            return new Point((double)Longitude, (double)Latitude);
         }
 
         public void SetWGS84Geography(Geometry geography)

@@ -276,11 +276,9 @@ namespace FensaLio.Isobus.TaskData
             if (foundType == null)
                 return null;
 
-            string namespc = foundType.Namespace;
-
             // Returns the XRoot wrapper from the same namespace as the matched type, not the
             // matched type itself, because Load and Parse are looked up on XRoot.
-            return Assembly.GetExecutingAssembly().GetType(namespc + ".XRoot");
+            return Assembly.GetExecutingAssembly().GetType(foundType.Namespace + ".XRoot");
 
         }
 
@@ -302,8 +300,8 @@ namespace FensaLio.Isobus.TaskData
                     // 1. A type without such a segment makes FirstOrDefault return null and
                     // construction fails.
                     string[] version = typ.FullName.Split('.')
-                                                   .ToList().Where(bit => bit.ToString().StartsWith("V"))
-                                                                          .Select(bit => bit.ToString().Substring(1)).FirstOrDefault().Split('_');
+                                                   .ToList().Where(bit => bit.StartsWith("V"))
+                                                                          .Select(bit => bit.Substring(1)).FirstOrDefault().Split('_');
                     Int32 major = Int32.Parse(version[0]);
                     Int32 minor = version.Count() > 1 ? Int32.Parse(version[1]) : 0;
                     _taskdatas.Add(new Tuple<Int32, Int32>(major, minor), typ);
