@@ -41,7 +41,7 @@ namespace FensaLio.IsoMatchSimulator
             FileManager = fileManager;
             Log.Instance.Write(LogLevel.Info, "Simulator started in {0}", fileManager.GetApplicationDataFolder());
 
-            ReadSettings(fileManager.DianosticsCfgFilePath);
+            ReadSettings(fileManager.SimulatorCfgFilePath);
 
             Database = new PetaPoco.Database("Data Source=" + fileManager.DatabaseFilename);
             var servers = new UpdateServers(Database);

@@ -73,14 +73,14 @@ namespace FensaLio.IsoMatchSimulator
             }
         }
 
-        public string DianosticsCfgFilePath {
+        public string SimulatorCfgFilePath {
             get {
                 string fileName = Path.GetFileName(SIM_CONFIGURATION_FILE_NAME);
                 return Path.Combine(VersionRoot, SIM_CONFIGURATION_FILE_ROOT, fileName);
             }
         }
 
-        public string CommonDianosticsCfgFilePath {
+        public string CommonSimulatorCfgFilePath {
             get {
                 string fileName = Path.GetFileName(SIM_CONFIGURATION_FILE_NAME);
                 return Path.Combine(CommonVersionRoot, SIM_CONFIGURATION_FILE_ROOT, fileName);
@@ -108,7 +108,7 @@ namespace FensaLio.IsoMatchSimulator
                 }
             }
 
-            CopyIfMissing(Path.Combine(templateFolder, "simulator.cfg"), CommonDianosticsCfgFilePath);
+            CopyIfMissing(Path.Combine(templateFolder, "simulator.cfg"), CommonSimulatorCfgFilePath);
             CopyIfMissing(Path.Combine(templateFolder, "Vm", "IMT.vbox"), Path.Combine(CommonAppRoot, VM_ROOT, VM_VBOXFILE));
             string sharedTemplate = Path.Combine(templateFolder, "VmShared");
             foreach (var file in Directory.GetFiles(sharedTemplate, "*", SearchOption.AllDirectories))
@@ -144,8 +144,8 @@ namespace FensaLio.IsoMatchSimulator
                 }
 
                 // check the user application directory for the cfg file
-                if (!File.Exists(DianosticsCfgFilePath)) {
-                    File.Copy(CommonDianosticsCfgFilePath, DianosticsCfgFilePath);
+                if (!File.Exists(SimulatorCfgFilePath)) {
+                    File.Copy(CommonSimulatorCfgFilePath, SimulatorCfgFilePath);
                 }
 
                 // check the user application vm directory for any content; copy if none exists

@@ -60,7 +60,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
         public void SentencesReachTheSerialPortTenTimesASecond()
         {
             string socketPath = Path.Combine(_dir, "serial");
-            File.WriteAllText(_controller.SimulatorFileManager.DianosticsCfgFilePath, "SerialPortPipe = " + socketPath);
+            File.WriteAllText(_controller.SimulatorFileManager.SimulatorCfgFilePath, "SerialPortPipe = " + socketPath);
             using (var controller = SimulatorTests.NewController(_dir))
             using (var server = new Socket(AddressFamily.Unix, SocketType.Stream, ProtocolType.IP))
             {

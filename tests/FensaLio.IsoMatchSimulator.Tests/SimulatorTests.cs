@@ -119,11 +119,11 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 Assert.DoesNotContain("IMTSHAREDFOLDER", vbox);
                 Assert.Contains(fm.GetVMSharedFolder(), vbox);
 
-                File.WriteAllText(fm.DianosticsCfgFilePath, "GpsMaxSpeed = 12");
+                File.WriteAllText(fm.SimulatorCfgFilePath, "GpsMaxSpeed = 12");
                 File.Delete(fm.DatabaseFilename);
                 fm.FirstUse(CommonRoot);
 
-                Assert.Equal("GpsMaxSpeed = 12", File.ReadAllText(fm.DianosticsCfgFilePath));
+                Assert.Equal("GpsMaxSpeed = 12", File.ReadAllText(fm.SimulatorCfgFilePath));
                 Assert.True(File.Exists(fm.DatabaseFilename));
                 Assert.Equal(vbox, File.ReadAllText(fm.GetVMVBoxFile()));
             }

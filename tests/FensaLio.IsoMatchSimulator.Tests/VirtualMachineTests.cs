@@ -30,7 +30,7 @@ namespace FensaLio.IsoMatchSimulator.Tests
             _machine = Path.Combine(_dir, "vbox", "machines", "IMT");
             string settings;
             using (var first = SimulatorTests.NewController(_dir))
-                settings = first.SimulatorFileManager.DianosticsCfgFilePath;
+                settings = first.SimulatorFileManager.SimulatorCfgFilePath;
             File.WriteAllText(settings,
                 "VBoxManage = " + VBoxManage + "\nSerialPortPipe = " + Path.Combine(_dir, "serial") + "\nUsbSerialPlatforms = IMT2\nGuestUser = tellus\nInLinePort = 6561\n");
             _controller = SimulatorTests.NewController(_dir);
