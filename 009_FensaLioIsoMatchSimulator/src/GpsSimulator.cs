@@ -314,8 +314,7 @@ namespace FensaLio.IsoMatchSimulator
         #endregion
 
         public void ProcessKeyPress(object sender, KeyEventArgs e) {
-            var key = e.KeyCode;
-            switch (key) {
+            switch (e.KeyCode) {
                 case Keys.Left:
                     if (SteeringAngle > mMinSteeringAngle) {
                         // The step is 3, and the setter clamps to the limits. A limit that is not

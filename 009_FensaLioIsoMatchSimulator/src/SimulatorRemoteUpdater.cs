@@ -75,7 +75,7 @@ namespace FensaLio.IsoMatchSimulator
     {
       RemoteUpdateStarted += HandleRemoteUpdateStartedEvent;
       RemoteUpdateFinished += HandleRemoteUpdateFinishedEvent;
-      _company = (CompanyInfo)ctlr.Company;
+      _company = ctlr.Company;
       // The release notes are fetched for the base's list of languages.
       _availableLanguages = _simulatorLanguages;
     }
@@ -288,8 +288,7 @@ namespace FensaLio.IsoMatchSimulator
         mCurrentImplements?.Remove(softwareName + " " + versionNumber);
         return stored;
       }
-      VersionInfo result = getSoftwareVersionFromRemote(softwareName, versionNumber, softwaretype);
-      return result;
+      return getSoftwareVersionFromRemote(softwareName, versionNumber, softwaretype);
     }
 
     /// <summary>
