@@ -108,9 +108,9 @@ namespace FensaLio.IsoMatchSimulator
                 }
             }
 
-            CopyIfMissing(Path.Combine(templateFolder, "simulator.cfg"), CommonSimulatorCfgFilePath);
-            CopyIfMissing(Path.Combine(templateFolder, "Vm", "IMT.vbox"), Path.Combine(CommonAppRoot, VM_ROOT, VM_VBOXFILE));
-            string sharedTemplate = Path.Combine(templateFolder, "VmShared");
+            CopyIfMissing(Path.Combine(templateFolder, SIM_CONFIGURATION_FILE_NAME), CommonSimulatorCfgFilePath);
+            CopyIfMissing(Path.Combine(templateFolder, "Vm", VM_VBOXFILE), Path.Combine(CommonAppRoot, VM_ROOT, VM_VBOXFILE));
+            string sharedTemplate = Path.Combine(templateFolder, VM_SHAREDFOLDER);
             foreach (var file in Directory.GetFiles(sharedTemplate, "*", SearchOption.AllDirectories))
                 CopyIfMissing(file, Path.Combine(CommonAppRoot, VM_SHAREDFOLDER, file.Substring(sharedTemplate.Length + 1)));
             Directory.CreateDirectory(Path.Combine(CommonAppRoot, VM_SHAREDFOLDER, VM_SHAREDCAMFOLDER));
