@@ -107,7 +107,8 @@ namespace FensaLio.IsoMatchSimulator.Tests
             Func<SimSoftProperties, SdSoftwareProperties> row = i => _controller.Database.Single<SdSoftwareProperties>("WHERE [SoftwareInfoId]=@0", i.SoftwareInfoId);
             Assert.True(row(baler).Installed);
             // the started version's row is marked, not the other version's
-            Assert.True(row(seeder).Installed && row(seeder).Used);
+            var seederRow = row(seeder);
+            Assert.True(seederRow.Installed && seederRow.Used);
             Assert.False(row(_controller.ImplementsHandler.GetImplementByListName("Seeder 1.0")).Installed);
             Assert.Equal(new[] { "Baler 1.0", "Seeder 2.0" }, _controller.SimulationHandler.GetActiveSimulations().Select(s => s.ListName).OrderBy(n => n));
             Assert.True(seeder.ProcessId > 0 && baler.ProcessId > 0 && seeder.ProcessId != baler.ProcessId);
