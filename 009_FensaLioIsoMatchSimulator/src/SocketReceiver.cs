@@ -19,6 +19,10 @@ namespace FensaLio.IsoMatchSimulator
 		{
 			public Socket Client { get; set; }
 			public byte[] Buffer { get; set; }
+			/// <summary>
+			/// The bytes at the start of Buffer that hold a packet not yet received in full.
+			/// </summary>
+			public int Count { get; set; }
 		}
 
 		int _port;
@@ -92,8 +96,7 @@ namespace FensaLio.IsoMatchSimulator
 				{
 					_clients.Add(newClient);
 				}
-				// 1024-byte buffer per client; a packet longer than what one read returns is not
-				// handled.
+				// 1024-byte buffer per client; it grows when a packet doesn't fit.
 				byte[] buffer = new byte[1024];
 				var state = new StateObject() { Client = newClient, Buffer = buffer };
 
@@ -121,10 +124,20 @@ namespace FensaLio.IsoMatchSimulator
 
 				if (bytesReceived > 0)
 				{
-					// process the data
-					ProcessData(state.Buffer, bytesReceived);
+					// process the data; the bytes of a packet not yet received in full move to the
+					// front of the buffer, and the next read appends the rest to them.
+					int buflen = state.Count + bytesReceived;
+					int used = ProcessData(state.Buffer, buflen);
+					state.Count = buflen - used;
+					Array.Copy(state.Buffer, used, state.Buffer, 0, state.Count);
+					if (state.Count == state.Buffer.Length)
+					{
+						byte[] buffer = state.Buffer;
+						Array.Resize(ref buffer, buffer.Length * 2);
+						state.Buffer = buffer;
+					}
 
-					state.Client.BeginReceive(state.Buffer, 0, state.Buffer.Length, SocketFlags.None, ClientRead, state);
+					state.Client.BeginReceive(state.Buffer, state.Count, state.Buffer.Length - state.Count, SocketFlags.None, ClientRead, state);
 				}
 				else
 				{
@@ -165,9 +178,10 @@ namespace FensaLio.IsoMatchSimulator
 		}
 		/// <summary>
 		/// Parses length-prefixed packets: 4-byte big-endian length, which includes the header,
-		/// then the type character at offset 5.
+		/// then the type character at offset 5. Returns the number of bytes used; the rest starts a
+		/// packet that is not yet received in full.
 		/// </summary>
-		private void ProcessData(byte[] buffer, int buflen)
+		private int ProcessData(byte[] buffer, int buflen)
 		{
 			if (_inlineData == null)
 			{
@@ -179,13 +193,15 @@ namespace FensaLio.IsoMatchSimulator
 				// The bytes are reversed to read a big-endian length on a little-endian host, e.g.
 				// 00 00 00 0A gives 10.
 				int len = BitConverter.ToInt32((buffer.Skip(pos).Take(4)).Reverse().ToArray(), 0);
-				if (len <= 0)
+				// At least 6 bytes are needed to reach the type byte; a shorter length drops the rest
+				// of the data.
+				if (len < 6)
 				{
+					pos = buflen;
 					break;
 				}
-				// At least 6 bytes are needed to reach the type byte; a packet that goes past the
-				// received data stops parsing, and its bytes are dropped.
-				if (len < 6 || len > buflen - pos)
+				// A packet that goes past the received data stops parsing; its bytes are kept.
+				if (len > buflen - pos)
 				{
 					break;
 				}
@@ -207,6 +223,7 @@ namespace FensaLio.IsoMatchSimulator
 			// Raised after every read, even when no inline packet was found; the same data object
 			// is reused across reads.
 			OnImInlineDataReceived(_inlineData);
+			return pos;
 		}
 		public event ImInLineDataReceived ImInLineDataReceived;
 		protected void OnImInlineDataReceived(IImInLineData data)

@@ -154,7 +154,11 @@ namespace FensaLio.IsoMatchSimulator.Tests
 
                 send(new byte[] { 0, 0, 0, 7, 0, (byte)'I', 0x88 });
                 Assert.False(last.HasData());
-                send(Packet(0x88, 0x80, 0x00, 0x60));
+                // a packet split over two reads is put together
+                byte[] guidance = Packet(0x88, 0x80, 0x00, 0x60);
+                send(guidance.Take(8).ToArray());
+                Assert.False(last.HasData());
+                send(guidance.Skip(8).ToArray());
                 Assert.True(last.HasData());
                 Assert.True(last.GuidanceLed1.On && last.GuidanceLed18.On && last.SteeringLeft.On && !last.SteeringRight.On);
                 send(Packet(0x8B, 0xC0, 0, 0x01));
@@ -171,6 +175,18 @@ namespace FensaLio.IsoMatchSimulator.Tests
                 Assert.Equal(Color.LimeGreen.ToArgb(), leds[20].BackColor.ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), leds[21].BackColor.ToArgb());
                 Assert.Equal("12 34 56", SimulatorTests.ControlsOf<Label>(form.InLineView).Last().Text);
+
+                // a packet longer than the first buffer, then one after it in the same write
+                var longPacket = new byte[1100];
+                longPacket[2] = 1100 >> 8;
+                longPacket[3] = 1100 & 0xFF;
+                longPacket[5] = (byte)'X';
+                byte[] segments = longPacket.Concat(Packet(0x89, 0x65, 0x43, 0x21)).ToArray();
+                stream.Write(segments, 0, segments.Length);
+                while (last.SegmentMeter != 0x43 && received.WaitOne(5000))
+                {
+                }
+                Assert.Equal(0x43, last.SegmentMeter);
             }
         }
     }
