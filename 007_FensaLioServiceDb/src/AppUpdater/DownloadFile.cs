@@ -130,7 +130,11 @@ namespace FensaLio.ServiceDb.AppUpdater
                 this.Proxy = proxySave;
             }
             wreq.Proxy = this.Proxy;
-            wreq.Credentials = this.Credentials;
+            // An FTP request refuses the default credentials; its branch below gives it a login.
+            if (!(wreq is FtpWebRequest))
+            {
+                wreq.Credentials = this.Credentials;
+            }
             wreq.Headers = this.Headers;
 
             RequestState requestState;
@@ -154,7 +158,6 @@ namespace FensaLio.ServiceDb.AppUpdater
             else if (Url.StartsWith("ftp://"))
             {                
                 FtpWebRequest ftpRequest = (FtpWebRequest)wreq;
-                ftpRequest.Credentials = this.Credentials;
                 ftpRequest.Credentials = new NetworkCredential("test", "test");
             }
 
@@ -163,7 +166,7 @@ namespace FensaLio.ServiceDb.AppUpdater
             _cancelAsync = false;
 
             // initialize the request state
-            requestState = new RequestState(_localFilePath, (HttpWebRequest)wreq, _resumeAsync);
+            requestState = new RequestState(_localFilePath, wreq, _resumeAsync);
 
             if (doDownLoadAsync)
             {
@@ -176,8 +179,17 @@ namespace FensaLio.ServiceDb.AppUpdater
             }
             else
             {
-                var responseWebRequest = (HttpWebResponse)(wreq).GetResponse();
-                HandleResponse(requestState, responseWebRequest);
+                try
+                {
+                    var responseWebRequest = wreq.GetResponse();
+                    HandleResponse(requestState, responseWebRequest);
+                }
+                catch
+                {
+                    // A request that fails ends the download too, so a later Resume is not refused.
+                    IsBusy = false;
+                    throw;
+                }
             }
         }
 
@@ -220,11 +232,11 @@ namespace FensaLio.ServiceDb.AppUpdater
         }
 
         /// <summary>
-        /// Reads the HttpWebResponse object to download the file to a local file
+        /// Reads the HTTP or FTP response to download the file to a local file
         /// </summary>
         /// <param name="requestState"></param>
         /// <param name="response"></param>
-        void HandleResponse(RequestState requestState, HttpWebResponse response)
+        void HandleResponse(RequestState requestState, WebResponse response)
         {
             FileStream localFileStream = null;
             Stopwatch stopwatchDownload = new Stopwatch();
@@ -243,20 +255,25 @@ namespace FensaLio.ServiceDb.AppUpdater
                 // Set response headers response
                 ResponseHeaders = response.Headers;
 
-                // Check the response status OK/PartialContent -- otherwise announce bad news
-                if (!(response.StatusCode == HttpStatusCode.OK || response.StatusCode == HttpStatusCode.PartialContent))
+                // Check the response status OK/PartialContent -- otherwise announce bad news (an FTP
+                // response has no HTTP status; a failed FTP request throws instead)
+                var httpResponse = response as HttpWebResponse;
+                if (httpResponse != null && !(httpResponse.StatusCode == HttpStatusCode.OK || httpResponse.StatusCode == HttpStatusCode.PartialContent))
                 {
-                    RaiseDownloadCompleted(new DownloadFileCompletedEventArgs(new Exception(response.StatusCode.ToString()), false));
+                    RaiseDownloadCompleted(new DownloadFileCompletedEventArgs(new Exception(httpResponse.StatusCode.ToString()), false));
                     return;
                 }
 
-                if (!requestState.ResumeDownload)
+                // A resume appends only the rest that the server sends as partial content; a whole
+                // file (200 OK, or FTP, which is asked for no offset) replaces the partial one.
+                bool append = requestState.ResumeDownload && httpResponse != null && httpResponse.StatusCode == HttpStatusCode.PartialContent;
+                if (!append)
                 {
                     _contentLength = response.ContentLength;
                 }
 
                 // Create the local file
-                localFileStream = new FileStream(requestState.LocalFilePath, (requestState.ResumeDownload ? FileMode.Append : FileMode.Create), FileAccess.Write);
+                localFileStream = new FileStream(requestState.LocalFilePath, (append ? FileMode.Append : FileMode.Create), FileAccess.Write);
                 localFileStream.Seek(0, SeekOrigin.End);
 
                 // start the stopwatch and start reading from the response stream
@@ -375,13 +392,15 @@ namespace FensaLio.ServiceDb.AppUpdater
             try
             {
                 // get the original web response via the async state object
-                HttpWebResponse responseWebRequest = (HttpWebResponse)requestState.Request.EndGetResponse(result);
+                WebResponse responseWebRequest = requestState.Request.EndGetResponse(result);
 
                 // call handle response to perform the actual download
                 HandleResponse(requestState, responseWebRequest);
             }
             catch (WebException e)
             {
+                // A timeout or a failed request ends the download, so a later Resume is not refused.
+                IsBusy = false;
                 RaiseDownloadCompleted(new DownloadFileCompletedEventArgs(e, false));
             }
         }

@@ -8,7 +8,7 @@ namespace FensaLio.ServiceDb.AppUpdater
     internal class RequestState
     {
         string mFilePath = string.Empty;
-        HttpWebRequest mRequest;
+        WebRequest mRequest;
         bool mResumeDownload;
 
         public string LocalFilePath
@@ -26,7 +26,7 @@ namespace FensaLio.ServiceDb.AppUpdater
             get { return mResumeDownload; }
         }
 
-        public RequestState(string filePath, HttpWebRequest request, bool resumeDownload)
+        public RequestState(string filePath, WebRequest request, bool resumeDownload)
         {
             mFilePath = filePath;
             mRequest = request;
