@@ -677,7 +677,9 @@ namespace FensaLio.ServiceDb
         lastupdate = getLastUpdateGroup(setting.Value);
       }
 
-      // Always remove the entire command group cache to guarantee an up-t-date command group.
+      // Always remove the entire command group cache to guarantee an up-t-date command group. The
+      // removed groups are written back when the fetch below fails.
+      List<CmdGroup> cachedGroups = new List<CmdGroup>(_serviceDb.DbLocal.Query<CmdGroup>(""));
       _serviceDb.DbLocal.Delete<CmdGroup>("");
 
       // With no named groups in the table, the remote is asked for everything since MinValue
@@ -700,7 +702,12 @@ namespace FensaLio.ServiceDb
         }
         catch
         {
-          // On a remote failure the stored date also stays unchanged, so the fetch is repeated.
+          // On a remote failure the cache keeps its groups, and the stored date also stays
+          // unchanged, so the fetch is repeated.
+          foreach (CmdGroup group in cachedGroups)
+          {
+            _serviceDb.DbLocal.Insert(group);
+          }
           return;
         }
 

@@ -130,6 +130,20 @@ namespace FensaLio.IsoMatchSimulator.Tests
         }
 
         [Fact]
+        public void AGroupFetchThatFailsKeepsTheCachedGroups()
+        {
+            var fetchGroups = typeof(RemoteUpdater).GetMethod("getCmdGroupFromRemote", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(_controller.ServiceDb.ConnectRemote());
+            Write("groups.txt", "4;Seeders;0;2026-01-05;1;1\n");
+            fetchGroups.Invoke(_controller.RemoteUpdater, null);
+
+            Write("groups.txt", "4;Seeders;0;not a date;1;1\n");
+            fetchGroups.Invoke(_controller.RemoteUpdater, null);
+
+            Assert.Equal(new[] { "Seeders" }, _controller.Database.Query<CmdGroup>("").Select(g => g.GROUPNAME));
+        }
+
+        [Fact]
         public void ANewVersionIsDownloadedWithItsNotesAndDocuments_ARunWithNothingNewSaysSoAndDownloadsNothing()
         {
             string tile = Run();
