@@ -108,6 +108,15 @@ namespace FensaLio.UI.Tests
                 menu.HideItem(1);
                 Assert.Equal(new[] { "Implement <%name%> at <%speed%>", "Support" }, list.Items.Cast<MenuItem>().Select(item => item.ToString()));
                 Assert.Equal(2, menu.MenuItems.Count);
+
+                // hidden items stay out when the category is filled again, until they are shown
+                menu.SetActiveCategory(category);
+                Assert.Equal(new[] { "Implement <%name%> at <%speed%>", "Support" }, list.Items.Cast<MenuItem>().Select(item => item.ToString()));
+                menu.ShowMenuItem(3, false);
+                Assert.Equal(new[] { "Support" }, list.Items.Cast<MenuItem>().Select(item => item.ToString()));
+                Assert.Equal(4, menu.ActiveItem.Command);
+                menu.ShowItem(1);
+                Assert.Equal(new[] { "Settings", "Support" }, list.Items.Cast<MenuItem>().Select(item => item.ToString()));
             }
         }
 
@@ -129,6 +138,7 @@ namespace FensaLio.UI.Tests
                 Assert.Equal("Speed 8", category.MenuItems[4].DisplayText);
                 menu.ClearMenu();
                 menu.SetCulture(System.Globalization.CultureInfo.InvariantCulture);
+                Assert.Empty(UiTest.Child<ListBox>(menu).Items);
             }
         }
 

@@ -307,6 +307,7 @@ namespace FensaLio.UI.Controls
             this.listBox1.Items.Clear();
             this._categories.Clear();
             this.outlookBar1.Buttons.Clear();
+            this._activeCategory = null;
         }
 
         public void HandleParameterValueChanged(object sender, string parameter, string value)
@@ -376,10 +377,10 @@ namespace FensaLio.UI.Controls
         {
             foreach (var menuItem in menuItems)
             {
-                //// Show only the menu item accessible by the user
-                menuItem.Visible = (this._userLevel & menuItem.UserLevel) != 0;
+                //// Show only the menu item accessible by the user and not hidden
+                menuItem.Visible = !menuItem.Hidden && (this._userLevel & menuItem.UserLevel) != 0;
 
-                // Visible is worked out again on every call from the user level and Activated.
+                // Visible is worked out again on every call from Hidden, the user level and Activated.
                 // While not activated, an item the level allows still shows only if it is
                 // ShowDeactivated.
                 if (menuItem.Visible && !this.Activated)
@@ -589,6 +590,7 @@ namespace FensaLio.UI.Controls
                 {
                     var index = category.IndexOf(menuItemId);
                     category.MenuItems[index].Visible = visible;
+                    category.MenuItems[index].Hidden = !visible;
 
                     // The list holds only the visible items, so the list's own index is used there.
                     index = this.listBox1.Items.IndexOf(category.MenuItems[index]);

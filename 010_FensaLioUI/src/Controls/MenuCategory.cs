@@ -111,7 +111,10 @@ namespace FensaLio.UI.Controls
 		{
 			MenuItem item = _menuItems.FirstOrDefault(mi => mi.Command == itemId);
 			if (item != null)
+			{
 				item.Visible = false;
+				item.Hidden = true;
+			}
 		}
 
 		public int IndexOf(int itemId)
@@ -125,7 +128,10 @@ namespace FensaLio.UI.Controls
 		{
 			MenuItem item = _menuItems.FirstOrDefault(mi => mi.Command == itemId);
 			if (item != null)
+			{
 				item.Visible = true;
+				item.Hidden = false;
+			}
 		}
 	}
 

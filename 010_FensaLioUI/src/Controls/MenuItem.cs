@@ -63,6 +63,11 @@ namespace FensaLio.UI.Controls
 		public string Text { get { return _text; } set { _text = value; _displaytext = value; } }
 		public uint UserLevel { get; set; }
 		public bool Visible { get; set; }
+		/// <summary>
+		/// Set by HideItem and ShowMenuItem(false): the item stays out of the list whatever the user
+		/// level, until it is shown again.
+		/// </summary>
+		public bool Hidden { get; set; }
 		private string _displaytext = string.Empty;
 		private string _text = string.Empty;
 
