@@ -238,7 +238,9 @@ namespace FensaLio.Security.IsoMatchSimulator
         private byte[] Encrypt(string stringToEncrypt)
         {
             stringToEncrypt = PadRight(stringToEncrypt);
-            byte[] result = new byte[stringToEncrypt.Length];
+            // Sized by the bytes that the string is marshalled to (the ANSI code page, UTF-8 under
+            // Mono), which a character outside ASCII can make more than its characters.
+            byte[] result = new byte[Encoding.Default.GetByteCount(stringToEncrypt)];
             encrypt_string(stringToEncrypt, result);
             return result;
         }

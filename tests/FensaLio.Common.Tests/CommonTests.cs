@@ -73,6 +73,22 @@ namespace FensaLio.Common.Tests
         }
 
         [Fact]
+        public void EncryptedSoapBodyDecryptsToTheOriginalWithNonAsciiText()
+        {
+            const string body = "<GetGroups xmlns=\"urn:t\"><name>Zürich Sämaschine</name></GetGroups>";
+            var message = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(
+                "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" + body + "</soap:Body></soap:Envelope>"));
+            var extension = new EncryptionExtension();
+            Func<string, Stream, MemoryStream> run = (name, stream) => (MemoryStream)typeof(EncryptionExtension)
+                .GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(extension, new object[] { stream });
+
+            var document = new System.Xml.XmlDocument();
+            document.Load(run("DecryptSoap", run("EncryptSoap", message)));
+
+            Assert.Equal(body, document.DocumentElement.FirstChild.InnerXml.TrimEnd());
+        }
+
+        [Fact]
         public void LicenceKeyIsRefusedWithoutTheDecoder()
         {
             Verifier.DecodeLicense(0x12345678, 0x9abcdef0, out DecodedType decoded);
