@@ -200,6 +200,7 @@ namespace FensaLio.UI.Tests
                 list.Columns.Add("Key", 100);
                 list.Columns.Add("Value", 100);
                 list.Items.Add(new ListViewItem(new[] { "Host", "old" }));
+                list.Items.Add(new ListViewItem(new[] { "Port", "80" }));
                 form.Controls.Add(list);
                 form.Show();
                 list.Items[0].Selected = true;
@@ -214,6 +215,12 @@ namespace FensaLio.UI.Tests
 
                 Assert.Equal("new", list.Items[0].SubItems[1].Text);
                 Assert.False(editor.Visible);
+
+                // the list losing focus later, with another row selected, writes nothing into that row
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                UiTest.Raise(list, "OnLostFocus", EventArgs.Empty);
+                Assert.Equal("80", list.Items[1].SubItems[1].Text);
             }
         }
 

@@ -49,8 +49,9 @@ namespace FensaLio.UI.Controls
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);//inherit
-            // The list losing focus to its own editor starts the edit rather than ending it.
-            if (this._textbox.ContainsFocus)
+            // The list losing focus to its own editor starts the edit rather than ending it, and with
+            // the editor hidden there is no edit to save.
+            if (this._textbox.ContainsFocus || !this._textbox.Visible)
             {
                 return;
             }
