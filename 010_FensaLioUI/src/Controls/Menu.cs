@@ -589,8 +589,14 @@ namespace FensaLio.UI.Controls
                 if (category.ContainsMenuItem(menuItemId))
                 {
                     var index = category.IndexOf(menuItemId);
-                    category.MenuItems[index].Visible = visible;
-                    category.MenuItems[index].Hidden = !visible;
+                    if (visible)
+                    {
+                        category.ShowMenuItem(menuItemId);
+                    }
+                    else
+                    {
+                        category.HideMenuItem(menuItemId);
+                    }
 
                     // The list holds only the visible items, so the list's own index is used there.
                     index = this.listBox1.Items.IndexOf(category.MenuItems[index]);
