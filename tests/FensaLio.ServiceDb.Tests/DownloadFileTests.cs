@@ -80,10 +80,9 @@ namespace FensaLio.ServiceDb.Tests
         /// </summary>
         private static string Serve(HttpListener server, int status)
         {
-            int port;
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
-            port = ((IPEndPoint)free.LocalEndpoint).Port;
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             string prefix = "http://127.0.0.1:" + port + "/";
             server.Prefixes.Add(prefix);
